@@ -1,0 +1,46 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace Games
+{
+    public class MapItem
+    {
+        public GameObject mGo;
+        public Transform mTf;
+        public Image mIcon;
+
+        public bool bFlash;
+        public bool bPath;
+        public bool bActive;
+
+        public Text countDownText;
+        public GameObject countDownObject;
+
+        /// <summary>
+        /// Checks activeSelf first to avoid redundant SetActive calls.
+        /// </summary>
+        public void HideItem()
+        {
+            if (mGo.activeSelf) mGo.SetActive(false);
+            bActive = false;
+        }
+        /// <summary>
+        /// In hide mode, only a false value hides and clears bActive; otherwise the object just
+        /// follows _bool.
+        /// </summary>
+        public void FlashItem(bool _bool,bool hide)
+        {
+            if(hide)
+            {
+                if(_bool == false)
+                {
+                    HideItem ();
+                }
+            }
+            else
+            {
+                if (mGo.activeSelf != _bool) mGo.SetActive(_bool);
+            }
+        }
+    }
+}

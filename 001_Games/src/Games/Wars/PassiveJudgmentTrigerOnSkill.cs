@@ -1,0 +1,13 @@
+using System.Collections.Generic;
+
+namespace Games.Wars
+{
+    // 指定技能释放时候生效
+    public class PassiveJudgmentTrigerOnSkill : PassiveJudgment
+    {
+        /// <summary>
+        /// Created up front so a fresh instance has an empty list, not null.
+        /// </summary>
+        public List<int> skillIdList=new List<int>();
+    }
+}

@@ -1,0 +1,15 @@
+using UnityEngine;
+using Games.GameData;
+public class Map_Floor : MonoBehaviour {
+    public Vector2 MinMapZoom;
+    public float MinMapRotationZ = 1;
+    void Awake()
+    {
+        // Renames itself and destroys only its first child, if any.
+        gameObject.name = "Map_Floor";
+        Transform transform1 = transform.childCount > 0 ? transform.GetChild(0) : null;
+        if (transform1 != null) {
+            Destroy(transform1.gameObject);
+        }
+    }
+}

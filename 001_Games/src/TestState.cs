@@ -1,0 +1,19 @@
+using DG.Tweening;
+using not;
+using UnityEngine;
+
+/// <summary>
+/// Start and Update are empty, so attaching this component has no runtime effect.
+/// </summary>
+public class TestState : MonoBehaviour
+{
+    void Start()
+    {
+
+    }
+
+    void Update()
+    {
+
+    }
+}

@@ -1,0 +1,26 @@
+using ProtoBuf;
+
+namespace Games.PB {
+	[System.Serializable]
+	[global::ProtoBuf.ProtoContract(Name = @"S_SetRadio_16041")]
+	public partial class S_SetRadio_16041 : IExtensible {
+		/// <summary>
+		/// Reply 16041 echoes the applied radio option back to the requester.
+		/// </summary>
+		public S_SetRadio_16041() {}
+
+		private uint _opt;
+
+		[global::ProtoBuf.ProtoMember(1, IsRequired = true, Name = @"opt", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public uint opt {
+			get { return _opt; }
+			set { _opt = value; }
+		}
+
+		private IExtension extensionObject;
+
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing) {
+			return Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+		}
+	}
+}
