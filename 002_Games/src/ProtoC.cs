@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Loger = IhaiuLog.LogUtil;
 using Games.PB;
 
 /// <summary>
