@@ -1,5 +1,4 @@
 using UnityEngine;
-using Games.GameData;
 public class Map_Floor : MonoBehaviour {
     public Vector2 MinMapZoom;
     public float MinMapRotationZ = 1;

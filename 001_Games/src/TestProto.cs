@@ -1,6 +1,4 @@
 using UnityEngine;
-using not_null = not.not_null;
-using protobuf_unittest;
 
 
 public class TestProto : MonoBehaviour

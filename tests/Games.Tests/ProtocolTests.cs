@@ -8,10 +8,9 @@ namespace Games.Tests
 {
     public class ProtocolTests
     {
-        static ProtocolTests()
+        public ProtocolTests()
         {
-            ProtoC.Install();
-            ProtoS.Install();
+            Host.Start();
         }
 
         static MemoryStream Encode<T>(T msg)

@@ -1,0 +1,27 @@
+// The host's part: plays Unity loading the first scene, whose GameMain starts the game, and running its frames.
+using System;
+using System.IO;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+static class Program
+{
+    static int Main()
+    {
+        string root = AppContext.BaseDirectory;
+        while (!Directory.Exists(Path.Combine(root, "001_Games")))
+            root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
+        Engine.AssetRoot = Path.Combine(root, "001_Games", "Resources");
+
+        SceneManager.LoadScene(GameScene.Launch);
+        var main = new GameObject("GameMain");
+        main.AddComponent<GameMain>();
+        Engine.Run(50);
+        Debug.Log(string.Format("Scene {0}: {1} frames, {2} requests and {3} responses registered", GameScene.CurrentName, Time.frameCount, ProtoC.opcodeDict.Count, ProtoS.opcodeDict.Count));
+
+        UnityEngine.Object.Destroy(main);
+        Engine.Step();
+        Debug.Log("Game destroyed: " + Game.IsDestroy);
+        return 0;
+    }
+}

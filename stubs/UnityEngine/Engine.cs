@@ -1,0 +1,222 @@
+// Stand-in for the Unity player loop: the host's entry (Step, Run, Reset, AssetRoot) and the scene's objects.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Reflection;
+
+namespace UnityEngine
+{
+    public static class Engine
+    {
+        /// <summary>Seconds of game time that one frame advances.</summary>
+        public const double FrameTime = 0.02;
+
+        /// <summary>The folder that Resources.Load reads data files from.</summary>
+        public static string AssetRoot;
+
+        internal static readonly List<GameObject> objects = new List<GameObject>();
+        internal static readonly List<Object> destroyQueue = new List<Object>();
+        internal static readonly List<Coroutine> coroutines = new List<Coroutine>();
+        internal static readonly List<AsyncOperation> operations = new List<AsyncOperation>();
+        static readonly Dictionary<string, MethodInfo> messages = new Dictionary<string, MethodInfo>();
+        static double clock;
+
+        /// <summary>Runs one frame: Start, FixedUpdate, Update, coroutines, LateUpdate, OnGUI, end of frame, destroys.</summary>
+        public static void Step()
+        {
+            Time.frameCount++;
+            clock += FrameTime;
+            Time.deltaTime = (float)FrameTime;
+            Time.time = Time.realtimeSinceStartup = (float)clock;
+
+            List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
+            foreach (GameObject go in objects.ToArray())
+                foreach (Component c in go.components)
+                    if (c is MonoBehaviour)
+                        behaviours.Add((MonoBehaviour)c);
+
+            foreach (MonoBehaviour b in behaviours)
+            {
+                if (b.started || !b.awoken || !b.isActiveAndEnabled)
+                    continue;
+                b.started = true;
+                var routine = Send(b, "Start") as IEnumerator;
+                if (routine != null)
+                    b.StartCoroutine(routine);
+            }
+            Broadcast(behaviours, "FixedUpdate");
+            Broadcast(behaviours, "Update");
+            foreach (AsyncOperation operation in operations.ToArray())
+                operation.Update();
+            Resume(false);
+            Broadcast(behaviours, "LateUpdate");
+            Broadcast(behaviours, "OnGUI");
+            Resume(true);
+
+            foreach (Object obj in destroyQueue.ToArray())
+                obj.DestroyNow();
+            destroyQueue.Clear();
+        }
+
+        public static void Run(int frames)
+        {
+            for (int i = 0; i < frames; i++)
+                Step();
+        }
+
+        /// <summary>An empty scene at time 0.</summary>
+        public static void Reset()
+        {
+            foreach (GameObject go in objects)
+                go.destroyed = true;
+            objects.Clear();
+            destroyQueue.Clear();
+            coroutines.Clear();
+            operations.Clear();
+            Time.frameCount = 0;
+            clock = 0;
+            Time.time = Time.deltaTime = Time.realtimeSinceStartup = 0;
+            SceneManagement.SceneManager.activeScene = default(SceneManagement.Scene);
+        }
+
+        static void Broadcast(List<MonoBehaviour> behaviours, string message)
+        {
+            foreach (MonoBehaviour b in behaviours)
+                if (b.started && b && b.isActiveAndEnabled)
+                    Send(b, message);
+        }
+
+        static void Resume(bool endOfFrame)
+        {
+            foreach (Coroutine coroutine in coroutines.ToArray())
+            {
+                if (!coroutine.owner || !coroutine.owner.gameObject.activeInHierarchy)
+                    coroutines.Remove(coroutine);
+                else if (coroutine.Ready(endOfFrame))
+                    coroutine.MoveNext();
+                if (coroutine.done)
+                    coroutines.Remove(coroutine);
+            }
+        }
+
+        /// <summary>Awake and OnEnable of a component whose object is active.</summary>
+        internal static void Awaken(Component component)
+        {
+            var behaviour = component as MonoBehaviour;
+            if (behaviour == null || behaviour.awoken)
+                return;
+            behaviour.awoken = true;
+            Send(behaviour, "Awake");
+            if (behaviour.enabled && behaviour)
+                Send(behaviour, "OnEnable");
+        }
+
+        internal static void ActiveChanged(GameObject go, bool active)
+        {
+            foreach (Component c in go.components.ToArray())
+            {
+                var behaviour = c as MonoBehaviour;
+                if (behaviour == null)
+                    continue;
+                if (active && !behaviour.awoken)
+                    Awaken(behaviour);
+                else if (behaviour.enabled && behaviour.awoken)
+                    Send(behaviour, active ? "OnEnable" : "OnDisable");
+            }
+            foreach (Transform child in go.transform.children.ToArray())
+                if (child.gameObject.activeSelf)
+                    ActiveChanged(child.gameObject, active);
+        }
+
+        /// <summary>Calls a parameterless message on a behaviour; an exception is logged, as Unity does.</summary>
+        internal static object Send(MonoBehaviour behaviour, string message)
+        {
+            Type type = behaviour.GetType();
+            string key = type.FullName + "." + message;
+            MethodInfo method;
+            if (!messages.TryGetValue(key, out method))
+            {
+                for (Type t = type; method == null && t != typeof(MonoBehaviour); t = t.BaseType)
+                    method = t.GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, Type.EmptyTypes, null);
+                messages[key] = method;
+            }
+            if (method == null)
+                return null;
+            try
+            {
+                return method.Invoke(behaviour, null);
+            }
+            catch (TargetInvocationException e)
+            {
+                Debug.LogError(e.InnerException.ToString());
+                return null;
+            }
+        }
+    }
+
+    public static class Time
+    {
+        public static float time { get; internal set; }
+        public static float deltaTime { get; internal set; }
+        public static float realtimeSinceStartup { get; internal set; }
+        public static int frameCount { get; internal set; }
+    }
+
+    public class YieldInstruction
+    {
+    }
+
+    public sealed class WaitForEndOfFrame : YieldInstruction
+    {
+    }
+
+    public sealed class Coroutine : YieldInstruction
+    {
+        internal readonly MonoBehaviour owner;
+        readonly IEnumerator routine;
+        object wait;
+        int yieldFrame;
+        internal bool done;
+
+        internal Coroutine(MonoBehaviour owner, IEnumerator routine)
+        {
+            this.owner = owner;
+            this.routine = routine;
+        }
+
+        internal void MoveNext()
+        {
+            while (true)
+            {
+                if (!routine.MoveNext())
+                {
+                    done = true;
+                    return;
+                }
+                object current = routine.Current;
+                var nested = current as IEnumerator;
+                if (nested != null)
+                    current = owner.StartCoroutine(nested);
+                var inner = current as Coroutine;
+                if (inner != null && inner.done)
+                    continue;
+                wait = current;
+                yieldFrame = Time.frameCount;
+                return;
+            }
+        }
+
+        internal bool Ready(bool endOfFrame)
+        {
+            if (wait is WaitForEndOfFrame)
+                return endOfFrame;
+            if (endOfFrame)
+                return false;
+            if (wait is Coroutine)
+                return ((Coroutine)wait).done;
+            if (wait is AsyncOperation)
+                return ((AsyncOperation)wait).isDone;
+            return Time.frameCount > yieldFrame;
+        }
+    }
+}

@@ -1,0 +1,135 @@
+// Stand-in for UnityEngine.GameObject: components, activation and lookup by name.
+using System;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public sealed class GameObject : Object
+    {
+        internal readonly List<Component> components = new List<Component>();
+        bool _activeSelf = true;
+
+        public GameObject() : this("New Game Object")
+        {
+        }
+
+        public GameObject(string name) : this(name, false)
+        {
+        }
+
+        /// <summary>An asset (a prefab placeholder) stays out of the scene.</summary>
+        internal GameObject(string name, bool asset)
+        {
+            this.name = name;
+            this.asset = asset;
+            AddComponent<Transform>();
+            if (!asset)
+                Engine.objects.Add(this);
+        }
+
+        internal readonly bool asset;
+
+        public Transform transform
+        {
+            get { return (Transform)components[0]; }
+        }
+
+        public GameObject gameObject
+        {
+            get { return this; }
+        }
+
+        public bool activeSelf
+        {
+            get { return _activeSelf; }
+        }
+
+        public bool activeInHierarchy
+        {
+            get
+            {
+                Transform parent = transform.parent;
+                return _activeSelf && !asset && !destroyed && (parent == null || parent.gameObject.activeInHierarchy);
+            }
+        }
+
+        public void SetActive(bool value)
+        {
+            if (_activeSelf == value)
+                return;
+            bool was = activeInHierarchy;
+            _activeSelf = value;
+            if (was != activeInHierarchy)
+                Engine.ActiveChanged(this, !was);
+        }
+
+        public T AddComponent<T>() where T : Component
+        {
+            return (T)AddComponent(typeof(T));
+        }
+
+        public Component AddComponent(Type type)
+        {
+            var component = (Component)Activator.CreateInstance(type);
+            component.gameObject = this;
+            components.Add(component);
+            if (activeInHierarchy)
+                Engine.Awaken(component);
+            return component;
+        }
+
+        public T GetComponent<T>()
+        {
+            foreach (Component c in components)
+                if (c is T && !c.destroyed)
+                    return (T)(object)c;
+            return default(T);
+        }
+
+        public T GetComponentInChildren<T>()
+        {
+            T found = GetComponent<T>();
+            if (found != null)
+                return found;
+            foreach (Transform child in transform.children)
+            {
+                found = child.gameObject.GetComponentInChildren<T>();
+                if (found != null)
+                    return found;
+            }
+            return default(T);
+        }
+
+        public T GetComponentInParent<T>()
+        {
+            for (Transform t = transform; t != null; t = t.parent)
+            {
+                T found = t.gameObject.GetComponent<T>();
+                if (found != null)
+                    return found;
+            }
+            return default(T);
+        }
+
+        public static GameObject Find(string name)
+        {
+            foreach (GameObject go in Engine.objects)
+                if (go.name == name && go.activeInHierarchy)
+                    return go;
+            return null;
+        }
+
+        internal override void DestroyNow()
+        {
+            if (destroyed)
+                return;
+            foreach (Transform child in transform.children.ToArray())
+                child.gameObject.DestroyNow();
+            foreach (Component c in components.ToArray())
+                c.DestroyNow();
+            destroyed = true;
+            transform.SetParent(null);
+            Engine.objects.RemoveAll(o => ReferenceEquals(o, this));
+        }
+    }
+}

@@ -1,0 +1,98 @@
+// Stand-in for UnityEngine.UI and UnityEngine.Events: components that keep their state and raise their events; nothing is drawn.
+using System;
+using System.Collections.Generic;
+
+namespace UnityEngine.Events
+{
+    public delegate void UnityAction();
+    public delegate void UnityAction<T0>(T0 arg0);
+
+    public class UnityEvent
+    {
+        readonly List<UnityAction> listeners = new List<UnityAction>();
+
+        public void AddListener(UnityAction call)
+        {
+            listeners.Add(call);
+        }
+
+        public void Invoke()
+        {
+            foreach (UnityAction call in listeners.ToArray())
+                call();
+        }
+    }
+
+    public class UnityEvent<T0>
+    {
+        readonly List<UnityAction<T0>> listeners = new List<UnityAction<T0>>();
+
+        public void AddListener(UnityAction<T0> call)
+        {
+            listeners.Add(call);
+        }
+
+        public void Invoke(T0 arg0)
+        {
+            foreach (UnityAction<T0> call in listeners.ToArray())
+                call(arg0);
+        }
+    }
+}
+
+namespace UnityEngine.UI
+{
+    using UnityEngine.Events;
+
+    public class Graphic : MonoBehaviour
+    {
+    }
+
+    public class Image : Graphic
+    {
+        public Sprite sprite { get; set; }
+    }
+
+    public class Button : MonoBehaviour
+    {
+        public class ButtonClickedEvent : UnityEvent
+        {
+        }
+
+        readonly ButtonClickedEvent _onClick = new ButtonClickedEvent();
+
+        public ButtonClickedEvent onClick
+        {
+            get { return _onClick; }
+        }
+    }
+
+    public class InputField : MonoBehaviour
+    {
+        public class OnChangeEvent : UnityEvent<string>
+        {
+        }
+
+        readonly OnChangeEvent _onValueChanged = new OnChangeEvent();
+        string _text = "";
+
+        public OnChangeEvent onValueChanged
+        {
+            get { return _onValueChanged; }
+        }
+
+        public string text
+        {
+            get { return _text; }
+            set
+            {
+                if (_text == value)
+                    return;
+                _text = value;
+                _onValueChanged.Invoke(value);
+            }
+        }
+
+        public bool isFocused { get; private set; }
+    }
+}

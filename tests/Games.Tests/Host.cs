@@ -1,0 +1,34 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Xunit;
+
+// The engine and the game's hub are static, as in Unity: the tests run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Games.Tests
+{
+    /// <summary>Starts the program once per test run, as the Launcher does.</summary>
+    static class Host
+    {
+        public static GameObject main;
+
+        public static void Start()
+        {
+            if (main != null || Game.go != null)
+                return;
+            Engine.Reset();
+            SceneManager.LoadScene(GameScene.Launch);
+            main = new GameObject("GameMain");
+            main.AddComponent<GameMain>();
+            Engine.Step();
+        }
+
+        /// <summary>An empty "Launch" scene at time 0; the game's installed state stays.</summary>
+        public static void NewScene()
+        {
+            Start();
+            Engine.Reset();
+            SceneManager.LoadScene(GameScene.Launch);
+        }
+    }
+}
