@@ -128,5 +128,28 @@ namespace Games.Tests
             Assert.Equal(0.5f, material.mainTextureOffset.x, 4);
             Assert.Equal(-1f, material.mainTextureOffset.y, 4);
         }
+
+        [Fact]
+        public void ALongInputShowsItsWarningAndTheBackgroundClosesTheEmojis()
+        {
+            var go = new GameObject("Input");
+            var input = go.AddComponent<InputField>();
+            var focused = go.AddComponent<InputFieldFocused>();
+            focused.go = new GameObject("TooLong");
+            focused.bg = new GameObject("Bg").AddComponent<Button>();
+            focused.emoji = new GameObject("Emoji");
+            object[] sent = null;
+            EventTools.RegisterEvent("InputFieldEventFocused", p => sent = p);
+            Engine.Step();
+
+            input.text = new string('a', 100);
+            Assert.True(focused.go.activeSelf);
+            input.text = "short";
+            Assert.False(focused.go.activeSelf);
+
+            focused.bg.onClick.Invoke();
+            Assert.Equal(new object[] { false }, sent);
+            Assert.False(focused.emoji.activeSelf);
+        }
     }
 }
