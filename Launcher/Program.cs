@@ -17,7 +17,8 @@ static class Program
         var main = new GameObject("GameMain");
         main.AddComponent<GameMain>();
         Engine.Run(50);
-        Debug.Log(string.Format("Scene {0}: {1} frames, {2} requests and {3} responses registered", GameScene.CurrentName, Time.frameCount, ProtoC.opcodeDict.Count, ProtoS.opcodeDict.Count));
+        Debug.Log(string.Format("Scene {0}: {1} frames, {2} unit levels loaded, {3} requests and {4} responses registered",
+            GameScene.CurrentName, Time.frameCount, Game.config.unitLevel.configs.Count, ProtoC.opcodeDict.Count, ProtoS.opcodeDict.Count));
 
         UnityEngine.Object.Destroy(main);
         Engine.Step();

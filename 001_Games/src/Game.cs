@@ -10,6 +10,7 @@ public class Game
 {
     public static GameObject go;
     public static AssetManager asset;
+    public static ConfigManager config;
     public static GameCanvas canvas;
 
     /// <summary>OnDestroy 之后为 true</summary>
@@ -24,6 +25,8 @@ public class Game
         IsDestroy = false;
         asset = new AssetManager();
         canvas = new GameCanvas();
+        config = new ConfigManager();
+        config.Load();
 
         ProtoC.Install();
         ProtoS.Install();

@@ -20,4 +20,9 @@ namespace UnityEngine
         {
         }
     }
+
+    [AttributeUsage(AttributeTargets.Field)]
+    public sealed class SerializeField : Attribute
+    {
+    }
 }

@@ -10,6 +10,11 @@ namespace UnityEngine
             Console.WriteLine(message);
         }
 
+        public static void LogFormat(string format, params object[] args)
+        {
+            Log(string.Format(format, args));
+        }
+
         public static void LogError(object message)
         {
             Console.Error.WriteLine(message);

@@ -64,7 +64,7 @@ namespace UnityEngine
                 Step();
         }
 
-        /// <summary>An empty scene at time 0.</summary>
+        /// <summary>An empty scene at time 0, with no saved PlayerPrefs.</summary>
         public static void Reset()
         {
             foreach (GameObject go in objects)
@@ -75,6 +75,7 @@ namespace UnityEngine
             operations.Clear();
             Time.frameCount = 0;
             clock = 0;
+            PlayerPrefs.values.Clear();
             Time.time = Time.deltaTime = Time.realtimeSinceStartup = 0;
             SceneManagement.SceneManager.activeScene = default(SceneManagement.Scene);
         }

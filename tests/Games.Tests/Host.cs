@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
@@ -17,6 +19,10 @@ namespace Games.Tests
             if (main != null || Game.go != null)
                 return;
             Engine.Reset();
+            string root = AppContext.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(root, "001_Games")))
+                root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
+            Engine.AssetRoot = Path.Combine(root, "001_Games", "Resources");
             SceneManager.LoadScene(GameScene.Launch);
             main = new GameObject("GameMain");
             main.AddComponent<GameMain>();

@@ -47,11 +47,11 @@ namespace Games
             // Example: unitId 12, star 3 gives 12*10000 + 3000 + 3 = 123003. star must stay below
             // 1000 to stay in the unit's block, and unitId 214749 or more overflows int.
             int levelId = unitId * 10000 + 3000 + star;
-            UnitStarConfig levelConfig = GetConfig(levelId);
+            UnitStarConfig levelConfig = Game.config.unitStar.GetConfig(levelId);
             // On a miss it only logs and still returns null, so callers must check.
             if (levelConfig == null)
             {
-                Loger.LogErrorFormat("不存在配置 HeroStarConfig heroId={0}, star={1}", unitId, star);
+                Loger.LogErrorFormat("不存在配置 TowerStarConfig towerId={0}, star={1}", unitId, star);
             }
             return levelConfig;
         }
