@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using UnityEngine;
 using Games;
+using com.daldaro;
 
 /// <summary>
 /// 游戏入口: 各个管理器的静态访问点
@@ -11,6 +12,7 @@ public class Game
     public static GameObject go;
     public static AssetManager asset;
     public static ConfigManager config;
+    public static AudioManager audio;
     public static GameCanvas canvas;
 
     /// <summary>OnDestroy 之后为 true</summary>
@@ -27,6 +29,7 @@ public class Game
         canvas = new GameCanvas();
         config = new ConfigManager();
         config.Load();
+        audio = new AudioManager();
 
         ProtoC.Install();
         ProtoS.Install();

@@ -1,5 +1,4 @@
 using DG.Tweening;
-using not;
 using UnityEngine;
 
 /// <summary>

@@ -1,4 +1,4 @@
-// Stand-in for Unity's asset and rendering types: blank sprites, textures and materials; nothing is drawn.
+// Stand-in for Unity's asset, rendering and animation types: blank sprites, textures and materials; nothing is drawn or animated.
 namespace UnityEngine
 {
     public class Sprite : Object
@@ -29,7 +29,90 @@ namespace UnityEngine
         }
     }
 
+    /// <summary>A screen-space overlay canvas: its UI lies in screen pixels.</summary>
     public class Canvas : Behaviour
     {
+        public Camera worldCamera { get; set; }
+    }
+
+    public static class RectTransformUtility
+    {
+        /// <summary>The screen point in the rect's local space; overlay canvases only, so cam is not used.</summary>
+        public static bool ScreenPointToLocalPointInRectangle(RectTransform rect, Vector2 screenPoint, Camera cam, out Vector2 localPoint)
+        {
+            localPoint = rect.InverseTransformPoint(screenPoint);
+            return true;
+        }
+    }
+
+    public class CanvasGroup : Behaviour
+    {
+        float _alpha = 1;
+
+        public float alpha
+        {
+            get { return _alpha; }
+            set { _alpha = Mathf.Clamp(value, 0, 1); }
+        }
+    }
+
+    public class AnimationClip : Object
+    {
+    }
+
+    public struct AnimatorClipInfo
+    {
+        public AnimationClip clip { get; internal set; }
+    }
+
+    /// <summary>No animation is played: Play switches the current state, whose clip bears the state's name.</summary>
+    public class Animator : Behaviour
+    {
+        AnimationClip current;
+
+        public void Play(string stateName)
+        {
+            current = new AnimationClip { name = stateName };
+        }
+
+        public AnimatorClipInfo[] GetCurrentAnimatorClipInfo(int layerIndex)
+        {
+            return current == null ? new AnimatorClipInfo[0] : new[] { new AnimatorClipInfo { clip = current } };
+        }
+    }
+
+    public static class Screen
+    {
+        public static int width { get { return 1280; } }
+        public static int height { get { return 720; } }
+    }
+
+    /// <summary>A simple perspective camera looking along its forward axis.</summary>
+    public class Camera : Behaviour
+    {
+        public float fieldOfView = 60;
+
+        /// <summary>The first enabled camera tagged "MainCamera".</summary>
+        public static Camera main
+        {
+            get
+            {
+                foreach (GameObject go in Engine.objects)
+                {
+                    Camera camera = go.GetComponent<Camera>();
+                    if (camera != null && camera.isActiveAndEnabled && go.tag == "MainCamera")
+                        return camera;
+                }
+                return null;
+            }
+        }
+
+        /// <summary>Pixels from the lower-left corner of the screen; z is the depth in front of the camera.</summary>
+        public Vector3 WorldToScreenPoint(Vector3 position)
+        {
+            Vector3 p = Quaternion.Inverse(transform.rotation) * (position - transform.position);
+            float focal = Screen.height / 2f / (float)System.Math.Tan(fieldOfView * Mathf.Deg2Rad / 2);
+            return new Vector3(Screen.width / 2f + p.x * focal / p.z, Screen.height / 2f + p.y * focal / p.z, p.z);
+        }
     }
 }

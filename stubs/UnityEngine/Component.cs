@@ -39,6 +39,11 @@ namespace UnityEngine
             return _gameObject.GetComponentInParent<T>();
         }
 
+        public T[] GetComponentsInChildren<T>(bool includeInactive = false)
+        {
+            return _gameObject.GetComponentsInChildren<T>(includeInactive);
+        }
+
         internal override void DestroyNow()
         {
             if (destroyed)

@@ -68,7 +68,11 @@ namespace UnityEngine
         public static void Reset()
         {
             foreach (GameObject go in objects)
+            {
                 go.destroyed = true;
+                foreach (Component c in go.components)
+                    c.destroyed = true;
+            }
             objects.Clear();
             destroyQueue.Clear();
             coroutines.Clear();

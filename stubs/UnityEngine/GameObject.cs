@@ -17,12 +17,24 @@ namespace UnityEngine
         {
         }
 
+        /// <summary>With typeof(RectTransform) among the types, the object's transform is a RectTransform.</summary>
+        public GameObject(string name, params Type[] types) : this(name, Array.IndexOf(types, typeof(RectTransform)) >= 0 ? typeof(RectTransform) : typeof(Transform), false)
+        {
+            foreach (Type type in types)
+                if (type != typeof(RectTransform))
+                    AddComponent(type);
+        }
+
         /// <summary>An asset (a prefab placeholder) stays out of the scene.</summary>
-        internal GameObject(string name, bool asset)
+        internal GameObject(string name, bool asset) : this(name, typeof(Transform), asset)
+        {
+        }
+
+        GameObject(string name, Type transformType, bool asset)
         {
             this.name = name;
             this.asset = asset;
-            AddComponent<Transform>();
+            AddComponent(transformType);
             if (!asset)
                 Engine.objects.Add(this);
         }
@@ -38,6 +50,10 @@ namespace UnityEngine
         {
             get { return this; }
         }
+
+        public int layer { get; set; }
+
+        public string tag { get; set; } = "Untagged";
 
         public bool activeSelf
         {
@@ -98,6 +114,24 @@ namespace UnityEngine
                     return found;
             }
             return default(T);
+        }
+
+        public T[] GetComponentsInChildren<T>(bool includeInactive = false)
+        {
+            List<T> found = new List<T>();
+            CollectComponents(found, includeInactive);
+            return found.ToArray();
+        }
+
+        void CollectComponents<T>(List<T> found, bool includeInactive)
+        {
+            if (!includeInactive && !activeInHierarchy)
+                return;
+            foreach (Component c in components)
+                if (c is T)
+                    found.Add((T)(object)c);
+            foreach (Transform child in transform.children)
+                child.gameObject.CollectComponents(found, includeInactive);
         }
 
         public T GetComponentInParent<T>()

@@ -101,6 +101,13 @@ namespace UnityEngine
             return new Vector3(local.x / scale.x, local.y / scale.y, local.z / scale.z);
         }
 
+        public void LookAt(Vector3 worldPosition)
+        {
+            Vector3 direction = worldPosition - position;
+            if (direction.sqrMagnitude > 0)
+                rotation = Quaternion.LookRotation(direction);
+        }
+
         public Vector3 TransformDirection(Vector3 direction)
         {
             return rotation * direction;

@@ -46,6 +46,23 @@ namespace UnityEngine.UI
 
     public class Graphic : MonoBehaviour
     {
+        Color _color = Color.white;
+
+        public Color color
+        {
+            get { return _color; }
+            set { _color = value; }
+        }
+
+        public RectTransform rectTransform
+        {
+            get { return transform as RectTransform; }
+        }
+    }
+
+    public class Text : Graphic
+    {
+        public string text { get; set; }
     }
 
     public class Image : Graphic
@@ -65,6 +82,11 @@ namespace UnityEngine.UI
         {
             get { return _onClick; }
         }
+    }
+
+    public class Slider : MonoBehaviour
+    {
+        public float value { get; set; }
     }
 
     public class InputField : MonoBehaviour

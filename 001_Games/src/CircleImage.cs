@@ -1,0 +1,8 @@
+using UnityEngine.UI;
+
+/// <summary>
+/// 圆形的图片
+/// </summary>
+public class CircleImage : Image
+{
+}
