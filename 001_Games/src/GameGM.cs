@@ -680,7 +680,7 @@ public class GameGM : MonoBehaviour {
 	/// <summary>
 	/// 是否初始化
 	/// </summary>
-	private static bool misInit = true;
+	private static bool misInit = false;
 	/// <summary>
 	/// Returns at once while misInit is true, so tab and history are loaded at most once through
 	/// this path.

@@ -153,6 +153,30 @@ namespace UnityEngine
             return null;
         }
 
+        /// <summary>A copy of this object and its children, not yet awake; map pairs each original with its copy.</summary>
+        internal GameObject Clone(Dictionary<Object, Object> map)
+        {
+            var copy = new GameObject(name, transform.GetType(), false);
+            copy._activeSelf = _activeSelf;
+            copy.layer = layer;
+            copy.tag = tag;
+            copy.transform.CopyLocal(transform);
+            map[this] = copy;
+            map[transform] = copy.transform;
+            foreach (Component c in components)
+            {
+                if (c is Transform)
+                    continue;
+                var component = (Component)Activator.CreateInstance(c.GetType());
+                component.gameObject = copy;
+                copy.components.Add(component);
+                map[c] = component;
+            }
+            foreach (Transform child in transform.children)
+                child.gameObject.Clone(map).transform.SetParent(copy.transform, false);
+            return copy;
+        }
+
         internal override void DestroyNow()
         {
             if (destroyed)

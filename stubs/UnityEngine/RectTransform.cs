@@ -82,6 +82,16 @@ namespace UnityEngine
             set { _pivot = value; }
         }
 
+        internal override void CopyLocal(Transform source)
+        {
+            base.CopyLocal(source);
+            var rect = (RectTransform)source;
+            _anchorMin = rect._anchorMin;
+            _anchorMax = rect._anchorMax;
+            _pivot = rect._pivot;
+            _sizeDelta = rect._sizeDelta;
+        }
+
         /// <summary>The rect in this transform's own space, around its pivot.</summary>
         public Rect rect
         {

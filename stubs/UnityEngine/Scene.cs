@@ -1,4 +1,4 @@
-// Stand-in for scenes: UnityEngine.SceneManagement, Application.LoadLevelAsync and AsyncOperation. Scenes hold no objects here.
+// Stand-in for UnityEngine.Application and scenes (SceneManagement, LoadLevelAsync, AsyncOperation); scenes hold no objects here.
 namespace UnityEngine.SceneManagement
 {
     public struct Scene
@@ -32,6 +32,22 @@ namespace UnityEngine
 {
     public static class Application
     {
+        public delegate void LogCallback(string condition, string stackTrace, LogType type);
+
+        public static event LogCallback logMessageReceived;
+
+        internal static void Report(object message, LogType type)
+        {
+            if (logMessageReceived != null)
+                logMessageReceived(message == null ? "Null" : message.ToString(), "", type);
+        }
+
+        /// <summary>The folder the game may write its own files to.</summary>
+        public static string persistentDataPath
+        {
+            get { return System.IO.Path.Combine(System.IO.Path.GetTempPath(), "Games"); }
+        }
+
         public static AsyncOperation LoadLevelAsync(string sceneName)
         {
             var operation = new AsyncOperation(sceneName);

@@ -143,6 +143,29 @@ namespace UnityEngine
             return current;
         }
 
+        public void SetAsFirstSibling()
+        {
+            if (_parent == null)
+                return;
+            _parent.children.RemoveAll(c => ReferenceEquals(c, this));
+            _parent.children.Insert(0, this);
+        }
+
+        public void SetAsLastSibling()
+        {
+            if (_parent == null)
+                return;
+            _parent.children.RemoveAll(c => ReferenceEquals(c, this));
+            _parent.children.Add(this);
+        }
+
+        internal virtual void CopyLocal(Transform source)
+        {
+            _localPosition = source._localPosition;
+            _localRotation = source._localRotation;
+            _localScale = source._localScale;
+        }
+
         public IEnumerator GetEnumerator()
         {
             return children.ToArray().GetEnumerator();

@@ -7,13 +7,22 @@ namespace UnityEngine.Events
     public delegate void UnityAction();
     public delegate void UnityAction<T0>(T0 arg0);
 
-    public class UnityEvent
+    public abstract class UnityEventBase
+    {
+    }
+
+    public class UnityEvent : UnityEventBase
     {
         readonly List<UnityAction> listeners = new List<UnityAction>();
 
         public void AddListener(UnityAction call)
         {
             listeners.Add(call);
+        }
+
+        public void RemoveAllListeners()
+        {
+            listeners.Clear();
         }
 
         public void Invoke()
@@ -23,7 +32,7 @@ namespace UnityEngine.Events
         }
     }
 
-    public class UnityEvent<T0>
+    public class UnityEvent<T0> : UnityEventBase
     {
         readonly List<UnityAction<T0>> listeners = new List<UnityAction<T0>>();
 
@@ -81,6 +90,34 @@ namespace UnityEngine.UI
         public ButtonClickedEvent onClick
         {
             get { return _onClick; }
+        }
+    }
+
+    public class Toggle : MonoBehaviour
+    {
+        public class ToggleEvent : UnityEvent<bool>
+        {
+        }
+
+        readonly ToggleEvent _onValueChanged = new ToggleEvent();
+        bool _isOn;
+
+        public ToggleEvent onValueChanged
+        {
+            get { return _onValueChanged; }
+        }
+
+        /// <summary>A change raises onValueChanged.</summary>
+        public bool isOn
+        {
+            get { return _isOn; }
+            set
+            {
+                if (_isOn == value)
+                    return;
+                _isOn = value;
+                _onValueChanged.Invoke(value);
+            }
         }
     }
 

@@ -206,6 +206,7 @@ namespace UnityEngine
 
         public static Color white { get { return new Color(1, 1, 1); } }
         public static Color gray { get { return new Color(0.5f, 0.5f, 0.5f); } }
+        public static Color black { get { return new Color(0, 0, 0); } }
 
         public static bool operator ==(Color x, Color y) { return x.r == y.r && x.g == y.g && x.b == y.b && x.a == y.a; }
         public static bool operator !=(Color x, Color y) { return !(x == y); }
