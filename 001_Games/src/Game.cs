@@ -3,6 +3,7 @@ using System.Collections;
 using UnityEngine;
 using Games;
 using com.daldaro;
+using XLua;
 
 /// <summary>
 /// 游戏入口: 各个管理器的静态访问点
@@ -13,6 +14,9 @@ public class Game
     public static AssetManager asset;
     public static ConfigManager config;
     public static AudioManager audio;
+    public static LuaEnv luaEnv;
+    /// <summary>版本检查用的 Lua 环境</summary>
+    public static LuaEnv luaEnvVersion;
     public static GameCanvas canvas;
 
     /// <summary>OnDestroy 之后为 true</summary>
@@ -30,10 +34,27 @@ public class Game
         config = new ConfigManager();
         config.Load();
         audio = new AudioManager();
+        InitLuaEnv();
 
         ProtoC.Install();
         ProtoS.Install();
         yield break;
+    }
+
+    public static void InitLuaEnv()
+    {
+        luaEnv = new LuaEnv();
+    }
+
+    public static void InitLuaEnvVersion()
+    {
+        luaEnvVersion = new LuaEnv();
+    }
+
+    public static void DestoryLuaEnvVersion()
+    {
+        luaEnvVersion.Dispose();
+        luaEnvVersion = null;
     }
 
     public static void Update()
@@ -43,6 +64,7 @@ public class Game
     public static void OnDestroy()
     {
         IsDestroy = true;
+        luaEnv.Dispose();
     }
 
     #region 服务器时间
