@@ -14,6 +14,9 @@ public class Game
     public static AssetManager asset;
     public static ConfigManager config;
     public static AudioManager audio;
+    public static UserData user;
+    public static RaltavexNet raltavexNet;
+    public static RaltavexNetProto proto;
     public static LuaEnv luaEnv;
     /// <summary>版本检查用的 Lua 环境</summary>
     public static LuaEnv luaEnvVersion;
@@ -34,6 +37,9 @@ public class Game
         config = new ConfigManager();
         config.Load();
         audio = new AudioManager();
+        user = new UserData();
+        raltavexNet = new RaltavexNet();
+        proto = new RaltavexNetProto(raltavexNet);
         InitLuaEnv();
 
         ProtoC.Install();
@@ -59,11 +65,13 @@ public class Game
 
     public static void Update()
     {
+        raltavexNet.Run();
     }
 
     public static void OnDestroy()
     {
         IsDestroy = true;
+        raltavexNet.OnExit();
         luaEnv.Dispose();
     }
 

@@ -4,8 +4,6 @@ using XLua;
 using System.Collections.Generic;
 using MessageProtocol;
 using UnityEngine;
-using SprotoType;
-using Sproto;
 using System.Collections.Generic;
 using LuaAPI = XLua.LuaDLL.Lua;
 using RealStatePtr = System.IntPtr;

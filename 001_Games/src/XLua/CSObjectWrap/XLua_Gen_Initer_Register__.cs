@@ -72,8 +72,22 @@ namespace XLua.CSObjectWrap
             __translator.DelayWrapLoader(type, GameGM_LogWrap.__Register);
             type = typeof(PrefabText);
             __translator.DelayWrapLoader(type, PrefabTextWrap.__Register);
+            type = typeof(RaltavexNet);
+            __translator.DelayWrapLoader(type, RaltavexNetWrap.__Register);
+            type = typeof(RaltavexRole);
+            __translator.DelayWrapLoader(type, RaltavexRoleWrap.__Register);
+            type = typeof(RaltavexNetEvent);
+            __translator.DelayWrapLoader(type, RaltavexNetEventWrap.__Register);
+            type = typeof(RaltavexProtocolProcess);
+            __translator.DelayWrapLoader(type, RaltavexProtocolProcessWrap.__Register);
+            type = typeof(RaltavexLogin);
+            __translator.DelayWrapLoader(type, RaltavexLoginWrap.__Register);
+            type = typeof(RaltavexNetConnect);
+            __translator.DelayWrapLoader(type, RaltavexNetConnectWrap.__Register);
             // This wrapper covers JSONNode itself. Any derived node types Lua receives are reached
             // through this wrapper unless they are registered separately.
+            type = typeof(PorotoLuaCall);
+            __translator.DelayWrapLoader(type, PorotoLuaCallWrap.__Register);
             // UnityEngine.UI component types are registered one by one. A UI type missing from
             // this list is not covered by a wrapper here.
             type = typeof(SpriteCache);

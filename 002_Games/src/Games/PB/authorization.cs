@@ -28,6 +28,30 @@ namespace Games.PB {
 	public partial class C_FirstAuthorization_10000 : IExtensible {
 		public C_FirstAuthorization_10000() {}
 
+		private string _account;
+
+		[global::ProtoBuf.ProtoMember(1, IsRequired = true, Name = @"account", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public string account {
+			get { return _account; }
+			set { _account = value; }
+		}
+
+		private string _password;
+
+		[global::ProtoBuf.ProtoMember(2, IsRequired = true, Name = @"password", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public string password {
+			get { return _password; }
+			set { _password = value; }
+		}
+
+		private bool _register;
+
+		[global::ProtoBuf.ProtoMember(3, IsRequired = true, Name = @"register", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public bool register {
+			get { return _register; }
+			set { _register = value; }
+		}
+
 		private IExtension extensionObject;
 
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing) {
@@ -52,6 +76,22 @@ namespace Games.PB {
 	public partial class S_FirstAuthorization_10002 : IExtensible {
 		public S_FirstAuthorization_10002() {}
 
+		private int _result;
+
+		[global::ProtoBuf.ProtoMember(1, IsRequired = true, Name = @"result", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int result {
+			get { return _result; }
+			set { _result = value; }
+		}
+
+		private ulong _char_id;
+
+		[global::ProtoBuf.ProtoMember(2, IsRequired = true, Name = @"char_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public ulong char_id {
+			get { return _char_id; }
+			set { _char_id = value; }
+		}
+
 		private IExtension extensionObject;
 
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing) {
@@ -63,6 +103,14 @@ namespace Games.PB {
 	[global::ProtoBuf.ProtoContract(Name = @"S_ConnectToNewGateway_10003")]
 	public partial class S_ConnectToNewGateway_10003 : IExtensible {
 		public S_ConnectToNewGateway_10003() {}
+
+		private string _ip;
+
+		[global::ProtoBuf.ProtoMember(1, IsRequired = true, Name = @"ip", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public string ip {
+			get { return _ip; }
+			set { _ip = value; }
+		}
 
 		private IExtension extensionObject;
 

@@ -1,0 +1,7 @@
+namespace MessageProtocol
+{
+    /// <summary>房间里的一个玩家</summary>
+    public class RoomPlayerInfo
+    {
+    }
+}
