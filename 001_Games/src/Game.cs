@@ -17,6 +17,7 @@ public class Game
     public static UserData user;
     public static RaltavexNet raltavexNet;
     public static RaltavexNetProto proto;
+    public static ChatManager chat;
     public static LuaEnv luaEnv;
     /// <summary>版本检查用的 Lua 环境</summary>
     public static LuaEnv luaEnvVersion;
@@ -37,13 +38,14 @@ public class Game
         config = new ConfigManager();
         config.Load();
         audio = new AudioManager();
+        ProtoC.Install();
+        ProtoS.Install();
         user = new UserData();
         raltavexNet = new RaltavexNet();
         proto = new RaltavexNetProto(raltavexNet);
+        chat = new ChatManager();
+        chat.Install();
         InitLuaEnv();
-
-        ProtoC.Install();
-        ProtoS.Install();
         yield break;
     }
 

@@ -105,6 +105,7 @@ public class RaltavexLogin
         }
         net.SocketIsAuthsucceed = true;
         net.account.accountId = (long)msg.char_id;
+        Game.user.uid = msg.char_id;
         RaltavexNetEvent.Raise("onAuthSucceed");
         if (loginSuccessEvent != null)
             loginSuccessEvent();

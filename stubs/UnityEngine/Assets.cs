@@ -56,6 +56,11 @@ namespace UnityEngine
         }
     }
 
+    /// <summary>No sound is made.</summary>
+    public class AudioSource : Behaviour
+    {
+    }
+
     public class AnimationClip : Object
     {
     }

@@ -58,6 +58,11 @@ namespace UnityEngine
                 Engine.destroyQueue.Add(obj);
         }
 
+        /// <summary>Scenes hold no objects here, so nothing is unloaded anyway.</summary>
+        public static void DontDestroyOnLoad(Object target)
+        {
+        }
+
         public static void DestroyImmediate(Object obj)
         {
             if (obj)

@@ -74,10 +74,11 @@ namespace Games.Tests
             item.Handle(Encode(new S_SetSpeaker_16039 { char_id = 90000000001UL, opt = 1 }));
             item.callback -= listener;
 
-            Assert.False(item.hasListen);
             Assert.Equal(90000000001UL, received.char_id);
             Assert.Equal(1u, received.opt);
-            item.Handle(Encode(new S_SetSpeaker_16039()));
+            IProtoItem unheard = ProtoS.GetItemByOpcode(12015);
+            Assert.False(unheard.hasListen);
+            unheard.Handle(Encode(new S_AddTrap_12015 { info = new TrapInfo() }));
         }
 
         [Fact]
