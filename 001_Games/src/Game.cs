@@ -11,8 +11,13 @@ using XLua;
 public class Game
 {
     public static GameObject go;
+    public static MainThreadManager mainThread;
     public static AssetManager asset;
+    public static SDKStatisPlugin sdkStatis;
     public static ConfigManager config;
+    public static MenuManager menu;
+    public static ModuleManager module;
+    public static LoadManager loader;
     public static AudioManager audio;
     public static UserData user;
     public static RaltavexNet raltavexNet;
@@ -21,7 +26,10 @@ public class Game
     public static LuaEnv luaEnv;
     /// <summary>版本检查用的 Lua 环境</summary>
     public static LuaEnv luaEnvVersion;
+    public static GameCamera camera;
     public static GameCanvas canvas;
+    public static UILayer uiLayer;
+    public static GameCircle cricle;
 
     /// <summary>OnDestroy 之后为 true</summary>
     public static bool IsDestroy { get; private set; }
@@ -33,8 +41,16 @@ public class Game
     {
         Game.go = go;
         IsDestroy = false;
+        mainThread = new MainThreadManager();
         asset = new AssetManager();
+        sdkStatis = new SDKStatisPlugin();
+        menu = new MenuManager();
+        module = new ModuleManager();
+        loader = new LoadManager();
+        camera = new GameCamera();
         canvas = new GameCanvas();
+        uiLayer = new UILayer();
+        cricle = new GameCircle();
         config = new ConfigManager();
         config.Load();
         audio = new AudioManager();

@@ -651,8 +651,11 @@ return wrap, finish_object, finish_class, function(t, k) return t[k] end, setmet
             lua.LoadString("return function(e) return tostring(e) end");
             lua.Call(0, 1);
             errorFuncRef = lua.Ref(LuaRegistry.Index);
-            // The generated register lives in the game's assembly; its static constructor adds its initer.
-            foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
+            // The generated register lives in the game's assembly, loaded or referenced by a loaded one;
+            // its static constructor adds its initer.
+            IEnumerable<Assembly> assemblies = AppDomain.CurrentDomain.GetAssemblies()
+                .SelectMany(a => a.GetReferencedAssemblies().Select(Assembly.Load).Concat(new[] { a })).Distinct();
+            foreach (Assembly assembly in assemblies)
             {
                 Type register = assembly.GetType("XLua.CSObjectWrap.XLua_Gen_Initer_Register__");
                 if (register != null)

@@ -44,6 +44,8 @@ namespace XLua.CSObjectWrap
             // Init, which let Lua tables implement an interface.
             // These two DOTween types carry the 46 suffix and hold the UI-related shortcuts. They
             // are listed apart from the other DOTween types, but they are registered the same way.
+            type = typeof(Game);
+            __translator.DelayWrapLoader(type, GameWrap.__Register);
             // A nested type is registered separately from the type that contains it. The entry for
             // UILayer does not expose UILayer.Layer to Lua by itself.
             // The wrapper class names use a different prefix from the C# namespace. Both names are

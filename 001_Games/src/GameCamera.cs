@@ -1,0 +1,6 @@
+/// <summary>
+/// 游戏相机
+/// </summary>
+public class GameCamera
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// 圈
+/// </summary>
+public class GameCircle
+{
+}

@@ -1,0 +1,9 @@
+namespace Games
+{
+    /// <summary>
+    /// 加载
+    /// </summary>
+    public class LoadManager
+    {
+    }
+}

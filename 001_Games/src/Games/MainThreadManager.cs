@@ -1,0 +1,9 @@
+namespace Games
+{
+    /// <summary>
+    /// 主线程任务
+    /// </summary>
+    public class MainThreadManager
+    {
+    }
+}

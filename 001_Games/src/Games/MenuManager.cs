@@ -1,0 +1,9 @@
+namespace Games
+{
+    /// <summary>
+    /// 菜单
+    /// </summary>
+    public class MenuManager
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Games
+{
+    /// <summary>
+    /// 功能模块
+    /// </summary>
+    public class ModuleManager
+    {
+    }
+}

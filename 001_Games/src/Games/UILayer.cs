@@ -1,0 +1,9 @@
+namespace Games
+{
+    /// <summary>
+    /// 界面层级
+    /// </summary>
+    public class UILayer
+    {
+    }
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// SDK 统计
+/// </summary>
+public class SDKStatisPlugin
+{
+}
