@@ -12,22 +12,6 @@ namespace Games.Tests
             Host.Start();
         }
 
-        static string Errors(Action action)
-        {
-            var log = new StringWriter();
-            TextWriter error = Console.Error;
-            Console.SetError(log);
-            try
-            {
-                action();
-            }
-            finally
-            {
-                Console.SetError(error);
-            }
-            return log.ToString();
-        }
-
         [Fact]
         public void TheStartLoadsTheLevelTablesIntoOneTable()
         {
@@ -62,10 +46,10 @@ namespace Games.Tests
             Assert.Equal(new[] { 40, 40, 20 }, Game.config.towerRetrofitAttribute.GetConfig(6002).weightLength);
 
             UnitStarConfig missing = null;
-            string log = Errors(() => missing = Game.config.towerStar.GetConfig(3001, 9));
+            string log = Host.Console(() => missing = Game.config.towerStar.GetConfig(3001, 9));
             Assert.Null(missing);
             Assert.Contains("TowerStarConfig towerId=3001, star=9", log);
-            Assert.Contains("UnitLevelConfig unitId=1001, level=9", Errors(() => Game.config.unitLevel.GetConfig(1001, 9, 1)));
+            Assert.Contains("UnitLevelConfig unitId=1001, level=9", Host.Console(() => Game.config.unitLevel.GetConfig(1001, 9, 1)));
         }
 
         [Fact]

@@ -14,20 +14,10 @@ namespace Games.Tests
             var go = new GameObject("Tests");
             go.AddComponent<TestLoger>();
             var vectors = go.AddComponent<TestVerctor3>();
-            var log = new StringWriter();
-            TextWriter output = Console.Out;
-            Console.SetOut(log);
-            try
-            {
-                Engine.Step();
-            }
-            finally
-            {
-                Console.SetOut(output);
-            }
+            string log = Host.Console(Engine.Step);
 
             Assert.Equal(new[] { "Hello", "Hello11", "(100.0, 5.0, 30.0)", "(56.0, 5.0, 30.0)", "(66.0, 5.0, 30.0)", "(100.0, 5.0, 30.0)" },
-                log.ToString().Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries));
+                log.Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries));
             Assert.Equal(new Vector3(9, 5, 30), vectors.v2);
         }
     }

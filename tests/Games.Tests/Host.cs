@@ -29,6 +29,25 @@ namespace Games.Tests
             Engine.Step();
         }
 
+        /// <summary>What the action writes to the console, output and errors together.</summary>
+        public static string Console(Action action)
+        {
+            var log = new StringWriter();
+            TextWriter output = System.Console.Out, error = System.Console.Error;
+            System.Console.SetOut(log);
+            System.Console.SetError(log);
+            try
+            {
+                action();
+            }
+            finally
+            {
+                System.Console.SetOut(output);
+                System.Console.SetError(error);
+            }
+            return log.ToString();
+        }
+
         /// <summary>An empty "Launch" scene at time 0; the game's installed state stays.</summary>
         public static void NewScene()
         {

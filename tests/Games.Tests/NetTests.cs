@@ -152,24 +152,21 @@ namespace Games.Tests
             Action<S_SetSpeaker_16039> onNotice = msg => got = msg;
             var item = (ProtoItem<S_SetSpeaker_16039>)ProtoS.GetItemByOpcode(16039);
             item.callback += onNotice;
-            var log = new StringWriter();
-            TextWriter error = Console.Error;
-            Console.SetError(log);
+            string log;
             try
             {
                 byte[] unknown = Frame(99999, new S_SetSpeaker_16039 { char_id = 1, opt = 1 });
                 byte[] known = Frame(16039, new S_SetSpeaker_16039 { char_id = 42, opt = 1 });
                 stream.Write(unknown, 0, unknown.Length);
                 stream.Write(known, 0, known.Length);
-                RunUntil(() => got != null);
+                log = Host.Console(() => RunUntil(() => got != null));
             }
             finally
             {
-                Console.SetError(error);
                 item.callback -= onNotice;
             }
             Assert.Equal(42UL, got.char_id);
-            Assert.Contains("[SocketNet] RaltavexNet 不存在opcode=99999的ProtoItem", log.ToString());
+            Assert.Contains("[SocketNet] RaltavexNet 不存在opcode=99999的ProtoItem", log);
         }
 
         [Fact]

@@ -39,20 +39,13 @@ namespace Games.Tests
         [Fact]
         public void AnUnknownTypeIsLoggedAndReturnsNull()
         {
-            var log = new StringWriter();
-            TextWriter error = Console.Error;
-            Console.SetError(log);
-            try
+            string log = Host.Console(() =>
             {
                 Assert.Null(ProtoC.GetItemByType(typeof(TrapInfo)));
                 Assert.Null(ProtoS.GetItemByMsg("text"));
-            }
-            finally
-            {
-                Console.SetError(error);
-            }
-            Assert.Contains("[SocketNet] ProtoC 不存在type=Games.PB.TrapInfo的ProtoItem", log.ToString());
-            Assert.Contains("[SocketNet] ProtoS 不存在type=System.String的ProtoItem", log.ToString());
+            });
+            Assert.Contains("[SocketNet] ProtoC 不存在type=Games.PB.TrapInfo的ProtoItem", log);
+            Assert.Contains("[SocketNet] ProtoS 不存在type=System.String的ProtoItem", log);
         }
 
         [Fact]

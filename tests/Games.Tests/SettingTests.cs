@@ -7,22 +7,6 @@ namespace Games.Tests
 {
     public class SettingTests
     {
-        static string Output(Action action)
-        {
-            var log = new StringWriter();
-            TextWriter output = Console.Out;
-            Console.SetOut(log);
-            try
-            {
-                action();
-            }
-            finally
-            {
-                Console.SetOut(output);
-            }
-            return log.ToString();
-        }
-
         [Fact]
         public void SavedSettingsLoadBackAndAMissingFileGivesTheDefaults()
         {
@@ -68,7 +52,7 @@ namespace Games.Tests
         [Fact]
         public void TheFPJsonTestKeepsTheValueAndTheConcreteUnits()
         {
-            string log = Output(() => new GameObject("Test").AddComponent<TestFPJson>().TestJsonWrite());
+            string log = Host.Console(() => new GameObject("Test").AddComponent<TestFPJson>().TestJsonWrite());
 
             string read = log.Substring(log.IndexOf("config2="));
             Assert.Contains("id=10, name=ZF, rate=0.2598, time=43315.31 unit=MyHero id=2 heroType=3", read);
@@ -88,7 +72,7 @@ namespace Games.Tests
             Assert.Equal(25, test.prop2.Id);
             Assert.Equal(PropType.Per, test.prop2.PropType);
             Assert.Equal(12.5f, test.prop2.val);
-            Assert.Contains("\"appName\": \"demoapp\"", Output(() => new GameObject("Test").AddComponent<TestJson>().TestToJson()));
+            Assert.Contains("\"appName\": \"demoapp\"", Host.Console(() => new GameObject("Test").AddComponent<TestJson>().TestToJson()));
         }
     }
 }

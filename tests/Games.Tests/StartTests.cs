@@ -67,18 +67,8 @@ namespace Games.Tests
         public void AThrowingEventIsLoggedNotThrown()
         {
             EventTools.RegisterEvent("StartTests.throw", p => { throw new InvalidOperationException("broken handler"); });
-            var log = new StringWriter();
-            TextWriter error = Console.Error;
-            Console.SetError(log);
-            try
-            {
-                EventTools.SendEvent("StartTests.throw");
-            }
-            finally
-            {
-                Console.SetError(error);
-            }
-            Assert.Contains("broken handler", log.ToString());
+            string log = Host.Console(() => EventTools.SendEvent("StartTests.throw"));
+            Assert.Contains("broken handler", log);
         }
 
         [Fact]
