@@ -43,13 +43,11 @@ public class MumbleMicrophone
     /// <summary>Incoming voice is played only while this is on.</summary>
     public bool PlayVoice { get; set; }
     public bool IsSending { get; private set; }
-    public int SampleRate { get; private set; }
     /// <summary>Voice frames waiting to be sent.</summary>
     public Queue<byte[]> package = new Queue<byte[]>();
 
     public void StartSendingAudio(int sampleRate)
     {
-        SampleRate = sampleRate;
         IsSending = true;
     }
 

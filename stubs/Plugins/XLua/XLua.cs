@@ -576,7 +576,7 @@ return wrap, finish_object, finish_class, function(t, k) return t[k] end, setmet
         }
     }
 
-    public class LuaBase : IDisposable
+    public class LuaBase
     {
         protected int luaReference;
         protected LuaEnv luaEnv;
@@ -590,12 +590,6 @@ return wrap, finish_object, finish_class, function(t, k) return t[k] end, setmet
         internal int Reference
         {
             get { return luaReference; }
-        }
-
-        public void Dispose()
-        {
-            if (luaEnv.L != IntPtr.Zero)
-                luaEnv.lua.Unref(LuaRegistry.Index, luaReference);
         }
     }
 
