@@ -13,11 +13,13 @@ namespace Games.Tests
     static class Host
     {
         public static GameObject main;
+        static bool started;
 
         public static void Start()
         {
-            if (main != null || Game.go != null)
+            if (started)
                 return;
+            started = true;
             Engine.Reset();
             string root = AppContext.BaseDirectory;
             while (!Directory.Exists(Path.Combine(root, "001_Games")))

@@ -85,7 +85,7 @@ public class GameServer : IDisposable
                 new Thread(() => Serve(player)) { IsBackground = true }.Start();
             }
         }
-        catch (SocketException)
+        catch (Exception e) when (e is SocketException || e is InvalidOperationException)
         {
         }
     }
@@ -104,7 +104,7 @@ public class GameServer : IDisposable
                     Handle(player, opcode, body);
             }
         }
-        catch (Exception e) when (e is IOException || e is ObjectDisposedException || e is EndOfStreamException)
+        catch (Exception e) when (e is IOException || e is InvalidOperationException)
         {
         }
         lock (players)
@@ -210,7 +210,7 @@ public class GameServer : IDisposable
         {
             player.client.GetStream().Write(frame.ToArray(), 0, (int)frame.Length);
         }
-        catch (Exception e) when (e is IOException || e is ObjectDisposedException)
+        catch (Exception e) when (e is IOException || e is InvalidOperationException)
         {
         }
     }
