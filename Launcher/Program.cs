@@ -21,6 +21,7 @@ static class Program
         Debug.Log(string.Format("Scene {0}: {1} frames, {2} unit levels loaded, {3} requests and {4} responses registered",
             GameScene.CurrentName, Time.frameCount, Game.config.unitLevel.configs.Count, ProtoC.opcodeDict.Count, ProtoS.opcodeDict.Count));
 
+        bool loggedIn;
         using (var server = new GameServer(0))
         {
             Game.raltavexNet.Init(server.Address);
@@ -31,11 +32,12 @@ static class Program
                 Engine.Step();
                 System.Threading.Thread.Sleep(2);
             }
+            loggedIn = Game.raltavexNet.SocketIsAuthsucceed;
         }
 
         UnityEngine.Object.Destroy(main);
         Engine.Step();
         Debug.Log("Game destroyed: " + Game.IsDestroy);
-        return 0;
+        return loggedIn ? 0 : 1;
     }
 }

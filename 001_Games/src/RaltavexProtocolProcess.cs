@@ -2,29 +2,12 @@ using System.Collections.Generic;
 using MessageProtocol;
 
 /// <summary>
-/// 服务器通知的处理: 更新角色数据和房间状态, 触发对应的 RaltavexNetEvent 事件
+/// 服务器通知的处理: 更新角色数据, 触发对应的 RaltavexNetEvent 事件
 /// </summary>
 public class RaltavexProtocolProcess
 {
     public RaltavexNet net;
     private readonly RaltavexNetEvent netEvent = new RaltavexNetEvent();
-
-    /// <summary>房间里的玩家: 队伍 → 玩家id → 玩家</summary>
-    public Dictionary<int, Dictionary<int, RoomPlayerInfo>> roomPlayers = new Dictionary<int, Dictionary<int, RoomPlayerInfo>>();
-    public int mapResId;
-    public int mapX;
-    public int mapZ;
-    public bool inGame;
-    public bool matching;
-    /// <summary>匹配成功后开始的倒计时(秒)</summary>
-    public int matchSecond;
-    public int teamFlag;
-    public bool ready;
-    public bool battleStarted;
-    public string matchInfo;
-    public bool win;
-    public uint serverFrameId;
-    public string frameData;
 
     public RaltavexProtocolProcess(RaltavexNet net)
     {
@@ -71,17 +54,9 @@ public class RaltavexProtocolProcess
         netEvent.CallTellCcharData();
     }
 
-    public void on_tell_client_load_map(int mapresid, int mapx, int mapz)
-    {
-        mapResId = mapresid;
-        mapX = mapx;
-        mapZ = mapz;
-    }
-
-    public void on_tell_client_enter_game()
-    {
-        inGame = true;
-    }
+    // 地图、进入游戏、匹配和战斗的通知在 C# 这边没有对应的 RaltavexNetEvent 事件
+    public void on_tell_client_load_map(int mapresid, int mapx, int mapz) { }
+    public void on_tell_client_enter_game() { }
 
     public void on_recharge_succeed_add_gold(long gold)
     {
@@ -112,64 +87,16 @@ public class RaltavexProtocolProcess
         netEvent.CallTellClientDecMoney(money);
     }
 
-    public void on_rsp_room_start_battle(int retcode)
-    {
-        battleStarted = retcode == 0;
-    }
-
-    public void on_rsp_start_match(int retcode, string timepars)
-    {
-        matching = retcode == 0;
-    }
-
-    public void on_notify_add_player(int team, int id, RoomPlayerInfo info)
-    {
-        if (!roomPlayers.ContainsKey(team))
-            roomPlayers[team] = new Dictionary<int, RoomPlayerInfo>();
-        roomPlayers[team][id] = info;
-    }
-
-    public void on_notify_match_success(int second)
-    {
-        matching = false;
-        matchSecond = second;
-    }
-
-    public void on_rsp_tell_ready(int teamflag, string info)
-    {
-        teamFlag = teamflag;
-        ready = true;
-    }
-
-    public void on_notify_start_battle()
-    {
-        battleStarted = true;
-    }
-
-    public void on_rsp_tell_start_battle_ready(int retcode, string info)
-    {
-        ready = retcode == 0;
-    }
-
-    public void on_notify_enter_battle(string matchinfo)
-    {
-        matchInfo = matchinfo;
-    }
-
-    public void on_notify_frame_update(uint serverframeid, uint delay, string framedata, uint seed, long chaprocessid, long serverstate, long leftsecond, long teamcampid)
-    {
-        serverFrameId = serverframeid;
-        frameData = framedata;
-    }
-
-    public void on_rsp_end_battle(int retcode, string info)
-    {
-        battleStarted = false;
-    }
-
-    public void on_notify_battle_result(string info, int winflag)
-    {
-        win = winflag != 0;
-        battleStarted = false;
-    }
+    // 匹配和战斗的通知同样没有对应的事件
+    public void on_rsp_room_start_battle(int retcode) { }
+    public void on_rsp_start_match(int retcode, string timepars) { }
+    public void on_notify_add_player(int team, int id, RoomPlayerInfo info) { }
+    public void on_notify_match_success(int second) { }
+    public void on_rsp_tell_ready(int teamflag, string info) { }
+    public void on_notify_start_battle() { }
+    public void on_rsp_tell_start_battle_ready(int retcode, string info) { }
+    public void on_notify_enter_battle(string matchinfo) { }
+    public void on_notify_frame_update(uint serverframeid, uint delay, string framedata, uint seed, long chaprocessid, long serverstate, long leftsecond, long teamcampid) { }
+    public void on_rsp_end_battle(int retcode, string info) { }
+    public void on_notify_battle_result(string info, int winflag) { }
 }

@@ -10,27 +10,22 @@ public static class StringUtils
 {
     #region 读表
     /// <summary>第 index 格的内容; index 为 -1 或越界时为空</summary>
-    private static string GetCell(string[] csv, int index)
-    {
-        return index >= 0 && index < csv.Length ? csv[index].Trim() : "";
-    }
-
     public static string GetString(this string[] csv, int index)
     {
-        return GetCell(csv, index);
+        return index >= 0 && index < csv.Length ? csv[index].Trim() : "";
     }
 
     /// <summary>空格读作 0</summary>
     public static int GetInt32(this string[] csv, int index)
     {
-        string cell = GetCell(csv, index);
+        string cell = GetString(csv, index);
         return cell == "" ? 0 : int.Parse(cell, CultureInfo.InvariantCulture);
     }
 
     /// <summary>空格读作 0</summary>
     public static float GetSingle(this string[] csv, int index)
     {
-        string cell = GetCell(csv, index);
+        string cell = GetString(csv, index);
         return cell == "" ? 0 : float.Parse(cell, CultureInfo.InvariantCulture);
     }
 
@@ -38,7 +33,7 @@ public static class StringUtils
     public static List<int> GetInt32List(this string[] csv, int index, char separator)
     {
         List<int> list = new List<int>();
-        foreach (string item in GetCell(csv, index).Split(new[] { separator }, StringSplitOptions.RemoveEmptyEntries))
+        foreach (string item in GetString(csv, index).Split(new[] { separator }, StringSplitOptions.RemoveEmptyEntries))
             list.Add(int.Parse(item.Trim(), CultureInfo.InvariantCulture));
         return list;
     }

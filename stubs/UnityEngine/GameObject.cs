@@ -46,11 +46,6 @@ namespace UnityEngine
             get { return (Transform)components[0]; }
         }
 
-        public GameObject gameObject
-        {
-            get { return this; }
-        }
-
         public int layer { get; set; }
 
         public string tag { get; set; } = "Untagged";

@@ -76,12 +76,6 @@ namespace UnityEngine
             set { Vector2 p = anchoredPosition; _anchorMax = value; anchoredPosition = p; }
         }
 
-        public Vector2 pivot
-        {
-            get { return _pivot; }
-            set { _pivot = value; }
-        }
-
         internal override void CopyLocal(Transform source)
         {
             base.CopyLocal(source);

@@ -46,11 +46,6 @@ namespace UnityEngine
             _bytes = bytes;
         }
 
-        public byte[] bytes
-        {
-            get { return _bytes; }
-        }
-
         public string text
         {
             get { return new StreamReader(new MemoryStream(_bytes)).ReadToEnd(); }

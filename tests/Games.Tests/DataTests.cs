@@ -42,6 +42,7 @@ namespace Games.Tests
         [Fact]
         public void AMissingConfigFileGivesNoText()
         {
+            Host.Start();
             string text = "unset";
             ConfigSetting.Load("Config/NoSuchTable", (path, t) => text = t);
             Assert.Null(text);

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Net.Sockets;
-using Games.PB;
 using MessageProtocol;
 using XLua;
 using Xunit;
@@ -71,11 +69,7 @@ namespace Games.Tests
             env.DoString("net:Init('" + server.Address + "') net.loginCtl:Login('dave', 'pw')");
             NetTests.RunUntil(() => Game.raltavexNet.SocketIsAuthsucceed);
 
-            string[] address = server.Address.Split(':');
-            NetworkStream other = new TcpClient(address[0], int.Parse(address[1])).GetStream();
-            byte[] login = NetTests.Frame(10000, new C_FirstAuthorization_10000 { account = "dave", password = "pw" });
-            other.Write(login, 0, login.Length);
-            Assert.Equal(0, NetTests.Read<S_FirstAuthorization_10002>(other, 10002).result);
+            NetTests.Player(server, "dave", false);
 
             NetTests.RunUntil(() => Game.raltavexNet.SocketIsKickOffline);
             Assert.Equal(true, env.DoString("return net.SocketIsKickOffline")[0]);

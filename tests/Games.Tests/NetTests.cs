@@ -71,12 +71,12 @@ namespace Games.Tests
             }
         }
 
-        /// <summary>Another player, logged in through a plain socket.</summary>
-        internal static NetworkStream Player(GameServer server, string account)
+        /// <summary>Another player, logged in (and registered first, unless told not to) through a plain socket.</summary>
+        internal static NetworkStream Player(GameServer server, string account, bool register = true)
         {
             string[] address = server.Address.Split(':');
             NetworkStream stream = new TcpClient(address[0], int.Parse(address[1])).GetStream();
-            byte[] login = Frame(10000, new C_FirstAuthorization_10000 { account = account, password = "pw", register = true });
+            byte[] login = Frame(10000, new C_FirstAuthorization_10000 { account = account, password = "pw", register = register });
             stream.Write(login, 0, login.Length);
             Assert.Equal(0, Read<S_FirstAuthorization_10002>(stream, 10002).result);
             return stream;

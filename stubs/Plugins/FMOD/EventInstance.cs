@@ -14,7 +14,6 @@ namespace FMOD.Studio
     public enum STOP_MODE
     {
         ALLOWFADEOUT,
-        IMMEDIATE,
     }
 
     public enum PLAYBACK_STATE

@@ -57,14 +57,6 @@ public class GameServer : IDisposable
             accounts[name] = new Account { name = name, password = password, charId = nextCharId++ };
     }
 
-    /// <summary>Tells every player to move to another gateway (S_ConnectToNewGateway_10003).</summary>
-    public void MoveToGateway(string address)
-    {
-        lock (players)
-            foreach (Player player in players)
-                Send(player, new S_ConnectToNewGateway_10003 { ip = address });
-    }
-
     public void Dispose()
     {
         listener.Stop();

@@ -170,13 +170,13 @@ namespace XLua.CSObjectWrap
 			Utils.BeginObjectRegister(typeof(RaltavexRole), L, translator, 0, 6, 0, 0);
 			
 			
-			Utils.RegisterFunc(L, Utils.METHOD_IDX, "GetRoleDataNum", getRoleDataNumFunc = getRoleDataNumFunc ?? _m_GetRoleDataNum);
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "GetRoleDataNum", getRoleDataNumFunc ?? (getRoleDataNumFunc = _m_GetRoleDataNum));
             
-			Utils.RegisterFunc(L, Utils.METHOD_IDX, "AddRoleDataToRoleList", addRoleDataToRoleListFunc = addRoleDataToRoleListFunc ?? _m_AddRoleDataToRoleList);
-			Utils.RegisterFunc(L, Utils.METHOD_IDX, "GetRoleDataList", getRoleDataListFunc = getRoleDataListFunc ?? _m_GetRoleDataList);
-			Utils.RegisterFunc(L, Utils.METHOD_IDX, "DeleteRoleDataByID", deleteRoleDataByIDFunc = deleteRoleDataByIDFunc ?? _m_DeleteRoleDataByID);
-			Utils.RegisterFunc(L, Utils.METHOD_IDX, "SetRoleDataByID", setRoleDataByIDFunc = setRoleDataByIDFunc ?? _m_SetRoleDataByID);
-			Utils.RegisterFunc(L, Utils.METHOD_IDX, "GetRoleData", getRoleDataFunc = getRoleDataFunc ?? _m_GetRoleData);
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "AddRoleDataToRoleList", addRoleDataToRoleListFunc ?? (addRoleDataToRoleListFunc = _m_AddRoleDataToRoleList));
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "GetRoleDataList", getRoleDataListFunc ?? (getRoleDataListFunc = _m_GetRoleDataList));
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "DeleteRoleDataByID", deleteRoleDataByIDFunc ?? (deleteRoleDataByIDFunc = _m_DeleteRoleDataByID));
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "SetRoleDataByID", setRoleDataByIDFunc ?? (setRoleDataByIDFunc = _m_SetRoleDataByID));
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "GetRoleData", getRoleDataFunc ?? (getRoleDataFunc = _m_GetRoleData));
 			
 			
 			Utils.EndObjectRegister(typeof(RaltavexRole), L, translator, null, null,
@@ -184,7 +184,7 @@ namespace XLua.CSObjectWrap
 
 		    // The constructor is installed as the class table's call handler; the 1 counts the
 		    // single static field registered below.
-		    Utils.BeginClassRegister(typeof(RaltavexRole), L, createInstanceFunc = createInstanceFunc ?? __CreateInstance, 1, 0, 0);
+		    Utils.BeginClassRegister(typeof(RaltavexRole), L, createInstanceFunc ?? (createInstanceFunc = __CreateInstance), 1, 0, 0);
 			
 			
             

@@ -1,5 +1,3 @@
-using ProtoBuf;
-
 // The trap proto file: the request and response structs keyed by ProtoC/ProtoS, and their aliases.
 [global::ProtoBuf.ProtoContract(Name = @"CMSG_ActivePrisonSkill_Req")]
 public partial class CMSG_ActivePrisonSkill_Req { }
