@@ -63,6 +63,16 @@ namespace UnityEngine
 
     public class AnimationClip : Object
     {
+        public float length { get; set; }
+    }
+
+    /// <summary>A blank controller: it holds no clips.</summary>
+    public class RuntimeAnimatorController : Object
+    {
+        public AnimationClip[] animationClips
+        {
+            get { return new AnimationClip[0]; }
+        }
     }
 
     public struct AnimatorClipInfo
@@ -70,10 +80,32 @@ namespace UnityEngine
         public AnimationClip clip { get; internal set; }
     }
 
-    /// <summary>No animation is played: Play switches the current state, whose clip bears the state's name.</summary>
+    /// <summary>No animation is played: Play switches the current state, whose clip bears the state's name; one layer, the prefab's controller is blank.</summary>
     public class Animator : Behaviour
     {
         AnimationClip current;
+
+        public RuntimeAnimatorController runtimeAnimatorController { get; set; } = new RuntimeAnimatorController();
+        public float speed { get; set; } = 1;
+
+        public int layerCount
+        {
+            get { return 1; }
+        }
+
+        /// <summary>The base layer's weight is always 1.</summary>
+        public float GetLayerWeight(int layerIndex)
+        {
+            return 1;
+        }
+
+        public void SetLayerWeight(int layerIndex, float weight)
+        {
+        }
+
+        public void SetFloat(string name, float value)
+        {
+        }
 
         public void Play(string stateName)
         {

@@ -20,14 +20,18 @@ namespace UnityEngine
         internal static readonly List<AsyncOperation> operations = new List<AsyncOperation>();
         static readonly Dictionary<string, MethodInfo> messages = new Dictionary<string, MethodInfo>();
         static double clock;
+        static double gameClock;
 
         /// <summary>Runs one frame: Start, FixedUpdate, Update, coroutines, LateUpdate, OnGUI, end of frame, destroys.</summary>
         public static void Step()
         {
             Time.frameCount++;
             clock += FrameTime;
-            Time.deltaTime = (float)FrameTime;
-            Time.time = Time.realtimeSinceStartup = (float)clock;
+            gameClock += FrameTime * Time.timeScale;
+            Time.unscaledDeltaTime = (float)FrameTime;
+            Time.deltaTime = Time.smoothDeltaTime = (float)FrameTime * Time.timeScale;
+            Time.unscaledTime = Time.realtimeSinceStartup = (float)clock;
+            Time.time = Time.fixedTime = (float)gameClock;
 
             List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
             foreach (GameObject go in objects.ToArray())
@@ -78,9 +82,11 @@ namespace UnityEngine
             coroutines.Clear();
             operations.Clear();
             Time.frameCount = 0;
-            clock = 0;
+            clock = gameClock = 0;
             PlayerPrefs.values.Clear();
             Time.time = Time.deltaTime = Time.realtimeSinceStartup = 0;
+            Time.fixedTime = Time.smoothDeltaTime = Time.unscaledDeltaTime = Time.unscaledTime = 0;
+            Time.timeScale = 1;
             SceneManagement.SceneManager.activeScene = default(SceneManagement.Scene);
         }
 
@@ -159,10 +165,17 @@ namespace UnityEngine
         }
     }
 
+    /// <summary>Frames of Engine.FrameTime; timeScale scales deltaTime and time, the unscaled and realtime values ignore it.</summary>
     public static class Time
     {
+        public static float timeScale { get; set; } = 1;
+        public static float fixedDeltaTime { get { return (float)Engine.FrameTime; } }
         public static float time { get; internal set; }
+        public static float fixedTime { get; internal set; }
         public static float deltaTime { get; internal set; }
+        public static float smoothDeltaTime { get; internal set; }
+        public static float unscaledDeltaTime { get; internal set; }
+        public static float unscaledTime { get; internal set; }
         public static float realtimeSinceStartup { get; internal set; }
         public static int frameCount { get; internal set; }
     }

@@ -58,6 +58,8 @@ namespace UnityEngine
         public float sqrMagnitude { get { return x * x + y * y + z * z; } }
         public float magnitude { get { return (float)Math.Sqrt(sqrMagnitude); } }
 
+        public static float Distance(Vector3 a, Vector3 b) { return (a - b).magnitude; }
+
         public static Vector3 Cross(Vector3 a, Vector3 b)
         {
             return new Vector3(a.y * b.z - a.z * b.y, a.z * b.x - a.x * b.z, a.x * b.y - a.y * b.x);
@@ -228,6 +230,10 @@ namespace UnityEngine
         {
             return value < min ? min : value > max ? max : value;
         }
+
+        public static float Min(float a, float b) { return a < b ? a : b; }
+        public static int Min(int a, int b) { return a < b ? a : b; }
+        public static float Max(float a, float b) { return a > b ? a : b; }
 
         public static float Repeat(float t, float length)
         {

@@ -22,6 +22,9 @@ namespace Games
         public WeaponAwakeConfigReader weaponAwake = new WeaponAwakeConfigReader();
         public WeaponGradeConfigReader weaponGrade = new WeaponGradeConfigReader();
         public WeaponStarConfigReader weaponStar = new WeaponStarConfigReader();
+        public UnitConfigReader unit = new UnitConfigReader();
+        public AvatarConfigReader avatar = new AvatarConfigReader();
+        public DungeonConfigReader dungeon = new DungeonConfigReader();
 
         /// <summary>
         /// 按 Sort 的顺序加载每张有 ConfigCsv 的表

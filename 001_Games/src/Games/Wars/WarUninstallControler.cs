@@ -1,4 +1,3 @@
-using Assets.Scripts.Modules.Gameplay.GameGuides.Const;
 using com.daldaro;
 
 namespace Games.Wars {

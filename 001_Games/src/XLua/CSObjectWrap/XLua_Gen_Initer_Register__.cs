@@ -75,6 +75,10 @@ namespace XLua.CSObjectWrap
             __translator.DelayWrapLoader(type, SpriteCacheWrap.__Register);
             // Battle types follow. The enter-data classes are listed individually, so adding a new
             // data class also means adding its pair here.
+            type = typeof(Games.Wars.War);
+            __translator.DelayWrapLoader(type, GamesWarsWarWrap.__Register);
+            type = typeof(Games.Wars.WarEnterData);
+            __translator.DelayWrapLoader(type, GamesWarsWarEnterDataWrap.__Register);
             type = typeof(Games.Wars.WarEnterLegionData);
             __translator.DelayWrapLoader(type, GamesWarsWarEnterLegionDataWrap.__Register);
             type = typeof(Games.Wars.RoleInfo);

@@ -1,0 +1,56 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+namespace Games.Wars
+{
+    /// <summary>
+    /// 战斗场景: 单位的对象都在 RootUnit 下; 造塔格子和选中的格子
+    /// </summary>
+    public class ClientSceneView : AbstractWarScene
+    {
+        public Transform RootUnit;
+        private List<BuildCellAgent> buildCellList = new List<BuildCellAgent>();
+        private BuildCellAgent selectBuildCell;
+
+        public void Init()
+        {
+            RootUnit = new GameObject("RootUnit").transform;
+            foreach (StageBuildCellConfig config in room.stageConfig.buildCellList)
+            {
+                BuildCellData cell = new BuildCellData();
+                cell.uid = config.id;
+                cell.position = config.position;
+                cell.rotation = config.rotation;
+                room.sceneData.AddBuildCell(cell);
+                buildCellList.Add(new BuildCellAgent(cell));
+            }
+        }
+
+        public List<BuildCellAgent> GetBuildCellList()
+        {
+            return buildCellList;
+        }
+
+        /// <summary>玩家点中了格子 uid</summary>
+        public void SelectBuildCell(int uid)
+        {
+            selectBuildCell = buildCellList.Find(m => m.uid == uid);
+        }
+
+        public BuildCellAgent GetSelectBuildCell()
+        {
+            return selectBuildCell;
+        }
+
+        public UnitAgent GetUnit(int uid)
+        {
+            UnitData unit = room.sceneData.GetUnit(uid);
+            return unit == null ? null : unit.unitAgent;
+        }
+
+        public void Destroy()
+        {
+            Object.Destroy(RootUnit.gameObject);
+        }
+    }
+}
