@@ -41,6 +41,7 @@ public class Game
     {
         Game.go = go;
         IsDestroy = false;
+        GameGM_Log.Install();
         mainThread = new MainThreadManager();
         asset = new AssetManager();
         sdkStatis = new SDKStatisPlugin();

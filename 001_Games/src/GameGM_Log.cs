@@ -3,7 +3,7 @@ using System.Text;
 using UnityEngine;
 
 /// <summary>
-/// GM 日志: 从第一次使用起收集 Unity 的日志, SaveLog 写到 persistentDataPath 下的 GameGM_Log.txt
+/// GM 日志: 从游戏启动 (Game.Install) 起收集 Unity 的日志, SaveLog 写到 persistentDataPath 下的 GameGM_Log.txt
 /// </summary>
 public class GameGM_Log
 {
@@ -12,7 +12,7 @@ public class GameGM_Log
 
     private static readonly StringBuilder log = new StringBuilder();
 
-    static GameGM_Log()
+    public static void Install()
     {
         Application.logMessageReceived += OnLog;
     }

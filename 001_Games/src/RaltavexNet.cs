@@ -129,6 +129,7 @@ public class RaltavexNet
     private void Fail()
     {
         Close();
+        loginCtl.StateHide();
         RaltavexNetEvent.Raise("onConnectErrorOrServerNotOpen");
     }
 
@@ -161,12 +162,12 @@ public class RaltavexNet
             byte[] body = new byte[length - 4];
             Array.Copy(data, offset + 8, body, 0, body.Length);
             offset += 4 + length;
+            received.SetLength(0);
+            received.Write(data, offset, data.Length - offset);
             Dispatch(opcode, body);
             if (client == null)
                 return;
         }
-        received.SetLength(0);
-        received.Write(data, offset, data.Length - offset);
     }
 
     private void Dispatch(int opcode, byte[] body)

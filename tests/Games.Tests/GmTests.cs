@@ -226,8 +226,8 @@ namespace Games.Tests
         [Fact]
         public void SaveLogWritesTheCollectedLog()
         {
-            GameGM_Log.UploadURL = "http://127.0.0.1/upload";
             Debug.LogError("a line for the GM log");
+            GameGM_Log.UploadURL = "http://127.0.0.1/upload";
             GameGM_Log.SaveLog();
             Assert.Contains("Error: a line for the GM log", File.ReadAllText(Path.Combine(Application.persistentDataPath, "GameGM_Log.txt")));
         }

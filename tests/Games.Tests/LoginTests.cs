@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Net;
+using System.Net.Sockets;
 using MessageProtocol;
 using XLua;
 using Xunit;
@@ -60,6 +62,24 @@ namespace Games.Tests
             NetTests.RunUntil(() => Seen().Length == 2);
             Assert.Equal(new object[] { "success", "fail 1 密码错误" }, Seen());
             Assert.False(Game.raltavexNet.SocketIsKickOffline);
+        }
+
+        [Fact]
+        public void ALoginWhoseConnectionFailsHidesItsState()
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            env.DoString(@"
+                function onShow(id, text) seen[#seen + 1] = 'show ' .. text end
+                function onHide() seen[#seen + 1] = 'hide' end
+                net.loginCtl:stateShowEvent('+', onShow)
+                net.loginCtl:stateHideEvent('+', onHide)
+                net:Init('127.0.0.1:" + port + @"') net.loginCtl:Login('erin', 'pw')");
+            NetTests.RunUntil(() => !Game.raltavexNet.SocketIsConnecting);
+            env.DoString("net.loginCtl:stateShowEvent('-', onShow) net.loginCtl:stateHideEvent('-', onHide)");
+            Assert.Equal(new object[] { "show 正在登录...", "hide" }, Seen());
         }
 
         [Fact]

@@ -170,6 +170,44 @@ namespace Games.Tests
         }
 
         [Fact]
+        public void AFrameWhoseListenerThrowsCostsOnlyItself()
+        {
+            NetworkStream stream = ConnectToFake();
+            var got = new List<ulong>();
+            Action<S_SetSpeaker_16039> onNotice = msg =>
+            {
+                got.Add(msg.char_id);
+                if (msg.char_id == 1)
+                    throw new InvalidOperationException("bad listener");
+            };
+            var item = (ProtoItem<S_SetSpeaker_16039>)ProtoS.GetItemByOpcode(16039);
+            item.callback += onNotice;
+            try
+            {
+                byte[] bad = Frame(16039, new S_SetSpeaker_16039 { char_id = 1 });
+                byte[] good = Frame(16039, new S_SetSpeaker_16039 { char_id = 42 });
+                stream.Write(bad, 0, bad.Length);
+                stream.Write(good, 0, good.Length);
+                for (int i = 0; i < 5000 && !got.Contains(42); i++)
+                {
+                    try
+                    {
+                        Game.Update();
+                    }
+                    catch (InvalidOperationException)
+                    {
+                    }
+                    Thread.Sleep(1);
+                }
+            }
+            finally
+            {
+                item.callback -= onNotice;
+            }
+            Assert.Equal(new ulong[] { 1, 42 }, got);
+        }
+
+        [Fact]
         public void ADroppedConnectionIsSeenAndReconnectRestoresIt()
         {
             NetworkStream stream = ConnectToFake();

@@ -178,9 +178,7 @@ local function finish_object(meta, methods, getters, setters, name)
         if m ~= nil then return m end
         local g = getters[key]
         if type(g) == 'function' then return g(obj) end
-        if g ~= nil then return g end
-        local v = rawget(meta, key)
-        if type(key) == 'string' and key:sub(1, 2) ~= '__' then return v end
+        return g
     end
     meta.__newindex = function(obj, key, value)
         local s = setters[key]

@@ -59,14 +59,14 @@ namespace XLua.CSObjectWrap
 			
 			// The "??" keeps the delegate cached on the first registration, so later registrations
 			// in other Lua states reuse the same one.
-			Utils.RegisterFunc(L, Utils.CLS_IDX, "SocketReconnect", dpf ?? (dpf = _m_SocketReconnect));
-            Utils.RegisterFunc(L, Utils.CLS_IDX, "IsInited", dpg ?? (dpg = _m_IsInited));
-            Utils.RegisterFunc(L, Utils.CLS_IDX, "Init", dph ?? (dph = _m_Init));
-            Utils.RegisterFunc(L, Utils.CLS_IDX, "SetGate", dpi ?? (dpi = _m_SetGate));
-            Utils.RegisterFunc(L, Utils.CLS_IDX, "Run", dpj ?? (dpj = _m_Run));
-            Utils.RegisterFunc(L, Utils.CLS_IDX, "OnPause", dpk ?? (dpk = _m_OnPause));
-            Utils.RegisterFunc(L, Utils.CLS_IDX, "OnResume", dpl ?? (dpl = _m_OnResume));
-            Utils.RegisterFunc(L, Utils.CLS_IDX, "OnExit", dpm ?? (dpm = _m_OnExit));
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "SocketReconnect", dpf ?? (dpf = _m_SocketReconnect));
+            Utils.RegisterFunc(L, Utils.METHOD_IDX, "IsInited", dpg ?? (dpg = _m_IsInited));
+            Utils.RegisterFunc(L, Utils.METHOD_IDX, "Init", dph ?? (dph = _m_Init));
+            Utils.RegisterFunc(L, Utils.METHOD_IDX, "SetGate", dpi ?? (dpi = _m_SetGate));
+            Utils.RegisterFunc(L, Utils.METHOD_IDX, "Run", dpj ?? (dpj = _m_Run));
+            Utils.RegisterFunc(L, Utils.METHOD_IDX, "OnPause", dpk ?? (dpk = _m_OnPause));
+            Utils.RegisterFunc(L, Utils.METHOD_IDX, "OnResume", dpl ?? (dpl = _m_OnResume));
+            Utils.RegisterFunc(L, Utils.METHOD_IDX, "OnExit", dpm ?? (dpm = _m_OnExit));
             
 			
 			// These read-only state flags have getters only. A Lua assignment to them finds no
@@ -101,10 +101,10 @@ namespace XLua.CSObjectWrap
             Utils.EndObjectRegister(typeof(RaltavexNet), L, translator, null, null,
                 null, null, null);
 
-            // The count of 1 is the single class-level getter, UnderlyingSystemType, registered
+            // The count of 1 is the single class field, UnderlyingSystemType, registered
             // just below. No static methods or static fields are exposed.
             Utils.BeginClassRegister(typeof(RaltavexNet), L, dqj ?? (dqj = __CreateInstance), 1, 0, 0);
-            Utils.RegisterObject(L, translator, Utils.CLS_GETTER_IDX, "UnderlyingSystemType", typeof(RaltavexNet));
+            Utils.RegisterObject(L, translator, Utils.CLS_IDX, "UnderlyingSystemType", typeof(RaltavexNet));
 			
 			
             

@@ -66,11 +66,11 @@ namespace XLua.CSObjectWrap
 			    null, null, null);
 
 		    // __CreateInstance becomes the Lua-side constructor. The 1 leaves room for the single
-		    // class-level getter that follows, and there are no static methods or setters.
+		    // class field that follows, and there are no static methods or setters.
 		    Utils.BeginClassRegister(type, L, __CreateInstance, 1, 0, 0);
 			// Lets Lua scripts get the System.Type of the wrapped class, for example to pass it to
 			// APIs that take a type.
-			Utils.RegisterObject(L, translator, Utils.CLS_GETTER_IDX, "UnderlyingSystemType", typeof(RaltavexProtocolProcess));
+			Utils.RegisterObject(L, translator, Utils.CLS_IDX, "UnderlyingSystemType", typeof(RaltavexProtocolProcess));
 			
 			
             Utils.EndClassRegister(type, L, translator);
