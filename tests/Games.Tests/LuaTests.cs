@@ -74,6 +74,31 @@ namespace Games.Tests
         }
 
         [Fact]
+        public void AScriptReachesObjectsWithoutAWrapperByReflection()
+        {
+            Game.raltavexNet.account = new RaltavexAccount(5, "zoe", "pw");
+            object[] results = env.DoString(@"
+                local net = CS.Game.raltavexNet
+                net.account.accountId = 6
+                net.role:AddRoleDataToRoleList(9, 1, 'archer', nil, nil)
+                net.role:SetRoleDataByID(9, 0, 0, nil)
+                local list = net.role:GetRoleDataList()
+                local count, found, name = list.Count, list:ContainsKey(9), net.role:GetRoleData().charName
+                net.role:DeleteRoleDataByID(9)
+                return net.account.accountId, count - list.Count, found, name");
+            Assert.Equal(new object[] { 6L, 1L, true, "archer" }, results);
+            Assert.Equal(6, Game.raltavexNet.account.accountId);
+        }
+
+        [Fact]
+        public void ALuaTableBecomesTheListAWrapperAsksFor()
+        {
+            env.DoString("CS.GameGM.RegisterPanel(0, 300, 'Heroes', { 'hero 1', 'hero 2' }, {})");
+            Assert.Equal(new[] { "hero 1", "hero 2" }, GameGM.GetPanelData(300).cmds);
+            Assert.Empty(GameGM.GetPanelData(300).buttons);
+        }
+
+        [Fact]
         public void StringAndBitHelpersKeepTheirRulesInLua()
         {
             object[] results = env.DoString(@"

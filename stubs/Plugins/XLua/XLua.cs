@@ -134,7 +134,8 @@ namespace XLua
 
     /// <summary>
     /// C# objects cross into Lua as userdata holding an index into this translator's object list, with
-    /// the metatable that their type's wrapper registered; strings, numbers and booleans cross as Lua values.
+    /// the metatable that their type's wrapper registered, or one that reaches their public members by
+    /// reflection when no wrapper is there; strings, numbers and booleans cross as Lua values.
     /// </summary>
     public class ObjectTranslator
     {
@@ -367,7 +368,7 @@ return wrap, finish_object, finish_class, function(t, k) return t[k] end, setmet
             return 1;
         }
 
-        /// <summary>The metatable of the type's wrapper, or of its nearest wrapped base type.</summary>
+        /// <summary>The metatable of the type's wrapper, or of its nearest wrapped base type, or else by reflection.</summary>
         void PushMetatable(IntPtr L, Type type)
         {
             int reference;
@@ -385,11 +386,64 @@ return wrap, finish_object, finish_class, function(t, k) return t[k] end, setmet
                     KeraLua.Lua lua = KeraLua.Lua.FromIntPtr(L);
                     lua.NewTable();
                     SetObjectMetamethods(lua, -1);
+                    lua.PushString("__index");
+                    PushFunction(L, ReflectionIndex);
+                    lua.RawSet(-3);
+                    lua.PushString("__newindex");
+                    PushFunction(L, ReflectionNewIndex);
+                    lua.RawSet(-3);
                     reference = lua.Ref(LuaRegistry.Index);
                 }
                 metatables[type] = reference;
             }
             LuaDLL.Lua.lua_getref(L, reference);
+        }
+
+        /// <summary>A public field, property or method of an object whose type has no wrapper, found by reflection.</summary>
+        int ReflectionIndex(IntPtr L)
+        {
+            object obj = FastGetCSObj(L, 1);
+            string name = LuaDLL.Lua.lua_tostring(L, 2);
+            FieldInfo field = obj.GetType().GetField(name);
+            PropertyInfo property = obj.GetType().GetProperty(name);
+            MethodInfo[] methods = obj.GetType().GetMethods().Where(m => m.Name == name).ToArray();
+            if (field != null)
+                Push(L, field.GetValue(obj));
+            else if (property != null)
+                Push(L, property.GetValue(obj));
+            else if (methods.Length > 0)
+                PushFunction(L, l => ReflectionCall(l, methods));
+            else
+                return 0;
+            return 1;
+        }
+
+        /// <summary>Calls the overload that takes as many arguments as the call gives after the object.</summary>
+        int ReflectionCall(IntPtr L, MethodInfo[] methods)
+        {
+            int count = LuaDLL.Lua.lua_gettop(L) - 1;
+            MethodInfo method = methods.First(m => m.GetParameters().Length == count);
+            object[] args = method.GetParameters().Select((p, i) => GetObject(L, i + 2, p.ParameterType)).ToArray();
+            object result = method.Invoke(FastGetCSObj(L, 1), args);
+            if (method.ReturnType == typeof(void))
+                return 0;
+            Push(L, result);
+            return 1;
+        }
+
+        int ReflectionNewIndex(IntPtr L)
+        {
+            object obj = FastGetCSObj(L, 1);
+            string name = LuaDLL.Lua.lua_tostring(L, 2);
+            FieldInfo field = obj.GetType().GetField(name);
+            if (field != null)
+            {
+                field.SetValue(obj, GetObject(L, 3, field.FieldType));
+                return 0;
+            }
+            PropertyInfo property = obj.GetType().GetProperty(name);
+            property.SetValue(obj, GetObject(L, 3, property.PropertyType));
+            return 0;
         }
 
         public void Push(IntPtr L, object o)
@@ -454,7 +508,7 @@ return wrap, finish_object, finish_class, function(t, k) return t[k] end, setmet
             return objects[Marshal.ReadInt32(lua.ToUserData(index))];
         }
 
-        /// <summary>The value at index as the given type: Lua values are converted, tables become a LuaTable or a bridge.</summary>
+        /// <summary>The value at index as the given type: Lua values are converted, tables become a List&lt;T&gt;, an array, a LuaTable or a bridge.</summary>
         public object GetObject(IntPtr L, int index, Type type)
         {
             KeraLua.Lua lua = KeraLua.Lua.FromIntPtr(L);
@@ -474,6 +528,8 @@ return wrap, finish_object, finish_class, function(t, k) return t[k] end, setmet
                         return LuaDLL.Lua.lua_touint64(L, index);
                     return FastGetCSObj(L, index);
                 case LuaType.Table:
+                    if (IsList(type))
+                        return GetList(L, index, type);
                     lua.PushCopy(index);
                     int reference = lua.Ref(LuaRegistry.Index);
                     Func<int, LuaEnv, LuaBase> creator;
@@ -490,6 +546,27 @@ return wrap, finish_object, finish_class, function(t, k) return t[k] end, setmet
                 default:
                     return null;
             }
+        }
+
+        static bool IsList(Type type)
+        {
+            return type.IsArray || type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>);
+        }
+
+        /// <summary>The sequence of the table at index as an array or a List&lt;T&gt;.</summary>
+        object GetList(IntPtr L, int index, Type type)
+        {
+            KeraLua.Lua lua = KeraLua.Lua.FromIntPtr(L);
+            index = lua.AbsIndex(index);
+            Type element = type.IsArray ? type.GetElementType() : type.GetGenericArguments()[0];
+            Array array = Array.CreateInstance(element, (int)lua.RawLen(index));
+            for (int i = 0; i < array.Length; i++)
+            {
+                lua.RawGetInteger(index, i + 1);
+                array.SetValue(GetObject(L, -1, element), i);
+                lua.Pop(1);
+            }
+            return type.IsArray ? array : Activator.CreateInstance(type, new object[] { array });
         }
 
         public void Get<T>(IntPtr L, int index, out T value)
@@ -515,7 +592,7 @@ return wrap, finish_object, finish_class, function(t, k) return t[k] end, setmet
                 case LuaType.UserData:
                     return type.IsInstanceOfType(GetObject(L, index, type));
                 case LuaType.Table:
-                    return type == typeof(object) || type == typeof(LuaTable) || bridgeCreators.ContainsKey(type);
+                    return type == typeof(object) || type == typeof(LuaTable) || bridgeCreators.ContainsKey(type) || IsList(type);
                 case LuaType.Function:
                     return type == typeof(object) || typeof(Delegate).IsAssignableFrom(type);
                 default:
