@@ -102,8 +102,7 @@ namespace Games.Tests
             NetTests.RunUntil(() => Game.chat.enableRadio);
             var player = GameObject.Find("bob_MumbleAudioPlayer").GetComponent<MumbleAudioPlayer>();
 
-            byte[] packet = BitConverter.GetBytes(Bob).Concat(new byte[] { 7, 8, 9 }).ToArray();
-            BobSends(16043, new C_BattleChat_16043 { type = (uint)Utils.ChatDataType.Audioline, data = packet });
+            BobSends(16043, new C_BattleChat_16043 { type = (uint)Utils.ChatDataType.Audioline, data = new byte[] { 7, 8, 9 } });
             NetTests.RunUntil(() => player.receivedPackets.Count == 1);
             Assert.Equal(new byte[] { 7, 8, 9 }, player.receivedPackets[0]);
 

@@ -65,6 +65,17 @@ namespace Games.Tests
         }
 
         [Fact]
+        public void AnEncryptedLoginGoesThrough()
+        {
+            using (var secure = new GameServer(0, "k3y"))
+            {
+                env.DoString("net:Init('" + secure.Address + "', true, 'k3y') net.loginCtl:Register('frank', 'pw')");
+                NetTests.RunUntil(() => Game.raltavexNet.SocketIsAuthsucceed);
+            }
+            Assert.Equal(new object[] { "success" }, Seen());
+        }
+
+        [Fact]
         public void ALoginWhoseConnectionFailsHidesItsState()
         {
             var probe = new TcpListener(IPAddress.Loopback, 0);

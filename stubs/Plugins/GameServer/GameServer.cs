@@ -13,8 +13,9 @@ using ProtoBuf;
 /// <summary>
 /// Frames are [length int32][opcode int32][protobuf body], the length counting the opcode, as the client sends them.
 /// A request CMSG_X_Req is answered with SMSG_X_Resp, whose fields are copied by name from the request (char_id is
-/// the sender's), and SMSG_X_Ntf goes to every other logged-in player. Accounts live in memory. The protocol tables
-/// must be installed (Game.Install) before the server starts.
+/// the sender's), and SMSG_X_Ntf goes to every other logged-in player. A voice line goes on with the sender's session
+/// (8 bytes) in front, as a voice server sends it. Given the client's key, bodies are encrypted as RaltavexNet encrypts
+/// them. Accounts live in memory. The protocol tables must be installed (Game.Install) before the server starts.
 /// </summary>
 public class GameServer : IDisposable
 {
@@ -36,10 +37,13 @@ public class GameServer : IDisposable
     readonly TcpListener listener;
     readonly List<Player> players = new List<Player>();
     readonly Dictionary<string, Account> accounts = new Dictionary<string, Account>();
+    readonly byte[] key;
     ulong nextCharId = 10001;
 
-    public GameServer(int port)
+    /// <summary>sockKey is the key the client passes to RaltavexNet.Init with encryption on; empty for none.</summary>
+    public GameServer(int port, string sockKey = "")
     {
+        key = System.Text.Encoding.UTF8.GetBytes(sockKey);
         listener = new TcpListener(IPAddress.Loopback, port);
         listener.Start();
         new Thread(Accept) { IsBackground = true }.Start();
@@ -91,7 +95,7 @@ public class GameServer : IDisposable
             {
                 int length = reader.ReadInt32();
                 int opcode = reader.ReadInt32();
-                byte[] body = reader.ReadBytes(length - 4);
+                byte[] body = Crypt(reader.ReadBytes(length - 4));
                 lock (players)
                     Handle(player, opcode, body);
             }
@@ -121,6 +125,9 @@ public class GameServer : IDisposable
             player.speeker = ((C_SetSpeaker_16037)msg).opt == 1;
         if (msg is C_SetRadio_16040)
             player.radio = ((C_SetRadio_16040)msg).opt == 1;
+        var chat = msg as C_BattleChat_16043;
+        if (chat != null && chat.type == (uint)Utils.ChatDataType.Audioline)
+            chat.data = BitConverter.GetBytes(player.account.charId).Concat(chat.data).ToArray();
 
         string name = request.protoStructType.Name;
         string stem = name.Substring("CMSG_".Length, name.Length - "CMSG_".Length - "_Req".Length);
@@ -189,7 +196,7 @@ public class GameServer : IDisposable
         return reply;
     }
 
-    static void Send(Player player, object msg)
+    void Send(Player player, object msg)
     {
         var body = new MemoryStream();
         Serializer.NonGeneric.Serialize(body, msg);
@@ -197,7 +204,7 @@ public class GameServer : IDisposable
         var writer = new BinaryWriter(frame);
         writer.Write(4 + (int)body.Length);
         writer.Write(ProtoS.GetItemByMsg(msg).opcode);
-        writer.Write(body.ToArray());
+        writer.Write(Crypt(body.ToArray()));
         try
         {
             player.client.GetStream().Write(frame.ToArray(), 0, (int)frame.Length);
@@ -205,5 +212,16 @@ public class GameServer : IDisposable
         catch (Exception e) when (e is IOException || e is InvalidOperationException)
         {
         }
+    }
+
+    /// <summary>The body XORed byte by byte with the key; unchanged without a key.</summary>
+    byte[] Crypt(byte[] body)
+    {
+        if (key.Length == 0)
+            return body;
+        byte[] result = new byte[body.Length];
+        for (int i = 0; i < body.Length; i++)
+            result[i] = (byte)(body[i] ^ key[i % key.Length]);
+        return result;
     }
 }
