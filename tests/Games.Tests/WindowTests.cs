@@ -171,6 +171,25 @@ namespace Games.Tests
         }
 
         [Fact]
+        public void LeavingAButtonWithoutASliderStopsNoOtherTween()
+        {
+            var go = new GameObject("Button", typeof(RectTransform));
+            var pressed = go.AddComponent<ButtonPressed>();
+            pressed.clickCallBack = () => { };
+            var press = new PointerEventData(null);
+            Engine.Step();
+
+            string log = Host.Console(() =>
+            {
+                pressed.OnPointerExit(press);
+                pressed.OnPointerDown(press);
+                Engine.Run(5);
+            });
+            Assert.Equal("", log);
+            Assert.Equal(1.075f, go.transform.localScale.x, 3);
+        }
+
+        [Fact]
         public void APrefabTextChangesItsColourAndGoesBack()
         {
             var go = new GameObject("Label");

@@ -27,13 +27,13 @@ namespace DG.Tweening
             return tween;
         }
 
-        /// <summary>Moves every tween on; a tween whose target was destroyed is dropped.</summary>
+        /// <summary>Moves every tween on; a tweener whose target is null or destroyed is killed, as in safe mode.</summary>
         internal static void Update(float deltaTime)
         {
             foreach (Tween tween in tweens.ToArray())
             {
                 var target = tween.target as UnityEngine.Object;
-                if (tween.killed || !ReferenceEquals(target, null) && target == null || tween.Advance(deltaTime) && tween.autoKill)
+                if (tween.killed || tween is Tweener && target == null || tween.Advance(deltaTime) && tween.autoKill)
                     tweens.Remove(tween);
             }
         }
