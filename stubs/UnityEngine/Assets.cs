@@ -21,10 +21,17 @@ namespace UnityEngine
     public class Renderer : Component
     {
         Material[] _materials = new Material[0];
+        Material[] instances;
 
+        /// <summary>The renderer's own copies of its materials, made on first use, as Unity does.</summary>
         public Material[] materials
         {
-            get { return _materials; }
+            get
+            {
+                if (instances != _materials)
+                    _materials = instances = System.Array.ConvertAll(_materials, m => new Material { name = m.name + " (Instance)", mainTextureOffset = m.mainTextureOffset });
+                return _materials;
+            }
             set { _materials = value; }
         }
     }

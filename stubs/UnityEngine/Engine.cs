@@ -1,4 +1,4 @@
-// Stand-in for the Unity player loop: the host's entry (Step, Run, Reset, AssetRoot) and the scene's objects.
+// Stand-in for the Unity player loop: the host's entry (Step, Run, Reset, AssetRoot, Focus, PressKey) and the scene's objects.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -21,7 +21,7 @@ namespace UnityEngine
         static readonly Dictionary<string, MethodInfo> messages = new Dictionary<string, MethodInfo>();
         static double clock;
 
-        /// <summary>Runs one frame: Start, FixedUpdate, Update, coroutines, LateUpdate, OnGUI, end of frame, destroys.</summary>
+        /// <summary>Runs one frame: Start, FixedUpdate, Update, navigation, coroutines, LateUpdate, OnGUI, end of frame, destroys.</summary>
         public static void Step()
         {
             Time.frameCount++;
@@ -46,6 +46,13 @@ namespace UnityEngine
             }
             Broadcast(behaviours, "FixedUpdate");
             Broadcast(behaviours, "Update");
+            foreach (GameObject go in objects.ToArray())
+                foreach (Component c in go.components.ToArray())
+                {
+                    var agent = c as AI.NavMeshAgent;
+                    if (agent != null && agent.isActiveAndEnabled)
+                        agent.Travel(Time.deltaTime);
+                }
             foreach (AsyncOperation operation in operations.ToArray())
                 operation.Update();
             Resume(false);
@@ -56,12 +63,25 @@ namespace UnityEngine
             foreach (Object obj in destroyQueue.ToArray())
                 obj.DestroyNow();
             destroyQueue.Clear();
+            Input.pressed = null;
         }
 
         public static void Run(int frames)
         {
             for (int i = 0; i < frames; i++)
                 Step();
+        }
+
+        /// <summary>Gives the input field the keyboard focus, as a click into it does; null takes the focus away.</summary>
+        public static void Focus(UI.InputField field)
+        {
+            UI.InputField.focused = field;
+        }
+
+        /// <summary>Holds the key down for the next frame.</summary>
+        public static void PressKey(KeyCode key)
+        {
+            Input.pressed = key;
         }
 
         /// <summary>An empty scene at time 0, with no saved PlayerPrefs.</summary>

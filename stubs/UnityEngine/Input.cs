@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.Input and the devices behind it: no keyboard is attached, so no key is ever pressed.
+// Stand-in for UnityEngine.Input and the devices behind it: a key is down only for the frame the host presses it in (Engine.PressKey).
 namespace UnityEngine
 {
     public enum KeyCode
@@ -10,9 +10,11 @@ namespace UnityEngine
 
     public static class Input
     {
+        internal static KeyCode? pressed;
+
         public static bool GetKeyDown(KeyCode key)
         {
-            return false;
+            return pressed == key;
         }
     }
 }

@@ -52,6 +52,7 @@ namespace UnityEngine.Events
 namespace UnityEngine.UI
 {
     using UnityEngine.Events;
+    using UnityEngine.EventSystems;
 
     public class Graphic : MonoBehaviour
     {
@@ -79,7 +80,7 @@ namespace UnityEngine.UI
         public Sprite sprite { get; set; }
     }
 
-    public class Button : MonoBehaviour
+    public class Button : MonoBehaviour, IPointerClickHandler
     {
         public class ButtonClickedEvent : UnityEvent
         {
@@ -90,6 +91,13 @@ namespace UnityEngine.UI
         public ButtonClickedEvent onClick
         {
             get { return _onClick; }
+        }
+
+        /// <summary>A click raises onClick while the button is active and enabled.</summary>
+        public void OnPointerClick(PointerEventData eventData)
+        {
+            if (isActiveAndEnabled)
+                _onClick.Invoke();
         }
     }
 
@@ -152,6 +160,12 @@ namespace UnityEngine.UI
             }
         }
 
-        public bool isFocused { get; private set; }
+        /// <summary>The field the host focused through Engine.Focus.</summary>
+        internal static InputField focused;
+
+        public bool isFocused
+        {
+            get { return focused == this; }
+        }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
@@ -118,15 +119,17 @@ namespace Games.Tests
         {
             var go = new GameObject("Water");
             var material = new Material();
-            go.AddComponent<Renderer>().materials = new[] { material };
+            var renderer = go.AddComponent<Renderer>();
+            renderer.materials = new[] { material };
             var uv = go.AddComponent<UVmove>();
             uv.offset_x = 0.5f;
             uv.offset_y = -1;
 
             Engine.Run(50);
 
-            Assert.Equal(0.5f, material.mainTextureOffset.x, 4);
-            Assert.Equal(-1f, material.mainTextureOffset.y, 4);
+            Assert.Equal(0.5f, renderer.materials[0].mainTextureOffset.x, 4);
+            Assert.Equal(-1f, renderer.materials[0].mainTextureOffset.y, 4);
+            Assert.Equal(0f, material.mainTextureOffset.x);
         }
 
         [Fact]
@@ -150,6 +153,27 @@ namespace Games.Tests
             focused.bg.onClick.Invoke();
             Assert.Equal(new object[] { false }, sent);
             Assert.False(focused.emoji.activeSelf);
+        }
+
+        [Fact]
+        public void FocusingTheInputSendsItsFocusEventOnce()
+        {
+            var go = new GameObject("Input");
+            var input = go.AddComponent<InputField>();
+            var focused = go.AddComponent<InputFieldFocused>();
+            focused.go = new GameObject("TooLong");
+            focused.bg = new GameObject("Bg").AddComponent<Button>();
+            var sent = new List<object>();
+            EventTools.RegisterEvent("InputFieldEventFocused", p => sent.Add(p[0]));
+            Engine.Focus(input);
+            Engine.Run(3);
+            Engine.Focus(null);
+            Engine.Run(3);
+            Engine.Focus(input);
+            Engine.Step();
+            Engine.Focus(null);
+            EventTools.UnRegisterEvent("InputFieldEventFocused");
+            Assert.Equal(new object[] { true, true }, sent);
         }
     }
 }

@@ -150,6 +150,27 @@ namespace Games.Tests
         }
 
         [Fact]
+        public void ARejectedPressDoesNotClickTheButton()
+        {
+            var go = new GameObject("Button", typeof(RectTransform));
+            var button = go.AddComponent<Button>();
+            var tween = go.AddComponent<DoButtonTween>();
+            int clicks = 0;
+            button.onClick.AddListener(() => clicks++);
+            var press = new PointerEventData(null);
+            Engine.Run(30);
+
+            for (int i = 0; i < 2; i++)
+            {
+                tween.OnPointerDown(press);
+                tween.OnPointerUp(press);
+                button.OnPointerClick(press);
+                Engine.Step();
+            }
+            Assert.Equal(1, clicks);
+        }
+
+        [Fact]
         public void AHeldButtonRepeatsItsCallback()
         {
             var go = new GameObject("Button", typeof(RectTransform));
