@@ -150,6 +150,27 @@ namespace Games.Tests
         }
 
         [Fact]
+        public void ARejectedPressDoesNotClickTheButton()
+        {
+            var go = new GameObject("Button", typeof(RectTransform));
+            var button = go.AddComponent<Button>();
+            var tween = go.AddComponent<DoButtonTween>();
+            int clicks = 0;
+            button.onClick.AddListener(() => clicks++);
+            var press = new PointerEventData(null);
+            Engine.Run(30);
+
+            for (int i = 0; i < 2; i++)
+            {
+                tween.OnPointerDown(press);
+                tween.OnPointerUp(press);
+                button.OnPointerClick(press);
+                Engine.Step();
+            }
+            Assert.Equal(1, clicks);
+        }
+
+        [Fact]
         public void AHeldButtonRepeatsItsCallback()
         {
             var go = new GameObject("Button", typeof(RectTransform));
@@ -168,6 +189,25 @@ namespace Games.Tests
             Engine.Run(25);
             Assert.Equal(3, clicks);
             Assert.Equal(Vector3.one, go.transform.localScale);
+        }
+
+        [Fact]
+        public void LeavingAButtonWithoutASliderStopsNoOtherTween()
+        {
+            var go = new GameObject("Button", typeof(RectTransform));
+            var pressed = go.AddComponent<ButtonPressed>();
+            pressed.clickCallBack = () => { };
+            var press = new PointerEventData(null);
+            Engine.Step();
+
+            string log = Host.Console(() =>
+            {
+                pressed.OnPointerExit(press);
+                pressed.OnPointerDown(press);
+                Engine.Run(5);
+            });
+            Assert.Equal("", log);
+            Assert.Equal(1.075f, go.transform.localScale.x, 3);
         }
 
         [Fact]
