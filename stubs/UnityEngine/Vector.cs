@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.Vector2, Vector3, Quaternion, Color and Mathf.
+// Stand-in for UnityEngine.Vector2, Vector3, Quaternion, Color, Mathf and Random.
 using System;
 
 namespace UnityEngine
@@ -59,6 +59,14 @@ namespace UnityEngine
         public float magnitude { get { return (float)Math.Sqrt(sqrMagnitude); } }
 
         public static float Distance(Vector3 a, Vector3 b) { return (a - b).magnitude; }
+        public static float Dot(Vector3 a, Vector3 b) { return a.x * b.x + a.y * b.y + a.z * b.z; }
+
+        /// <summary>Degrees between the two directions; 0 when either is zero.</summary>
+        public static float Angle(Vector3 from, Vector3 to)
+        {
+            float length = from.magnitude * to.magnitude;
+            return length == 0 ? 0 : (float)Math.Acos(Mathf.Clamp(Dot(from, to) / length, -1, 1)) * Mathf.Rad2Deg;
+        }
 
         public static Vector3 Cross(Vector3 a, Vector3 b)
         {
@@ -231,6 +239,7 @@ namespace UnityEngine
             return value < min ? min : value > max ? max : value;
         }
 
+        public static float Sqrt(float f) { return (float)Math.Sqrt(f); }
         public static float Min(float a, float b) { return a < b ? a : b; }
         public static int Min(int a, int b) { return a < b ? a : b; }
         public static float Max(float a, float b) { return a > b ? a : b; }
@@ -249,6 +258,17 @@ namespace UnityEngine
         public static int FloorToInt(float f)
         {
             return (int)Math.Floor(f);
+        }
+    }
+
+    public static class Random
+    {
+        static readonly System.Random random = new System.Random();
+
+        /// <summary>An int from min to max, max excluded.</summary>
+        public static int Range(int min, int max)
+        {
+            return random.Next(min, max);
         }
     }
 }

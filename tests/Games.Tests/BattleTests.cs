@@ -20,11 +20,11 @@ namespace Games.Tests
             War.Exit();
         }
 
-        /// <summary>Lua enters the stage with hero 1001 and tower 3001 in slot 0, as the menus hand it the entry data.</summary>
-        static WarRoom Enter()
+        /// <summary>Lua enters the stage with the hero and tower 3001 in slot 0, as the menus hand it the entry data.</summary>
+        internal static WarRoom Enter(int heroId = 1001)
         {
             var legion = new WarEnterPVELegionData();
-            legion.hero.unitId = 1001;
+            legion.hero.unitId = heroId;
             legion.hero.unitLevel = 1;
             legion.towerList.Add(new WarEnterUnitData { unitId = 3001, unitLevel = 1 });
             var data = new WarEnterPVEData { stageId = 101 };
@@ -33,7 +33,7 @@ namespace Games.Tests
             return (WarRoom)enter.Call(data)[0];
         }
 
-        static UnitData[] Monsters(WarRoom room)
+        internal static UnitData[] Monsters(WarRoom room)
         {
             return room.sceneData.GetUnitList(true, false).Where(m => m.unitType == UnitType.Solider).ToArray();
         }
@@ -105,19 +105,20 @@ namespace Games.Tests
         }
 
         [Fact]
-        public void AMonsterAtTheRoutesEndHurtsTheMainBaseAndIsGone()
+        public void AMonsterWithoutAnAttackAtTheRoutesEndHurtsTheMainBaseAndIsGone()
         {
             WarRoom room = Enter();
             UnitData mainbase = room.sceneData.GetUnitList(true, false).Single(m => m.buildType == UnitBuildType.Mainbase);
-            Engine.Run(160);
+            room.OnUnitHurt(room.clientOperationUnit.GetUnitData(), 9999, 0);
+            room.spawnSolider.SendSkip();
             UnitData first = Monsters(room)[0];
+            first.skillList.Clear();
+            first.position = new Vector3(0, 0, 19);
+            first.pathIndex = 2;
 
-            for (int i = 0; i < 2000 && mainbase.prop.Hp == 2000; i++)
-                Engine.Step();
-            Engine.Step();
+            Engine.Run(21);
 
             Assert.Equal(2000 - 15, mainbase.prop.Hp);
-            Assert.False(first.isLive);
             Assert.Null(room.sceneData.GetUnit(first.uid));
             Assert.True(first.unitAgent == null);
             Assert.True(room.IsGameing);
@@ -272,10 +273,13 @@ namespace Games.Tests
             room.spawnSolider.SendSkip();
             UnitData monster = Monsters(room)[0];
 
-            Assert.Equal(new[] { monster }, room.sceneData.SearchUnitList(hero, UnitType.All, RelationType.Enemy, 60));
-            Assert.Empty(room.sceneData.SearchUnitList(hero, UnitType.All, RelationType.Enemy, 50));
-            Assert.Single(room.sceneData.SearchUnitList(hero, UnitType.Build, RelationType.Own | RelationType.Friendly, 1));
+            Assert.Equal(new[] { monster }, room.sceneData.SearchUnitList(hero, UnitType.All, RelationType.Enemy, UnitSpaceType.Ground, 60, true));
+            Assert.Empty(room.sceneData.SearchUnitList(hero, UnitType.All, RelationType.Enemy, UnitSpaceType.Ground, 50, true));
+            Assert.Single(room.sceneData.SearchUnitList(hero, UnitType.Build, RelationType.Own | RelationType.Friendly, UnitSpaceType.Ground, 1, true));
+            Assert.Empty(room.sceneData.SearchUnitList(hero, UnitType.Build, RelationType.Own | RelationType.Friendly, UnitSpaceType.Sky, 1, true));
             Assert.Equal(RelationType.Enemy, monster.GetRelationTypeByClientOwn());
+            Assert.False(room.sceneData.CheckUnitInSafeRegion(hero));
+            hero.position = new Vector3(-12, 0, 20);
             Assert.True(room.sceneData.CheckUnitInSafeRegion(hero));
             Assert.False(room.sceneData.CheckUnitInSafeRegion(monster));
         }

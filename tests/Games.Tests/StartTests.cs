@@ -24,10 +24,17 @@ namespace Games.Tests
         public void DestroyingTheStartObjectEndsTheGame()
         {
             Host.NewScene();
+            // The game's end closes its Lua environment and connection: the other tests keep theirs.
+            XLua.LuaEnv luaEnv = Game.luaEnv;
+            RaltavexNet net = Game.raltavexNet;
+            Game.luaEnv = new XLua.LuaEnv();
+            Game.raltavexNet = new RaltavexNet();
             var main = new GameObject("GameMain");
             main.AddComponent<GameMain>();
 
             UnityEngine.Object.DestroyImmediate(main);
+            Game.luaEnv = luaEnv;
+            Game.raltavexNet = net;
 
             Assert.True(Game.IsDestroy);
             Assert.True(main == null);

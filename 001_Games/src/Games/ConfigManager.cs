@@ -25,6 +25,9 @@ namespace Games
         public UnitConfigReader unit = new UnitConfigReader();
         public AvatarConfigReader avatar = new AvatarConfigReader();
         public DungeonConfigReader dungeon = new DungeonConfigReader();
+        public SkillConfigReader skill = new SkillConfigReader();
+        public SkillLevelConfigReader skillLevel = new SkillLevelConfigReader();
+        public SkillValueConfigReader skillValue = new SkillValueConfigReader();
 
         /// <summary>
         /// 按 Sort 的顺序加载每张有 ConfigCsv 的表

@@ -24,5 +24,14 @@ namespace Games
             Id = (int)(PropEnum)Enum.Parse(typeof(PropEnum), field.Replace("_", ""), true);
             val = value;
         }
+
+        public static Prop Create(int propId, PropType type, float value)
+        {
+            Prop prop = new Prop();
+            prop.Id = propId;
+            prop.PropType = type;
+            prop.val = value;
+            return prop;
+        }
     }
 }

@@ -14,6 +14,7 @@ namespace Games
         public UnitType unitType;
         public UnitSoliderType soliderType;
         public UnitBuildType buildType;
+        public UnitSpaceType spaceType;
         public int avatarId;
         /// <summary>死亡特效, 按 WarEnterData.deathGrading 取; "0" 是没有特效</summary>
         public List<string> deathEffect = new List<string>();

@@ -16,6 +16,7 @@ namespace Games
             config.unitType = (UnitType)StringUtils.GetInt32(csv, GetHeadIndex("unit_type"));
             config.soliderType = (UnitSoliderType)StringUtils.GetInt32(csv, GetHeadIndex("solider_type"));
             config.buildType = (UnitBuildType)StringUtils.GetInt32(csv, GetHeadIndex("build_type"));
+            config.spaceType = (UnitSpaceType)StringUtils.GetInt32(csv, GetHeadIndex("space_type"));
             config.avatarId = StringUtils.GetInt32(csv, GetHeadIndex("avatar_id"));
             config.deathEffect = new List<string>(StringUtils.GetString(csv, GetHeadIndex("death_effect")).Split(';'));
             configs.Add(config.unitId, config);

@@ -29,6 +29,13 @@ namespace Games.Wars
             }
         }
 
+        /// <summary>单位 uid 正在释放的技能从现在开始冷却(后摇结束时)</summary>
+        public void OnSkillEnterCD(int uid)
+        {
+            SkillController skill = room.sceneData.GetUnit(uid).useSkill;
+            skill.cdEndTime = room.LTime.time + skill.skillLevelConfig.cd;
+        }
+
         public UnitData GetUnitData()
         {
             return room.sceneData.GetUnitList(false, false).Find(m => m.legionId == legionId && m.unitType == UnitType.Hero);

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Games.Wars;
 
 namespace Games.Wars
@@ -10,5 +11,30 @@ namespace Games.Wars
         /// </summary>
         public CompareType compare;
         public int buffCount;
+
+        /// <summary>自己身上 buffId 的 buff 个数与 buffCount 比较</summary>
+        public override bool Check(UnitData self, UnitData target)
+        {
+            int count = 0;
+            foreach (Dictionary<int, SkillActionConfigBuffCreate> buffs in self.skillAddBuffDic.Values)
+            {
+                foreach (SkillActionConfigBuffCreate buff in buffs.Values)
+                {
+                    if (buff != null && buff.buffId == buffId)
+                    {
+                        count++;
+                    }
+                }
+            }
+            switch (compare)
+            {
+                case CompareType.Greater:
+                    return count > buffCount;
+                case CompareType.Less:
+                    return count < buffCount;
+                default:
+                    return count == buffCount;
+            }
+        }
     }
 }

@@ -8,5 +8,11 @@ namespace Games.Wars
         /// Float value paired with propId; both read 0 when unset.
         /// </summary>
         public float propVal;
+
+        /// <summary>自己的属性 propId 达到 propVal</summary>
+        public override bool Check(UnitData self, UnitData target)
+        {
+            return self.prop.GetProp(propId, PropType.Final) >= propVal;
+        }
     }
 }

@@ -29,6 +29,22 @@ namespace Games.Wars
         /// <summary>怪物行走的路线和下一个路点</summary>
         public List<Vector3> path;
         public int pathIndex;
+        public UnitSpaceType spaceType;
+        /// <summary>技能, 第 0 个是普通攻击</summary>
+        public List<SkillController> skillList = new List<SkillController>();
+        /// <summary>正在(最后)释放的技能</summary>
+        public SkillController useSkill;
+        /// <summary>正在释放主动技能(后摇结束前)</summary>
+        public bool isSkillAttack;
+        /// <summary>技能 id 下的 buff 位置和生效的 buff</summary>
+        public Dictionary<int, Dictionary<int, SkillActionConfigBuffCreate>> skillAddBuffDic = new Dictionary<int, Dictionary<int, SkillActionConfigBuffCreate>>();
+        /// <summary>吸收伤害: 已经吸收的和最多吸收的(0 为全部吸收)</summary>
+        public bool isDamageAbsorption;
+        public float haveAbsorptionDamage;
+        public float maxAbsorptionDamage;
+        /// <summary>嘲讽: 期间攻击自己的敌人</summary>
+        public bool isMockingReply;
+        public List<int> mockingReplyEnemyList = new List<int>();
 
         private Vector3 _position;
 
@@ -46,8 +62,47 @@ namespace Games.Wars
             unitType = unitConfig.unitType;
             soliderType = unitConfig.soliderType;
             buildType = unitConfig.buildType;
+            spaceType = unitConfig.spaceType;
             deathCost = unitLevelConfig.deathCost;
             prop = new PropUnit(unitLevelConfig.propList);
+            foreach (WarEnterSkillData skill in unitLevelConfig.skillList)
+            {
+                if (skill.skillId > 0)
+                {
+                    skillList.Add(new SkillController(skill.skillId, skill.skillLevel));
+                }
+            }
+        }
+
+        public SkillController GetSkill(int skillId)
+        {
+            return skillList.Find(m => m.skillId == skillId);
+        }
+
+        /// <summary>第 index 个技能, 没有时为 null</summary>
+        public SkillController GetSkillByIndex(int index)
+        {
+            return index < skillList.Count ? skillList[index] : null;
+        }
+
+        /// <summary>
+        /// 受到伤害: 吸收伤害时先吸收(不超过最多吸收的), 嘲讽时记下攻击自己的敌人, 剩下的伤害交给房间
+        /// </summary>
+        public void OnTakeDamage(DamageData data, SkillActionConfigDamage config = null, bool showText = true, bool isReply = false)
+        {
+            float damage = data.damageInfBaseCSV.resultVal;
+            if (isDamageAbsorption)
+            {
+                float absorb = maxAbsorptionDamage > 0 ? Mathf.Min(damage, maxAbsorptionDamage - haveAbsorptionDamage) : damage;
+                haveAbsorptionDamage += absorb;
+                damage -= absorb;
+            }
+            UnitData attacker = data.AttackSend;
+            if (isMockingReply && attacker != null && room.GetRelationType(legionId, attacker.legionId) == RelationType.Enemy && !mockingReplyEnemyList.Contains(attacker.uid))
+            {
+                mockingReplyEnemyList.Add(attacker.uid);
+            }
+            room.OnUnitHurt(this, damage, attacker == null ? 0 : attacker.uid);
         }
 
         public Vector3 position

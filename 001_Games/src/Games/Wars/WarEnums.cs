@@ -201,8 +201,20 @@ namespace Games.Wars
         TargetCircleArea,
     }
 
+    /// <summary>数量的比较: 实际的数量 等于/大于/小于 配置的数量</summary>
     public enum CompareType
     {
+        Equal,
+        Greater,
+        Less,
+    }
+
+    /// <summary>单位在地面还是空中</summary>
+    [Flags]
+    public enum UnitSpaceType
+    {
+        Ground = 1,
+        Sky = 2,
     }
 
     public enum ProjectileMoveMethod

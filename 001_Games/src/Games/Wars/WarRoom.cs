@@ -31,6 +31,7 @@ namespace Games.Wars
         public ClientViewAgent clientViewAgent;
         public WarSurrender surrender;
         public WarSetting setting = new WarSetting();
+        public SkillManager skillManager;
 
         private int uidCount;
         private List<UnitData> mainbaseList = new List<UnitData>();
@@ -47,6 +48,7 @@ namespace Games.Wars
             clientSceneView = new ClientSceneView { room = this };
             clientViewAgent = new ClientViewAgent { room = this };
             surrender = new WarSurrender { room = this };
+            skillManager = new SkillManager { room = this };
         }
 
         public static StageConfig LoadStageConfig(int stageId)
@@ -127,6 +129,7 @@ namespace Games.Wars
             clientOperationUnit.Update(deltaTime);
             spawnSolider.Update(deltaTime);
             sceneData.Update(deltaTime);
+            skillManager.Update();
             CheckGameOver();
         }
 

@@ -40,12 +40,15 @@ namespace Games.Wars
             return unitList.FindAll(m => (!onlyLive || m.isLive) && (withHalo || m.unitType != UnitType.Halo));
         }
 
-        /// <summary>self 周围 radius 内, 类型在 unitType 里且与 self 的关系在 relationType 里的存活单位</summary>
-        public List<UnitData> SearchUnitList(UnitData self, UnitType unitType, RelationType relationType, float radius)
+        /// <summary>
+        /// self 周围 radius 内, 类型在 unitType 里, 与 self 的关系在 relationType 里, 空间类型在 unitSpaceType 里的单位;
+        /// onlyLive 时只要存活的
+        /// </summary>
+        public List<UnitData> SearchUnitList(UnitData self, UnitType unitType, RelationType relationType, UnitSpaceType unitSpaceType, float radius, bool onlyLive)
         {
-            return unitList.FindAll(m => m.isLive && unitType.UContain(m.unitType)
+            return unitList.FindAll(m => (!onlyLive || m.isLive) && unitType.UContain(m.unitType) && (unitSpaceType & m.spaceType) != 0
                 && relationType.RContain(room.GetRelationType(self.legionId, m.legionId))
-                && Vector3.Distance(self.position, m.position) <= radius);
+                && self.Distance(m) <= radius);
         }
 
         /// <summary>单位在自己军团的安全区域里</summary>
@@ -64,12 +67,14 @@ namespace Games.Wars
             return buildCellList.Find(m => m.uid == uid);
         }
 
-        /// <summary>士兵沿路线走; 走到终点的士兵伤害最近的敌方大本营并被移除</summary>
+        /// <summary>
+        /// 单位有目标时用普通攻击; 没有目标的士兵沿路线走, 走到终点的伤害最近的敌方大本营并被移除
+        /// </summary>
         public void Update(float deltaTime)
         {
             foreach (UnitData unit in unitList.ToArray())
             {
-                if (unit.path == null || !unit.isLive)
+                if (!unit.isLive || room.skillManager.UpdateNormalAttack(unit) || unit.path == null)
                 {
                     continue;
                 }

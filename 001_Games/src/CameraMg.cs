@@ -1,0 +1,38 @@
+using UnityEngine;
+
+/// <summary>
+/// 战斗场景主相机上的组件: 震动
+/// </summary>
+public class CameraMg : MonoBehaviour
+{
+    private float shakeTime;
+    private float shakeAmplitude;
+    private Vector3 shakeOrigin;
+
+    /// <summary>相机在 position 的 range 以内(水平距离)时上下震动 time 秒, 幅度 amplitude</summary>
+    public void OnShakeCamera(float time, float amplitude, float range, Vector3 position)
+    {
+        Vector3 offset = transform.position - position;
+        offset.y = 0;
+        if (offset.magnitude > range)
+        {
+            return;
+        }
+        if (shakeTime <= 0)
+        {
+            shakeOrigin = transform.localPosition;
+        }
+        shakeTime = time;
+        shakeAmplitude = amplitude;
+    }
+
+    void LateUpdate()
+    {
+        if (shakeTime <= 0)
+        {
+            return;
+        }
+        shakeTime -= Time.deltaTime;
+        transform.localPosition = shakeTime > 0 ? shakeOrigin + Vector3.up * (Time.frameCount % 2 == 0 ? shakeAmplitude : -shakeAmplitude) : shakeOrigin;
+    }
+}
