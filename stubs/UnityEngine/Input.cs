@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.Input and the devices behind it: a key is down only for the frame the host presses it in (Engine.PressKey).
+// Stand-in for UnityEngine.Input and the devices behind it: a key is down only for the frame the host presses it in (Engine.PressKey); the arrow keys drive the Horizontal and Vertical axes.
 namespace UnityEngine
 {
     public enum KeyCode
@@ -6,6 +6,10 @@ namespace UnityEngine
         Alpha1 = 49,
         Alpha2 = 50,
         Alpha3 = 51,
+        UpArrow = 273,
+        DownArrow = 274,
+        RightArrow = 275,
+        LeftArrow = 276,
     }
 
     public static class Input
@@ -15,6 +19,19 @@ namespace UnityEngine
         public static bool GetKeyDown(KeyCode key)
         {
             return pressed == key;
+        }
+
+        /// <summary>The arrow key held this frame gives its axis 1 or -1 at once (no smoothing); otherwise 0.</summary>
+        public static float GetAxis(string axisName)
+        {
+            switch (axisName)
+            {
+                case "Horizontal":
+                    return pressed == KeyCode.RightArrow ? 1 : pressed == KeyCode.LeftArrow ? -1 : 0;
+                case "Vertical":
+                    return pressed == KeyCode.UpArrow ? 1 : pressed == KeyCode.DownArrow ? -1 : 0;
+            }
+            return 0;
         }
     }
 }

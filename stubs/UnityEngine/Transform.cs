@@ -84,6 +84,11 @@ namespace UnityEngine
             set { rotation = Quaternion.Euler(value); }
         }
 
+        public Vector3 forward
+        {
+            get { return rotation * Vector3.forward; }
+        }
+
         public Vector3 lossyScale
         {
             get { return _parent == null ? _localScale : Vector3.Scale(_parent.lossyScale, _localScale); }
