@@ -13,6 +13,33 @@ namespace UnityEngine
     {
     }
 
+    public enum RenderTextureFormat
+    {
+        ARGB32 = 0,
+    }
+
+    public enum RenderTextureReadWrite
+    {
+        Default = 0,
+    }
+
+    /// <summary>A texture a camera renders into; nothing is rendered, so it holds no pixels.</summary>
+    public class RenderTexture : Texture
+    {
+        public int width { get; private set; }
+        public int height { get; private set; }
+        public int antiAliasing { get; set; } = 1;
+
+        public static RenderTexture GetTemporary(int width, int height, int depthBuffer, RenderTextureFormat format, RenderTextureReadWrite readWrite)
+        {
+            return new RenderTexture { width = width, height = height };
+        }
+
+        public static void ReleaseTemporary(RenderTexture temp)
+        {
+        }
+    }
+
     public class Material : Object
     {
         public Vector2 mainTextureOffset { get; set; }
@@ -34,6 +61,15 @@ namespace UnityEngine
             }
             set { _materials = value; }
         }
+    }
+
+    public class SkinnedMeshRenderer : Renderer
+    {
+    }
+
+    /// <summary>No particles are emitted.</summary>
+    public class ParticleSystem : Component
+    {
     }
 
     /// <summary>A screen-space overlay canvas: its UI lies in screen pixels.</summary>
@@ -135,6 +171,9 @@ namespace UnityEngine
     public class Camera : Behaviour
     {
         public float fieldOfView = 60;
+
+        /// <summary>The texture the camera renders into instead of the screen; null for the screen.</summary>
+        public RenderTexture targetTexture { get; set; }
 
         /// <summary>The first enabled camera tagged "MainCamera".</summary>
         public static Camera main

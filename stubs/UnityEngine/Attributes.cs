@@ -1,4 +1,4 @@
-// Stand-in for the editor attributes of UnityEngine; they mark code for the editor and do nothing here.
+// Stand-in for the attributes of UnityEngine: the editor's marks do nothing; RequireComponent makes AddComponent add the required component.
 using System;
 
 namespace UnityEngine
@@ -47,6 +47,18 @@ namespace UnityEngine
     {
         public AddComponentMenu(string menuName)
         {
+        }
+    }
+
+    /// <summary>AddComponent adds the required component first when the object has none.</summary>
+    [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
+    public sealed class RequireComponent : Attribute
+    {
+        public readonly Type m_Type0;
+
+        public RequireComponent(Type requiredComponent)
+        {
+            m_Type0 = requiredComponent;
         }
     }
 }

@@ -64,9 +64,14 @@ namespace UnityEngine
             Broadcast(behaviours, "OnGUI");
             Resume(true);
 
-            foreach (Object obj in destroyQueue.ToArray())
-                obj.DestroyNow();
-            destroyQueue.Clear();
+            // An OnDestroy may destroy further objects; they go in the same frame.
+            while (destroyQueue.Count > 0)
+            {
+                Object[] queued = destroyQueue.ToArray();
+                destroyQueue.Clear();
+                foreach (Object obj in queued)
+                    obj.DestroyNow();
+            }
             Input.pressed = null;
         }
 

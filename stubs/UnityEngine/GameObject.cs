@@ -81,6 +81,9 @@ namespace UnityEngine
 
         public Component AddComponent(Type type)
         {
+            foreach (RequireComponent require in type.GetCustomAttributes(typeof(RequireComponent), true))
+                if (!components.Exists(c => require.m_Type0.IsInstanceOfType(c) && !c.destroyed))
+                    AddComponent(require.m_Type0);
             var component = (Component)Activator.CreateInstance(type);
             component.gameObject = this;
             components.Add(component);

@@ -68,6 +68,8 @@ namespace UnityEngine.UI
         {
             get { return transform as RectTransform; }
         }
+
+        public bool raycastTarget { get; set; } = true;
     }
 
     public class Text : Graphic
@@ -78,6 +80,11 @@ namespace UnityEngine.UI
     public class Image : Graphic
     {
         public Sprite sprite { get; set; }
+    }
+
+    public class RawImage : Graphic
+    {
+        public Texture texture { get; set; }
     }
 
     public class Button : MonoBehaviour, IPointerClickHandler
