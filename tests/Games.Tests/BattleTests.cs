@@ -210,7 +210,8 @@ namespace Games.Tests
             Assert.Equal(50, monsters[0].prop.Hp);
             room.OnUnitHurt(monsters[0], 150, hero.uid);
             Assert.False(monsters[0].isLive);
-            Assert.Equal(energy + 5, room.clientOperationUnit.Energy);
+            Engine.Step();
+            Assert.Equal(energy + 0.1f + 5, room.clientOperationUnit.Energy, 3);
 
             foreach (UnitData monster in monsters.Skip(1))
                 room.OnUnitHurt(monster, 1000, hero.uid);

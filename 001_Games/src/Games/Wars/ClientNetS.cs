@@ -25,7 +25,7 @@ namespace Games.Wars
             }
         }
 
-        /// <summary>把单位从战场移除, 删除它的对象, 空出它的格子</summary>
+        /// <summary>把单位从战场移除, 空出它的格子; 活着移除的删除它的对象, 死亡的对象由它的死亡流程删除</summary>
         public void RemoveUnit(int uid, int attackUid, bool isCloneDeath)
         {
             UnitData unit = room.sceneData.GetUnit(uid);
@@ -33,14 +33,17 @@ namespace Games.Wars
             {
                 return;
             }
-            unit.isLive = false;
             room.sceneData.RemoveUnit(unit);
             BuildCellAgent cell = room.clientSceneView.GetBuildCellList().Find(m => m.buildCellData.unit == unit);
             if (cell != null)
             {
                 cell.buildCellData.unit = null;
             }
-            unit.unitAgent.UnitDestroy();
+            if (unit.isLive)
+            {
+                unit.isLive = false;
+                unit.unitAgent.UnitDestroy();
+            }
         }
 
         public void SetUnitIsLive(int uid, bool isLive, int reliveTime)

@@ -12,6 +12,10 @@ namespace Games.Wars
         public AnimatorManager animatorManager;
         public Transform modelTform;
         public Transform shotTform;
+        /// <summary>身上正在显示的特效</summary>
+        public SkillBullet showEffects;
+        /// <summary>死亡后对象还留多久(秒)</summary>
+        public float delayDestroySelf = 2f;
         private AnimatorState animatorState;
 
         public int uid

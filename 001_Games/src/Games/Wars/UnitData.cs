@@ -45,6 +45,11 @@ namespace Games.Wars
         /// <summary>嘲讽: 期间攻击自己的敌人</summary>
         public bool isMockingReply;
         public List<int> mockingReplyEnemyList = new List<int>();
+        /// <summary>分身: 主人的 uid, 主人死亡时是否跟着死亡; 主人记下它的分身</summary>
+        public bool isCloneUnit;
+        public int cloneUnitMainUid;
+        public bool isDeathWithMain;
+        public List<int> cloneChilds = new List<int>();
 
         private Vector3 _position;
 
@@ -130,9 +135,10 @@ namespace Games.Wars
             get { return position + Vector3.up * prop.GetProp((int)PropEnum.Size, PropType.Final); }
         }
 
+        /// <summary>能被击中: 存活的, 或者是被打死的(死亡流程里播放它的死亡特效)</summary>
         public bool CanGetHit
         {
-            get { return isLive; }
+            get { return isLive || prop.Hp <= 0; }
         }
 
         public RelationType GetRelationTypeByClientOwn()

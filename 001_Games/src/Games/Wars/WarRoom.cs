@@ -35,6 +35,8 @@ namespace Games.Wars
 
         private int uidCount;
         private List<UnitData> mainbaseList = new List<UnitData>();
+        /// <summary>正在执行的流程(单位的死亡)</summary>
+        private List<CProcess> processList = new List<CProcess>();
 
         public WarRoom(WarEnterData enterData)
         {
@@ -130,6 +132,11 @@ namespace Games.Wars
             spawnSolider.Update(deltaTime);
             sceneData.Update(deltaTime);
             skillManager.Update();
+            foreach (CProcess process in processList)
+            {
+                process.Update();
+            }
+            processList.RemoveAll(m => m.IsFinished);
             CheckGameOver();
         }
 
@@ -176,26 +183,27 @@ namespace Games.Wars
             }
         }
 
-        /// <summary>士兵被杀死时击杀者的军团得到它的 deathCost; 英雄只是不再存活</summary>
+        /// <summary>
+        /// 单位死亡: 不再存活, 它的死亡流程依次等死亡技能放完, 移除它的数据(士兵的击杀者军团得到它的 deathCost,
+        /// 英雄只是不再存活), 过 delayDestroySelf 秒删除它的对象; 死亡技能是有主人死亡时释放的镜像动作的技能
+        /// </summary>
         public void OnUnitDeath(UnitData unit, int attackUid)
         {
-            switch (unit.unitType)
+            unit.isLive = false;
+            CProcess process = new CProcess();
+            SkillController deathSkill = unit.skillList.Find(m => m.skillInfoConfig.SkillActionConfigList.Exists(a =>
             {
-                case UnitType.Solider:
-                    UnitData attacker = sceneData.GetUnit(attackUid);
-                    if (attacker != null)
-                    {
-                        clientNetS.LegionEnergyAdd(attacker.legionId, unit.deathCost, unit.position);
-                    }
-                    clientNetS.RemoveUnit(unit.uid, attackUid, false);
-                    break;
-                case UnitType.Hero:
-                    clientNetS.SetUnitIsLive(unit.uid, false, 0);
-                    break;
-                default:
-                    clientNetS.RemoveUnit(unit.uid, 0, false);
-                    break;
+                SkillActionConfigMirror mirror = a.config as SkillActionConfigMirror;
+                return mirror != null && mirror.isCreatOnOwnerDie;
+            }));
+            if (deathSkill != null)
+            {
+                process.Enqueue(new UnitDeathSkillProcess(skillManager.StartSkill(unit.unitAgent, deathSkill, null, unit.position)));
             }
+            process.Enqueue(new UnitDataDeathProcess(unit.unitAgent, attackUid));
+            process.Enqueue(new UnitAgentDestroyProcess(unit.unitAgent));
+            process.Start();
+            processList.Add(process);
         }
 
         /// <summary>暂停: 时钟, 出兵和单位都停下</summary>
