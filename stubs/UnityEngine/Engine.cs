@@ -1,4 +1,4 @@
-// Stand-in for the Unity player loop: the host's entry (Step, Run, Reset, AssetRoot, Focus, PressKey) and the scene's objects.
+// Stand-in for the Unity player loop: the host's entry (Step, Run, Reset, AssetRoot, SetAsset, Focus, PressKey) and the scene's objects.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -13,6 +13,8 @@ namespace UnityEngine
 
         /// <summary>The folder that Resources.Load reads data files from.</summary>
         public static string AssetRoot;
+
+        internal static readonly Dictionary<string, GameObject> assets = new Dictionary<string, GameObject>();
 
         internal static readonly List<GameObject> objects = new List<GameObject>();
         internal static readonly List<Object> destroyQueue = new List<Object>();
@@ -81,6 +83,14 @@ namespace UnityEngine
                 Step();
         }
 
+        /// <summary>Puts a prefab the host builds at a path, out of the scene; Resources.Load gives it instead of a blank placeholder.</summary>
+        public static void SetAsset(string path, GameObject prefab)
+        {
+            prefab.asset = true;
+            objects.Remove(prefab);
+            assets[path] = prefab;
+        }
+
         /// <summary>Gives the input field the keyboard focus, as a click into it does; null takes the focus away.</summary>
         public static void Focus(UI.InputField field)
         {
@@ -93,7 +103,7 @@ namespace UnityEngine
             Input.pressed = key;
         }
 
-        /// <summary>An empty scene at time 0, with no saved PlayerPrefs.</summary>
+        /// <summary>An empty scene at time 0, with no saved PlayerPrefs and no assets set.</summary>
         public static void Reset()
         {
             foreach (GameObject go in objects)
@@ -106,6 +116,7 @@ namespace UnityEngine
             destroyQueue.Clear();
             coroutines.Clear();
             operations.Clear();
+            assets.Clear();
             Time.frameCount = 0;
             clock = gameClock = 0;
             PlayerPrefs.values.Clear();

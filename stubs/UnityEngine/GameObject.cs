@@ -39,7 +39,7 @@ namespace UnityEngine
                 Engine.objects.Add(this);
         }
 
-        internal readonly bool asset;
+        internal bool asset;
 
         public Transform transform
         {

@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.Resources: data files are read from Engine.AssetRoot, art is a blank placeholder.
+// Stand-in for UnityEngine.Resources: data files are read from Engine.AssetRoot, art is a blank placeholder unless the host set a prefab at its path.
 using System;
 using System.IO;
 
@@ -20,6 +20,9 @@ namespace UnityEngine
 
         public static Object Load(string path, Type type)
         {
+            GameObject prefab;
+            if (Engine.assets.TryGetValue(path, out prefab))
+                return prefab;
             if (type.IsAssignableFrom(typeof(TextAsset)) && Engine.AssetRoot != null)
                 foreach (string extension in dataExtensions)
                 {

@@ -42,20 +42,16 @@ namespace Games.Tests
             return stage;
         }
 
-        /// <summary>
-        /// The hero prefab is the stand-in's blank object; the loaded model is given the animator, the weapon sockets
-        /// and the bone the hero's prefab holds.
-        /// </summary>
-        static AnimatorManager Rig(SceneForModel stage)
+        /// <summary>The hero prefab the art holds at the path: the animator, the AnimatorManager with its weapon sockets, and a bone.</summary>
+        static void HeroPrefab(string path)
         {
-            GameObject hero = stage.heroMObj;
+            var hero = new GameObject(path.Substring(path.LastIndexOf('/') + 1));
             hero.AddComponent<Animator>();
             Child(hero, "Spine");
             var animatorManager = hero.AddComponent<AnimatorManager>();
             animatorManager.weaponPos = Child(hero, "WeaponPos");
             animatorManager.weaponPos2 = Child(hero, "WeaponPos2");
-            stage.animatorManager = animatorManager;
-            return animatorManager;
+            Engine.SetAsset(path, hero);
         }
 
         [Fact]
@@ -92,8 +88,9 @@ namespace Games.Tests
         public void ChangeWeaponPutsTheWeaponsOnTheModelsSocketsInPlaceOfThePreviousOnes()
         {
             SceneForModel stage = Stage(SceneWindow.HeroWindow);
+            HeroPrefab("Model/Hero_1001");
             stage.GetModel("Model/Hero_1001");
-            AnimatorManager animatorManager = Rig(stage);
+            AnimatorManager animatorManager = stage.animatorManager;
 
             stage.ChangeWeapon("Weapon/Sword_1");
             GameObject first = animatorManager.weaponObj;
@@ -115,8 +112,9 @@ namespace Games.Tests
         public void TheModelsEffectsWaitHiddenAndGoWithTheModel()
         {
             SceneForModel stage = Stage(SceneWindow.HeroWindow);
+            HeroPrefab("Model/Hero_1001");
             stage.GetModel("Model/Hero_1001");
-            AnimatorManager animatorManager = Rig(stage);
+            AnimatorManager animatorManager = stage.animatorManager;
 
             stage.AddFxBirth("Fx/Birth_1001", "Root");
             stage.AddFxIdle("Fx/Idle_1001", "Spine");
@@ -200,6 +198,26 @@ namespace Games.Tests
             Engine.Step();
             Assert.True(heroCamera == null);
             Assert.True(prisonCamera != null);
+        }
+
+        [Fact]
+        public void APreviewShowsTheModelWithItsWeaponAndPlaysItsWindowsAnimation()
+        {
+            Camera model = ModelCamera();
+            HeroPrefab("Model/Hero_1001");
+            UguiForModel preview = Preview(TextureRenderWindow.HeroWindow);
+            Camera camera = PreviewCamera(model, TextureRenderWindow.HeroWindow);
+
+            preview.GetModel("Model/Hero_1001", true, "Weapon/Sword_1");
+
+            Transform hero = camera.transform.GetChild(0);
+            Assert.Equal("Hero_1001(Clone)", hero.name);
+            Assert.Equal(new Vector3(0.63f, -4.11f, 13), hero.localPosition);
+            Assert.Equal(new[] { "Sword_1_H(Clone)" }, Children(hero.Find("WeaponPos")));
+            Assert.Equal(new[] { "Sword_1_2(Clone)" }, Children(hero.Find("WeaponPos2")));
+            Assert.Equal("Idle2", hero.GetComponent<Animator>().GetCurrentAnimatorClipInfo(0)[0].clip.name);
+            Assert.Equal(50, camera.fieldOfView);
+            Assert.Same(preview.GetComponent<RawImage>().texture, camera.targetTexture);
         }
 
         [Fact]
