@@ -1,6 +1,5 @@
 using UnityEngine;
 using s = Games.SkillTrees;
-using d = Games.Configs;
 
 
 

@@ -1,0 +1,7 @@
+namespace Games.SkillTrees
+{
+    /// <summary>技能树</summary>
+    public class SkillTree
+    {
+    }
+}
