@@ -35,4 +35,36 @@ public class CameraMg : MonoBehaviour
         shakeTime -= Time.deltaTime;
         transform.localPosition = shakeTime > 0 ? shakeOrigin + Vector3.up * (Time.frameCount % 2 == 0 ? shakeAmplitude : -shakeAmplitude) : shakeOrigin;
     }
+
+    #region 剧情
+    /// <summary>Story 时相机由剧情移动和跟随; 剧情结束时回到 None</summary>
+    public Games.Wars.CameraStatus mCameraStatus;
+    private Transform followTarget;
+    private Vector3 followOffset;
+
+    /// <summary>剧情里跟随 target, 保持现在和它的相对位置; null 时不再跟随</summary>
+    public void OnFollowUnit(Transform target)
+    {
+        mCameraStatus = Games.Wars.CameraStatus.Story;
+        followTarget = target;
+        if (target != null)
+        {
+            followOffset = transform.position - target.position;
+        }
+    }
+
+    /// <summary>跳过剧情: 不再跟随</summary>
+    public void OnFollowSkip()
+    {
+        followTarget = null;
+    }
+
+    void Update()
+    {
+        if (mCameraStatus == Games.Wars.CameraStatus.Story && followTarget != null)
+        {
+            transform.position = followTarget.position + followOffset;
+        }
+    }
+    #endregion
 }

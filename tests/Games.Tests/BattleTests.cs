@@ -20,9 +20,15 @@ namespace Games.Tests
             War.Exit();
         }
 
-        /// <summary>Lua enters the stage with the hero and tower 3001 in slot 0, as the menus hand it the entry data.</summary>
-        internal static WarRoom Enter(int heroId = 1001)
+        /// <summary>
+        /// Lua enters the stage with the hero and tower 3001 in slot 0, as the menus hand it the entry data; the war
+        /// scene's main camera is there, and the opening story is skipped unless asked for.
+        /// </summary>
+        internal static WarRoom Enter(int heroId = 1001, bool skipStory = true)
         {
+            var camera = new GameObject("Main Camera") { tag = "MainCamera" };
+            camera.AddComponent<Camera>();
+            camera.AddComponent<CameraMg>();
             var legion = new WarEnterPVELegionData();
             legion.hero.unitId = heroId;
             legion.hero.unitLevel = 1;
@@ -30,7 +36,10 @@ namespace Games.Tests
             var data = new WarEnterPVEData { stageId = 101 };
             data.legionList.Add(legion);
             var enter = (LuaFunction)Game.luaEnv.DoString("return function(data) CS.Games.Wars.War.EnterPVE(data) return CS.Games.Wars.War.currentRoom end")[0];
-            return (WarRoom)enter.Call(data)[0];
+            var room = (WarRoom)enter.Call(data)[0];
+            if (skipStory)
+                room.storyManager.OnSkip();
+            return room;
         }
 
         internal static UnitData[] Monsters(WarRoom room)
@@ -55,7 +64,7 @@ namespace Games.Tests
             Assert.Equal(new Vector3(0, 0, 22), hero.unitAgent.transform.position);
             Assert.Equal(AnimatorState.Idle, hero.unitAgent.animatorManager.GetAnimatorState(0));
             Assert.Equal(2, room.sceneData.GetUnitList(true, false).Count);
-            Assert.Equal(2, room.clientSceneView.RootUnit.childCount);
+            Assert.Equal(3, room.clientSceneView.RootUnit.childCount); // the two units and the opening story's messenger
         }
 
         [Fact]

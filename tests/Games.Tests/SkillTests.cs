@@ -155,9 +155,7 @@ namespace Games.Tests
         public void AbsorptionTakesDamageUpToItsMaximumAndReleasesItOnEnemiesNearby()
         {
             WarRoom room = BattleTests.Enter();
-            var camera = new GameObject("Main Camera") { tag = "MainCamera" };
-            camera.AddComponent<Camera>();
-            camera.AddComponent<CameraMg>();
+            GameObject camera = Camera.main.gameObject;
             camera.transform.position = new Vector3(0, 20, 10);
             UnitData hero = Hero(room);
             UnitData[] monsters = StandingMonsters(room, new Vector3(0, 0, 19), new Vector3(0, 0, 40), new Vector3(0, 0, 41));

@@ -154,6 +154,10 @@ namespace Games.Wars
 						// tween.
 						StoryStageMove.Move(move.tForm, actionConfig.objMovePath, actionConfig.objMoveDuration, true, End);
 					}
+					else
+					{
+						End();
+					}
 					break;
 
 				case StoryActionType.ObjRemove:

@@ -293,9 +293,11 @@ namespace Games.Wars
         Actioning,
     }
 
+    /// <summary>剧情的触发: 战斗开始, 或 StoryTriggerWaveConfig 的波次开始或结束</summary>
     public enum TirggerType
     {
         StageStart,
+        Wave,
     }
 
     public enum StoryBubblePositionType
@@ -317,6 +319,7 @@ namespace Games.Wars
         CameraAnimationRotation,
         CameraFollow,
         CameraShake,
+        Pause,
     }
 
     public enum StoryRotation

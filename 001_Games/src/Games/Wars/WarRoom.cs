@@ -32,6 +32,7 @@ namespace Games.Wars
         public WarSurrender surrender;
         public WarSetting setting = new WarSetting();
         public SkillManager skillManager;
+        public WarRoomStoryManager storyManager;
 
         private int uidCount;
         private List<UnitData> mainbaseList = new List<UnitData>();
@@ -66,7 +67,7 @@ namespace Games.Wars
             get { return stageConfig.gameTime > 0 ? gameTimeleft / stageConfig.gameTime : 0; }
         }
 
-        /// <summary>放上大本营, 英雄和造塔格子, 开始第一波</summary>
+        /// <summary>放上大本营, 英雄和造塔格子, 开始第一波和关卡的剧情</summary>
         public void Start()
         {
             clientSceneView.Init();
@@ -90,6 +91,8 @@ namespace Games.Wars
             monsterAllCount = enterData.monsterAllCount > 0 ? enterData.monsterAllCount : spawnSolider.GetMonsterCount();
             gameTimeleft = stageConfig.gameTime;
             IsGameing = true;
+            storyManager = new WarRoomStoryManager(this);
+            storyManager.Init();
         }
 
         public UnitData CreateUnit(int legionId, int unitId, int unitLevel, Vector3 position, Vector3 rotation)
@@ -121,6 +124,12 @@ namespace Games.Wars
         public void Update()
         {
             if (!IsGameing || gameIsPause)
+            {
+                return;
+            }
+            // 剧情暂停时只停下战斗, 剧情照常播放
+            storyManager.Tick();
+            if (storyManager.isPause)
             {
                 return;
             }
