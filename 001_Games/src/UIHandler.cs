@@ -53,7 +53,7 @@ public class UIHandler
     public delegate void UIHandlerButtonClick(WarUIAttackType btid, ButtonState State, bool bHold, bool OutButton, int bulletCurrentCount);
     public static event UIHandlerButtonClick OnButtonClick;
     private static int state = -1;
-    public static void OnButtonCklicked(WarUIAttackType btid, Games.PB.ButtonState State, bool bHold,bool OutButton = false,bool bSound = true)
+    public static void OnButtonCklicked(WarUIAttackType btid, Games.PB.ButtonState State, bool bHold = false,bool OutButton = false,bool bSound = true)
     {
         int bulletCurrentCount = 0;
         if (btid == WarUIAttackType.Skill1 || btid == WarUIAttackType.Skill2)
@@ -120,7 +120,7 @@ public class UIHandler
     public static event UIHandlerJoyPos OnJoyPos;
     public delegate void UIHandlerJoyPos2(WarUIAttackType btid, UnityEngine.Vector3 _Pos, bool _Run, float _RealPos);
     public static event UIHandlerJoyPos2 OnJoyPos2;
-    public static void OnJoyPosed(Games.PB.WarUIAttackType btid, UnityEngine.Vector2 _Pos, bool _Run, float _RealPos)
+    public static void OnJoyPosed(Games.PB.WarUIAttackType btid, UnityEngine.Vector2 _Pos, bool _Run = true, float _RealPos = 1)
     {
 
         UnityEngine.Vector3 NewPos = new UnityEngine.Vector3();

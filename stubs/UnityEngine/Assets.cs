@@ -43,6 +43,11 @@ namespace UnityEngine
     public class Material : Object
     {
         public Vector2 mainTextureOffset { get; set; }
+
+        /// <summary>Nothing is drawn: the color is not kept.</summary>
+        public void SetColor(string name, Color value)
+        {
+        }
     }
 
     public class Renderer : Component
@@ -61,6 +66,14 @@ namespace UnityEngine
             }
             set { _materials = value; }
         }
+
+        public Material material
+        {
+            get { return materials[0]; }
+            set { materials = new[] { value }; }
+        }
+
+        public bool enabled { get; set; } = true;
     }
 
     public class SkinnedMeshRenderer : Renderer
@@ -70,6 +83,25 @@ namespace UnityEngine
     /// <summary>No particles are emitted.</summary>
     public class ParticleSystem : Component
     {
+    }
+
+    public class MeshRenderer : Renderer
+    {
+    }
+
+    public struct Bounds
+    {
+        public Vector3 size;
+    }
+
+    public class Mesh : Object
+    {
+        public Bounds bounds { get; set; }
+    }
+
+    public class MeshFilter : Component
+    {
+        public Mesh mesh { get; set; } = new Mesh();
     }
 
     /// <summary>A screen-space overlay canvas: its UI lies in screen pixels.</summary>

@@ -90,6 +90,20 @@ namespace UnityEngine
         internal bool awoken;
         internal bool started;
 
+        /// <summary>Starts the parameterless coroutine method of that name; StopCoroutine(name) stops it.</summary>
+        public Coroutine StartCoroutine(string methodName)
+        {
+            var routine = (IEnumerator)GetType().GetMethod(methodName, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
+            Coroutine coroutine = StartCoroutine(routine);
+            coroutine.methodName = methodName;
+            return coroutine;
+        }
+
+        public void StopCoroutine(string methodName)
+        {
+            Engine.coroutines.RemoveAll(c => c.owner == this && c.methodName == methodName);
+        }
+
         public Coroutine StartCoroutine(IEnumerator routine)
         {
             var coroutine = new Coroutine(this, routine);

@@ -224,8 +224,20 @@ namespace UnityEngine
     {
     }
 
+    public sealed class WaitForSeconds : YieldInstruction
+    {
+        internal readonly float seconds;
+
+        public WaitForSeconds(float seconds)
+        {
+            this.seconds = seconds;
+        }
+    }
+
     public sealed class Coroutine : YieldInstruction
     {
+        internal string methodName;
+        float waitUntil;
         internal readonly MonoBehaviour owner;
         readonly IEnumerator routine;
         object wait;
@@ -256,6 +268,8 @@ namespace UnityEngine
                     continue;
                 wait = current;
                 yieldFrame = Time.frameCount;
+                if (wait is WaitForSeconds)
+                    waitUntil = Time.time + ((WaitForSeconds)wait).seconds;
                 return;
             }
         }
@@ -270,6 +284,8 @@ namespace UnityEngine
                 return ((Coroutine)wait).done;
             if (wait is AsyncOperation)
                 return ((AsyncOperation)wait).isDone;
+            if (wait is WaitForSeconds)
+                return Time.time >= waitUntil;
             return Time.frameCount > yieldFrame;
         }
     }

@@ -41,6 +41,11 @@ namespace UnityEngine
 
         internal bool asset;
 
+        public GameObject gameObject
+        {
+            get { return this; }
+        }
+
         public Transform transform
         {
             get { return (Transform)components[0]; }

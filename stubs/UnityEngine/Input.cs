@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.Input and the devices behind it: a key is down only for the frame the host presses it in (Engine.PressKey); the arrow keys drive the Horizontal and Vertical axes.
+// Stand-in for UnityEngine.Input and the devices behind it: a key is down and up only in the frame the host presses it in (Engine.PressKey); the arrow keys drive the Horizontal and Vertical axes.
 namespace UnityEngine
 {
     public enum KeyCode
@@ -6,6 +6,7 @@ namespace UnityEngine
         Alpha1 = 49,
         Alpha2 = 50,
         Alpha3 = 51,
+        F6 = 287,
         UpArrow = 273,
         DownArrow = 274,
         RightArrow = 275,
@@ -17,6 +18,12 @@ namespace UnityEngine
         internal static KeyCode? pressed;
 
         public static bool GetKeyDown(KeyCode key)
+        {
+            return pressed == key;
+        }
+
+        /// <summary>A key pressed for one frame also comes up in that frame.</summary>
+        public static bool GetKeyUp(KeyCode key)
         {
             return pressed == key;
         }

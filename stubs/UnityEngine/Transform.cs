@@ -89,6 +89,11 @@ namespace UnityEngine
             get { return rotation * Vector3.forward; }
         }
 
+        public Vector3 right
+        {
+            get { return rotation * Vector3.right; }
+        }
+
         public Vector3 lossyScale
         {
             get { return _parent == null ? _localScale : Vector3.Scale(_parent.lossyScale, _localScale); }
@@ -104,6 +109,17 @@ namespace UnityEngine
             Vector3 scale = lossyScale;
             Vector3 local = Quaternion.Inverse(rotation) * (point - position);
             return new Vector3(local.x / scale.x, local.y / scale.y, local.z / scale.z);
+        }
+
+        public void LookAt(Transform target)
+        {
+            LookAt(target.position);
+        }
+
+        /// <summary>Moves along the transform's own axes.</summary>
+        public void Translate(Vector3 translation)
+        {
+            position = position + rotation * translation;
         }
 
         public void LookAt(Vector3 worldPosition)

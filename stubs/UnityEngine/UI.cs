@@ -70,21 +70,40 @@ namespace UnityEngine.UI
         }
 
         public bool raycastTarget { get; set; } = true;
+
+        /// <summary>Called when the size of its RectTransform changes.</summary>
+        protected virtual void OnRectTransformDimensionsChange()
+        {
+        }
     }
 
     public class Text : Graphic
     {
         public string text { get; set; }
+        public int fontSize { get; set; } = 14;
+
+        /// <summary>One line of fontSize for each line of the text; lines are not wrapped.</summary>
+        public float preferredHeight
+        {
+            get { return string.IsNullOrEmpty(text) ? 0 : text.Split('\n').Length * fontSize; }
+        }
     }
 
     public class Image : Graphic
     {
         public Sprite sprite { get; set; }
+        public float fillAmount { get; set; } = 1;
+
+        /// <summary>Blank sprites have no size of their own: the image keeps its size.</summary>
+        public void SetNativeSize()
+        {
+        }
     }
 
     public class RawImage : Graphic
     {
         public Texture texture { get; set; }
+        public Rect uvRect { get; set; } = new Rect(0, 0, 1, 1);
     }
 
     public class Button : MonoBehaviour, IPointerClickHandler
@@ -136,9 +155,15 @@ namespace UnityEngine.UI
         }
     }
 
+    public class CanvasScaler : Behaviour
+    {
+        public Vector2 referenceResolution { get; set; } = new Vector2(800, 600);
+    }
+
     public class Slider : MonoBehaviour
     {
         public float value { get; set; }
+        public float maxValue { get; set; } = 1;
     }
 
     public class InputField : MonoBehaviour

@@ -24,7 +24,7 @@ namespace Games.Tests
         /// Lua enters the stage with the hero and tower 3001 in slot 0, as the menus hand it the entry data; the war
         /// scene's main camera is there, and the opening story is skipped unless asked for.
         /// </summary>
-        internal static WarRoom Enter(int heroId = 1001, bool skipStory = true)
+        internal static WarRoom Enter(int heroId = 1001, bool skipStory = true, bool firstTutorial = false)
         {
             var camera = new GameObject("Main Camera") { tag = "MainCamera" };
             camera.AddComponent<Camera>();
@@ -33,7 +33,7 @@ namespace Games.Tests
             legion.hero.unitId = heroId;
             legion.hero.unitLevel = 1;
             legion.towerList.Add(new WarEnterUnitData { unitId = 3001, unitLevel = 1 });
-            var data = new WarEnterPVEData { stageId = 101 };
+            var data = new WarEnterPVEData { stageId = 101, isFirstTutorial = firstTutorial };
             data.legionList.Add(legion);
             var enter = (LuaFunction)Game.luaEnv.DoString("return function(data) CS.Games.Wars.War.EnterPVE(data) return CS.Games.Wars.War.currentRoom end")[0];
             var room = (WarRoom)enter.Call(data)[0];

@@ -43,6 +43,7 @@ namespace Games.Tests
         public void EnteringTheStageRunsItsOpeningStory()
         {
             WarRoom room = BattleTests.Enter(skipStory: false);
+            WarUI ui = HudTests.Scene.Build();
             Transform camera = Camera.main.transform;
             Assert.Equal(WarDisplayModel.Story, room.displayModel);
 
@@ -59,6 +60,9 @@ namespace Games.Tests
             Engine.Run(35);
             Near(point, camera.position);
             Assert.Equal(AnimatorState.WaitShow, messenger.animatorManager.GetAnimatorState(0));
+            WarUIAddText bubble = ui.UITipParent.parent.GetComponentInChildren<WarUIAddText>();
+            Assert.Equal("守住大本营!", bubble.addText.text);
+            Assert.Same(room.clientOperationUnit.GetUnitData(), bubble.followUnit);
 
             StepWhile(() => room.displayModel == WarDisplayModel.Story);
             Assert.Equal(40, camera.eulerAngles.x, 2);
@@ -73,6 +77,7 @@ namespace Games.Tests
         public void TheStorysPauseHoldsTheBattleUntilItEndsAndThePlayersPauseHoldsTheStory()
         {
             WarRoom room = BattleTests.Enter(skipStory: false);
+            HudTests.Scene.Build();
             Transform camera = Camera.main.transform;
             Messenger(room);
             Engine.Run(9);

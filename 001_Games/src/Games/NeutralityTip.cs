@@ -2,7 +2,6 @@ using UnityEngine;
 using Games;
 using Games.Wars;
 using UnityEngine.UI;
-using Games.GameData;
 
 namespace Games
 {

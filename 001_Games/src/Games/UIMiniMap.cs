@@ -2,13 +2,10 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine.UI;
-using Plugins.Hotfix;
-using Daldaro.AssetManagerment;
 using Games.Wars;
 using com.daldaro;
 using Games;
 using UnityEngine.EventSystems;
-using game.main;
 namespace Games
 {
     /// <summary>

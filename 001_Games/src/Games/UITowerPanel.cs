@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 using com.daldaro;
-using Daldaro.AssetManagerment;
+using Games.Wars;
 using DG.Tweening;
 namespace Games
 {

@@ -527,16 +527,16 @@ namespace Games
                                 listMeshRenderer.Add(pathObj.meshRenderer0);
                                 listMeshRenderer.Add(pathObj.meshRenderer1);
 
+                                if (list.Count > 1)
+                                {
+                                    list[list.Count - 2].transform.LookAt(pos);
+                                }
                             }
                             else
                             {
                                 // This branch assumes the path has at least two points. With a
                                 // single point, list is empty here and indexing it would throw.
                                 list[list.Count - 1].transform.LookAt(pos);
-                            }
-                            if (list.Count > 1)
-                            {
-                                list[list.Count - 2].transform.LookAt(pos);
                             }
                             num++;
                         }
@@ -1549,16 +1549,14 @@ namespace Games
                         }
                         else if (item.followTf != null)
                         {
-                            // Transform-followed texts subtract the camera position before
-                            // projection, unlike unit-followed ones.
-                            pos = item.followTf.position + item.offsetPos - Camera.main.transform.position;
+                            pos = item.followTf.position + item.offsetPos;
                         }
                         else
                         {
                             pos = item.offsetPos;
                         }
                         Vector2 temp = Camera.main.WorldToScreenPoint(pos);
-                        temp = new Vector2(temp.x - Screen.width / 2f, temp.y - Screen.height / 2);
+                        temp = new Vector2(temp.x - Screen.width / 2f, temp.y - Screen.height / 2f);
                         item.tForm.localPosition = temp;
                     }
                 }

@@ -3,14 +3,15 @@ using UnityEngine;
 namespace Games.Wars
 {
     /// <summary>
-    /// 战斗场景里的界面组件: SetRoom 之后通过 room 读取战斗
+    /// 战斗场景里的界面组件: 通过 room 读取交给它的战斗; 交给它之前是正在进行的战斗
     /// </summary>
     public abstract class AbstractRoomMonoBehaviour : MonoBehaviour
     {
+        private WarRoom _room;
+
         public WarRoom room
         {
-            get;
-            private set;
+            get { return _room ?? War.currentRoom; }
         }
 
         public WarTime LTime
@@ -40,7 +41,7 @@ namespace Games.Wars
 
         public virtual void SetRoom(WarRoom room)
         {
-            this.room = room;
+            _room = room;
         }
     }
 }

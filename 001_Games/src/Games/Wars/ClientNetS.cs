@@ -16,12 +16,16 @@ namespace Games.Wars
             }
         }
 
-        /// <summary>军团在 position 得到 energy 能量(击杀), 不超过上限</summary>
+        /// <summary>军团在 position 得到 energy 能量(击杀), 不超过上限; 战斗界面上能量从 position 飞向能量图标</summary>
         public void LegionEnergyAdd(int legionId, int energy, Vector3 position)
         {
             if (legionId == room.clientOperationUnit.legionId)
             {
                 room.clientOperationUnit.Energy = Mathf.Min(room.clientOperationUnit.EnergyMax, room.clientOperationUnit.Energy + energy);
+                if (WarUI.Instance != null)
+                {
+                    WarUI.Instance.OnShowDieEffect(position, args => { });
+                }
             }
         }
 
@@ -44,6 +48,7 @@ namespace Games.Wars
                 unit.isLive = false;
                 unit.unitAgent.UnitDestroy();
             }
+            UIHandler.OnUnitDeathed(uid);
         }
 
         public void SetUnitIsLive(int uid, bool isLive, int reliveTime)

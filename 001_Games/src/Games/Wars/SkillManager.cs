@@ -111,16 +111,7 @@ namespace Games.Wars
             {
                 return false;
             }
-            UnitData target = null;
-            float range = unit.prop.GetProp((int)PropEnum.AttackRange, PropType.Final);
-            foreach (UnitData other in room.sceneData.GetUnitList(true, false))
-            {
-                float distance = unit.Distance(other) - other.prop.GetProp((int)PropEnum.Size, PropType.Final);
-                if (room.GetRelationType(unit.legionId, other.legionId) == RelationType.Enemy && distance <= range && (target == null || distance < unit.Distance(target) - target.prop.GetProp((int)PropEnum.Size, PropType.Final)))
-                {
-                    target = other;
-                }
-            }
+            UnitData target = FindTarget(unit, unit.prop.GetProp((int)PropEnum.AttackRange, PropType.Final));
             if (target == null)
             {
                 return false;
@@ -131,6 +122,21 @@ namespace Games.Wars
                 StartSkill(unit.unitAgent, attack, target, target.position);
             }
             return true;
+        }
+
+        /// <summary>离单位最近(减去目标的大小), 在 range 以内的存活敌人; 没有时为 null</summary>
+        public UnitData FindTarget(UnitData unit, float range)
+        {
+            UnitData target = null;
+            foreach (UnitData other in room.sceneData.GetUnitList(true, false))
+            {
+                float distance = unit.Distance(other) - other.prop.GetProp((int)PropEnum.Size, PropType.Final);
+                if (room.GetRelationType(unit.legionId, other.legionId) == RelationType.Enemy && distance <= range && (target == null || distance < unit.Distance(target) - target.prop.GetProp((int)PropEnum.Size, PropType.Final)))
+                {
+                    target = other;
+                }
+            }
+            return target;
         }
 
         /// <summary>

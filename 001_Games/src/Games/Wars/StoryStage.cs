@@ -30,7 +30,7 @@ namespace Games.Wars
             }
         }
 
-        /// <summary>动作的类由动作类型决定: 相机的, 暂停, 其余是物件的</summary>
+        /// <summary>动作的类由动作类型决定: 相机的, 暂停, 气泡, 其余是物件的</summary>
         private StoryAction CreateAction(StoryActionConfig config)
         {
             StoryAction action;
@@ -44,6 +44,9 @@ namespace Games.Wars
                     break;
                 case StoryActionType.Pause:
                     action = new StoryActionPause();
+                    break;
+                case StoryActionType.Bubble:
+                    action = new StoryActionBubble();
                     break;
                 default:
                     action = new StoryActionObj();

@@ -16,6 +16,8 @@ namespace Games.Wars
         public SkillBullet showEffects;
         /// <summary>死亡后对象还留多久(秒)</summary>
         public float delayDestroySelf = 2f;
+        /// <summary>单位带的血包</summary>
+        public GameObject unitBloodBag;
         private AnimatorState animatorState;
 
         public int uid

@@ -30,6 +30,10 @@ namespace Games.Wars
         public List<Vector3> path;
         public int pathIndex;
         public UnitSpaceType spaceType;
+        /// <summary>被雇佣: 剩余的时间, 剩余的攻击次数</summary>
+        public bool IsEmploying;
+        public float employCD;
+        public int employAttackNum;
         /// <summary>技能, 第 0 个是普通攻击</summary>
         public List<SkillController> skillList = new List<SkillController>();
         /// <summary>正在(最后)释放的技能</summary>
@@ -69,6 +73,7 @@ namespace Games.Wars
             buildType = unitConfig.buildType;
             spaceType = unitConfig.spaceType;
             deathCost = unitLevelConfig.deathCost;
+            employAttackNum = (int)unitLevelConfig.employArg;
             prop = new PropUnit(unitLevelConfig.propList);
             foreach (WarEnterSkillData skill in unitLevelConfig.skillList)
             {
@@ -91,7 +96,8 @@ namespace Games.Wars
         }
 
         /// <summary>
-        /// 受到伤害: 吸收伤害时先吸收(不超过最多吸收的), 嘲讽时记下攻击自己的敌人, 剩下的伤害交给房间
+        /// 受到伤害: 吸收伤害时先吸收(不超过最多吸收的), 嘲讽时记下攻击自己的敌人, 剩下的伤害交给房间;
+        /// showText 且打开了攻击提示时, 战斗界面飘出伤害数字
         /// </summary>
         public void OnTakeDamage(DamageData data, SkillActionConfigDamage config = null, bool showText = true, bool isReply = false)
         {
@@ -108,6 +114,10 @@ namespace Games.Wars
                 mockingReplyEnemyList.Add(attacker.uid);
             }
             room.OnUnitHurt(this, damage, attacker == null ? 0 : attacker.uid);
+            if (showText && War.showAttackTip && WarUI.Instance != null)
+            {
+                WarUI.Instance.OnBloodDame(AnchorAttackbyPos, (int)damage, data.damageInfBaseCSV.critical, (int)PropEnum.Attack);
+            }
         }
 
         public Vector3 position
@@ -139,6 +149,42 @@ namespace Games.Wars
         public bool CanGetHit
         {
             get { return isLive || prop.Hp <= 0; }
+        }
+
+        /// <summary>不能行动(死了)</summary>
+        public bool IsUnusual
+        {
+            get { return !isLive; }
+        }
+
+        /// <summary>不显示血条(死了)</summary>
+        public bool IsHideBlood
+        {
+            get { return !isLive; }
+        }
+
+        /// <summary>是自己军团的单位</summary>
+        public bool isClientOwnObject
+        {
+            get { return legionId == room.clientOperationUnit.legionId; }
+        }
+
+        public bool clientIsEnemy
+        {
+            get { return GetRelationTypeByClientOwn() == RelationType.Enemy; }
+        }
+
+        /// <summary>普通攻击还要冷却的时间</summary>
+        public float attackCD
+        {
+            get { return skillList.Count > 0 ? skillList[0].cdEndTime - room.LTime.time : 0; }
+        }
+
+        /// <summary>用掉一次雇佣的攻击; 还有剩余时为 true</summary>
+        public bool UseEmployAttackNum()
+        {
+            employAttackNum--;
+            return employAttackNum > 0;
         }
 
         public RelationType GetRelationTypeByClientOwn()

@@ -143,6 +143,7 @@ namespace Games.Wars
                 return;
             }
             currentRoom.Exit();
+            WarUI.CloseAndDestory();
             drive.DestoryDirve();
             drive = null;
             currentRoom = null;

@@ -320,6 +320,7 @@ namespace Games.Wars
         CameraFollow,
         CameraShake,
         Pause,
+        Bubble,
     }
 
     public enum StoryRotation

@@ -33,6 +33,7 @@ namespace Games.Wars
         public WarSetting setting = new WarSetting();
         public SkillManager skillManager;
         public WarRoomStoryManager storyManager;
+        public WarRoomLevelGuideManager levelGuideManager;
 
         private int uidCount;
         private List<UnitData> mainbaseList = new List<UnitData>();
@@ -89,6 +90,8 @@ namespace Games.Wars
                 }
             }
             clientOperationUnit.Init(enterData.ownLegionId);
+            UIHandler.OnHandPassive += skillManager.OnHandPassive;
+            levelGuideManager = new WarRoomLevelGuideManager(this);
             spawnSolider.Start();
             monsterAllCount = enterData.monsterAllCount > 0 ? enterData.monsterAllCount : spawnSolider.GetMonsterCount();
             gameTimeleft = stageConfig.gameTime;
@@ -103,6 +106,7 @@ namespace Games.Wars
             unit.position = position;
             clientViewAgent.CreateUnitAgent(unit, rotation);
             sceneData.AddUnit(unit);
+            UIHandler.OnUnitBirthed(unit);
             return unit;
         }
 
@@ -129,6 +133,15 @@ namespace Games.Wars
             {
                 return;
             }
+            if (WarUI.Instance != null && !WarUI.Instance.isInited)
+            {
+                WarUI.Instance.SetRoom(this);
+                WarUI.Instance.Init();
+                if (enterData.isFirstTutorial)
+                {
+                    levelGuideManager.Init();
+                }
+            }
             // 剧情暂停时只停下战斗, 剧情照常播放
             storyManager.Tick();
             if (storyManager.isPause)
@@ -139,6 +152,7 @@ namespace Games.Wars
             gameTimeleft = Mathf.Max(0, gameTimeleft - deltaTime);
             clientOperationUnit.Update(deltaTime);
             spawnSolider.Update(deltaTime);
+            levelGuideManager.Tick();
             sceneData.Update(deltaTime);
             skillManager.Update();
             foreach (CProcess process in processList)
@@ -186,6 +200,10 @@ namespace Games.Wars
             float shieldDamage = Mathf.Min(unit.prop.Shield, damage);
             unit.prop.Shield -= shieldDamage;
             unit.prop.Hp = Mathf.Max(0, unit.prop.Hp - (damage - shieldDamage));
+            if (unit.buildType == UnitBuildType.Mainbase && unit.legionId == enterData.ownLegionId && WarUI.Instance != null)
+            {
+                WarUI.Instance.OnSetCristalHp((int)unit.prop.Hp, (int)unit.prop.HpMax);
+            }
             if (unit.prop.Hp <= 0 && unit.isLive)
             {
                 OnUnitDeath(unit, attackUid);
@@ -236,6 +254,7 @@ namespace Games.Wars
             }
             IsGameing = false;
             isWin = win;
+            levelGuideManager.Stop();
         }
 
         /// <summary>结束战斗, 删除场景里的对象</summary>
@@ -243,6 +262,9 @@ namespace Games.Wars
         {
             IsGameing = false;
             LTime.timeScale = 1;
+            clientOperationUnit.Stop();
+            levelGuideManager.Stop();
+            UIHandler.OnHandPassive -= skillManager.OnHandPassive;
             clientSceneView.Destroy();
         }
     }

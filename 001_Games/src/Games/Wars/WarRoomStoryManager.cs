@@ -64,6 +64,10 @@ namespace Games.Wars
         {
             current = stage;
             room.displayModel = WarDisplayModel.Story;
+            if (WarUI.Instance != null)
+            {
+                WarUI.Instance.storySkipObj.SetActive(true);
+            }
         }
 
         public void OnSkip()
@@ -79,6 +83,15 @@ namespace Games.Wars
             current = null;
             room.displayModel = WarDisplayModel.Normal;
             Game.camera.CameraMg.mCameraStatus = CameraStatus.None;
+            if (WarUI.Instance != null)
+            {
+                WarUI.Instance.storySkipObj.SetActive(false);
+            }
+            // 战斗开始的剧情结束后, 新手引导才开始
+            if (stage.storySceneConfig.tirggerType == TirggerType.StageStart && room.levelGuideManager.delayInit)
+            {
+                room.levelGuideManager.Init(false);
+            }
         }
     }
 }

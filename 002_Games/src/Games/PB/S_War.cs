@@ -264,4 +264,12 @@ namespace Games.PB
         IExtension IExtensible.GetExtensionObject(bool createIfMissing)
         { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
     }
+
+    [Serializable, ProtoContract(Name = @"WarSyncLegionEnergy")]
+    public class WarSyncLegionEnergy : IExtensible
+    {
+        private IExtension extensionObject;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
 }
