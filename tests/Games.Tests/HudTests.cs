@@ -89,6 +89,24 @@ namespace Games.Tests
         }
 
         [Fact]
+        public void HoldingASkillButtonShowsItsTipUntilLetGo()
+        {
+            UIPointer skill = ui.mSkillObject[1].GetComponent<UIPointer>();
+            var data = new UnityEngine.EventSystems.PointerEventData(null);
+
+            skill.OnPointerDown(data);
+            Engine.Run(60);
+            Assert.False(ui.mUISkillTips.mGo.activeSelf);
+            Engine.Run(50);
+            Assert.True(ui.mUISkillTips.mGo.activeSelf);
+            Assert.Equal("旋风", ui.mUISkillTips.mNameText.text);
+            Assert.Equal("CD：8", ui.mUISkillTips.mCDText.text);
+
+            skill.OnPointerUp(data);
+            Assert.False(ui.mUISkillTips.mGo.activeSelf);
+        }
+
+        [Fact]
         public void TheJoystickMovesTheHero()
         {
             UnitData hero = room.clientOperationUnit.GetUnitData();
@@ -122,11 +140,14 @@ namespace Games.Tests
             Image mainbaseHp = ui.UITipParent.GetComponentsInChildren<Image>().Single(m => m.name == "Hp");
             Assert.Equal(0.75f, mainbaseHp.fillAmount, 3);
             Assert.Equal(0.75f, ui.mCrystalHp.fillAmount, 3);
-            Assert.Equal(2, ui.mUIMiniMap.mMapBg.transform.childCount);
+            Transform map = ui.mUIMiniMap.mMapBg.transform;
+            Func<string, int> shown = name => map.Cast<Transform>().Count(m => m.name.StartsWith(name) && m.gameObject.activeSelf);
+            Assert.Equal(2, shown("MiniMapIcon"));
+            Assert.Equal(1, shown("MiniMapFlash"));
 
             room.spawnSolider.SendSkip();
             Engine.Step();
-            Assert.Equal(3, ui.mUIMiniMap.mMapBg.GetComponentsInChildren<Image>().Count(m => m.gameObject.activeSelf && m.transform.parent == ui.mUIMiniMap.mMapBg.transform));
+            Assert.Equal(3, shown("MiniMapIcon"));
         }
 
         [Fact]
@@ -357,6 +378,7 @@ namespace Games.Tests
                 tips.mCDText = Add<Text>("CD", tips.transform);
                 tips.mMpText = Add<Text>("Mp", tips.transform);
                 tips.mContentText = Add<Text>("Content", tips.transform);
+                tips.mGo.SetActive(false);
                 ui.mUISkillTips = tips;
                 UIMiniMap miniMap = Add<UIMiniMap>("MiniMap", hud);
                 miniMap.mMapBg = Add<Image>("MapBg", miniMap.transform);

@@ -132,8 +132,11 @@ namespace Games.Tests
             Assert.Equal(15, tower.prop.GetProp((int)PropEnum.Defence, PropType.Final));
             Assert.Equal(55, Attack(tower));
             Assert.Equal(1, tower.skillAddBuffDic[300102][7].buffId);
+            GameObject effect = Assert.Single(room.skillManager.skillBulletList).gObject;
             Engine.Run(251);
             Assert.Equal(40, Attack(tower));
+            Assert.Empty(room.skillManager.skillBulletList);
+            Assert.False(effect.activeSelf);
             Assert.InRange(skill.GetSkillEndTime(), 5, 5.1f);
         }
 
@@ -226,7 +229,7 @@ namespace Games.Tests
             WarRoom room = BattleTests.Enter(1002);
             UnitData hero = Hero(room);
 
-            room.skillManager.OnHandPassive(Triggercondition.OnMonsterRefrush, null, null);
+            UIHandler.OnHandPassiveed(Triggercondition.OnMonsterRefrush);
             Engine.Run(60);
             Assert.Equal(80, Attack(hero));
 
@@ -234,7 +237,7 @@ namespace Games.Tests
             room.skillManager.OnHandPassive(Triggercondition.None, null, null);
             Engine.Run(60);
             Assert.Equal(80, Attack(hero));
-            room.skillManager.OnHandPassive(Triggercondition.OnMonsterRefrush, null, null);
+            UIHandler.OnHandPassiveed(Triggercondition.OnMonsterRefrush);
             Engine.Run(60);
             Assert.True(Attack(hero) > 80);
         }

@@ -184,7 +184,7 @@ namespace Games.Wars
 
         /// <summary>
         /// 单位受到伤害: 先扣护盾再扣血, 血量为 0 时死亡; 调试开关打开时英雄, 士兵或塔不受伤害,
-        /// 英雄的伤害为 9999
+        /// 英雄的伤害为 9999; 自己的单位受伤时小地图闪烁, 大本营的血量显示在战斗界面上
         /// </summary>
         public void OnUnitHurt(UnitData unit, float damage, int attackUid)
         {
@@ -200,9 +200,13 @@ namespace Games.Wars
             float shieldDamage = Mathf.Min(unit.prop.Shield, damage);
             unit.prop.Shield -= shieldDamage;
             unit.prop.Hp = Mathf.Max(0, unit.prop.Hp - (damage - shieldDamage));
-            if (unit.buildType == UnitBuildType.Mainbase && unit.legionId == enterData.ownLegionId && WarUI.Instance != null)
+            if (unit.isClientOwnObject && WarUI.Instance != null)
             {
-                WarUI.Instance.OnSetCristalHp((int)unit.prop.Hp, (int)unit.prop.HpMax);
+                WarUI.Instance.mUIMiniMap.OnShowFlash(unit.position);
+                if (unit.buildType == UnitBuildType.Mainbase)
+                {
+                    WarUI.Instance.OnSetCristalHp((int)unit.prop.Hp, (int)unit.prop.HpMax);
+                }
             }
             if (unit.prop.Hp <= 0 && unit.isLive)
             {
