@@ -247,13 +247,12 @@ namespace Games.Tests
             {
                 var hero = new GameObject("WarHpPlay", typeof(RectTransform));
                 UIBloodSlider slider = hero.AddComponent<UIBloodSlider>();
-                Add<BloodImage>("SplitFill", Add<Slider>("Split", hero.transform).transform);
+                Add<BloodImage>("SplitFill", hero.transform);
                 Add<Slider>("ShieldSlider", hero.transform);
                 Add<Slider>("WarHpPlay", hero.transform);
                 Add<Image>("Energy", hero.transform);
                 Add<Text>("Name", hero.transform);
                 slider.imagePlayFriend = Add<BloodImage>("Friend", hero.transform);
-                hero.transform.Find("Split/SplitFill").SetParent(hero.transform);
                 Engine.SetAsset(WarRes.WAR_UIBloodHp + "WarHpPlay", hero);
                 foreach (string bar in new[] { "WarHpBuild", "WarHpMonster", "WarHpMonsterNone", "WarHpBoss" })
                 {

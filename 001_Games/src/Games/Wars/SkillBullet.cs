@@ -9,7 +9,6 @@ namespace Games.Wars
     {
         public GameObject gObject;
         public string path;
-        public bool isLive;
         private WarRoom room;
         private float endTime;
 
@@ -22,7 +21,6 @@ namespace Games.Wars
                 gObject.transform.SetParent(room.clientSceneView.RootUnit, true);
             }
             endTime = room.LTime.time + life;
-            isLive = true;
             gObject.SetActive(true);
         }
 
@@ -33,7 +31,6 @@ namespace Games.Wars
             {
                 return false;
             }
-            isLive = false;
             gObject.SetActive(false);
             return true;
         }
