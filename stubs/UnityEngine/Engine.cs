@@ -1,4 +1,4 @@
-// Stand-in for the Unity player loop: the host's entry (Step, Run, Reset, AssetRoot, SetAsset, Focus, PressKey) and the scene's objects.
+// Stand-in for the Unity player loop: the host's entry (Step, Run, Reset, AssetRoot, SetAsset, Focus, PressKey, Tap) and the scene's objects.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -101,6 +101,17 @@ namespace UnityEngine
         public static void PressKey(KeyCode key)
         {
             Input.pressed = key;
+        }
+
+        /// <summary>Taps the object, as a touch on its collider does: its active behaviours get OnMouseDown.</summary>
+        public static void Tap(GameObject go)
+        {
+            foreach (Component c in go.components.ToArray())
+            {
+                var behaviour = c as MonoBehaviour;
+                if (behaviour != null && behaviour.isActiveAndEnabled)
+                    Send(behaviour, "OnMouseDown");
+            }
         }
 
         /// <summary>An empty scene at time 0, with no saved PlayerPrefs and no assets set.</summary>

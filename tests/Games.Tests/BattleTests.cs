@@ -64,7 +64,7 @@ namespace Games.Tests
             Assert.Equal(new Vector3(0, 0, 22), hero.unitAgent.transform.position);
             Assert.Equal(AnimatorState.Idle, hero.unitAgent.animatorManager.GetAnimatorState(0));
             Assert.Equal(2, room.sceneData.GetUnitList(true, false).Count);
-            Assert.Equal(3, room.clientSceneView.RootUnit.childCount); // the two units and the opening story's messenger
+            Assert.Equal(5, room.clientSceneView.RootUnit.childCount); // the two units, the two build cells and the opening story's messenger
         }
 
         [Fact]

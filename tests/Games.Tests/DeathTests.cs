@@ -87,20 +87,21 @@ namespace Games.Tests
         }
 
         [Fact]
-        public void ASkillThatMirrorsItsOwnerOnDeathIsReleasedBeforeTheUnitsDataGoes()
+        public void ADeathSkillIsReleasedAndTheUnitsDataGoesWhenItsLengthHasPassed()
         {
             WarRoom room = BattleTests.Enter();
             room.spawnSolider.SendSkip();
             UnitData monster = BattleTests.Monsters(room)[0];
             var deathSkill = new SkillController(200101, 1) { skillInfoConfig = new SkillInfoConfig() };
             deathSkill.skillInfoConfig.SkillActionConfigList.Add(new SkillActionConfig { config = new SkillActionConfigMirror { isCreatOnOwnerDie = true } });
+            deathSkill.skillInfoConfig.SkillActionConfigList.Add(new SkillActionConfig { config = new SkillActionConfigFollowHalo { duration = 1 } });
             monster.skillList.Add(deathSkill);
 
             room.OnUnitHurt(monster, 1000, 0);
             Assert.Same(deathSkill, monster.useSkill);
-            Engine.Step();
+            Engine.Run(49);
             Assert.Same(monster, room.sceneData.GetUnit(monster.uid));
-            Engine.Run(2);
+            Engine.Run(4);
             Assert.Null(room.sceneData.GetUnit(monster.uid));
         }
     }

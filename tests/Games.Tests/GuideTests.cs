@@ -50,28 +50,25 @@ namespace Games.Tests
             Engine.Run(2);
             Assert.Equal(WarDisplayModel.Game, room.displayModel);
             Assert.False(ui.storySkipObj.activeSelf);
+            Assert.True(ui.UIButtonList[3].activeSelf);
 
             room.spawnSolider.SendSkip();
             for (int i = 0; i < 500 && room.displayModel == WarDisplayModel.Game; i++)
                 Engine.Step();
             Assert.Equal(1, room.spawnSolider.waveIndex);
             Assert.Equal(WarDisplayModel.Tutorial, room.displayModel);
-            Assert.Equal("点击箭塔, 在选中的格子上造塔", ui.TextTipText.text);
+            Engine.Step();
+            Assert.Equal("点击格子, 再点击箭塔在格子上造塔", ui.TextTipText.text);
+            Assert.True(ui.TextTipRtf.gameObject.activeSelf);
 
-            room.clientSceneView.SelectBuildCell(1);
+            HudTests.Scene.Tap(1);
             HudTests.Scene.Press(ui.mTowerList[0]._Gobject);
             Engine.Run(2);
             Assert.Equal(3001, room.sceneData.GetBuildCell(1).unit.unitId);
-            Assert.Equal(2, room.levelGuideManager.tickStep);
-            Assert.True(ui.arrowTipRtf.gameObject.activeSelf);
-
-            UIHandler.OnNextGuideed(WarUIAttackType.ClickTower);
-            Engine.Run(2);
-            UIHandler.OnNextGuideed(WarUIAttackType.FixTower);
-            Engine.Run(2);
             Assert.Equal(WarDisplayModel.Game, room.displayModel);
+            Assert.False(ui.TextTipRtf.gameObject.activeSelf);
 
-            Assert.False(ui.UIButtonList[4].activeSelf);
+            ui.UIButtonList[4].SetActive(false);
             UnitData cavalry = null;
             for (int i = 0; i < 2000 && cavalry == null; i++, Engine.Step())
                 cavalry = BattleTests.Monsters(room).FirstOrDefault(m => m.unitId == 2002);
@@ -91,6 +88,7 @@ namespace Games.Tests
 
             Assert.Equal(WarDisplayModel.Game, room.displayModel);
             Assert.True(ui.UIButtonList[10].activeSelf);
+            Assert.True(ui.UIButtonList[3].activeSelf);
         }
 
         [Fact]

@@ -35,7 +35,10 @@ namespace Games.Tests
             Assert.True(ui.isInited);
             Assert.Same(room, ui.room);
             Assert.Same(room, ui.mUIMiniMap.room);
-            room.spawnSolider.SendSkip();
+            Assert.Equal("1", ui.mSkipWaveText.text);
+            Assert.NotNull(GameObject.Find("Path(Clone)"));
+            Assert.Contains(ui.mUIMiniMap.mMapBg.transform.Cast<Transform>(), m => m.name.StartsWith("Path"));
+            ui.mSkipClickButt.onClick.Invoke();
             Engine.Run(150);
 
             Assert.Equal("2 / 2", ui.mWaveMonsterCountText.text);
@@ -54,12 +57,12 @@ namespace Games.Tests
             Assert.Null(room.clientSceneView.GetSelectBuildCell());
             Assert.Equal(100, room.clientOperationUnit.Energy, 0);
 
-            room.clientSceneView.SelectBuildCell(1);
+            Scene.Tap(1);
             Scene.Press(button);
             Assert.Equal(3001, room.sceneData.GetBuildCell(1).unit.unitId);
             Assert.Equal(0, room.clientOperationUnit.Energy, 0);
 
-            room.clientSceneView.SelectBuildCell(2);
+            Scene.Tap(2);
             Engine.Run(260);
             Scene.Press(button);
             Assert.Null(room.sceneData.GetBuildCell(2).unit);
@@ -85,6 +88,12 @@ namespace Games.Tests
             room.clientOperationUnit.Energy = 10;
             Scene.Press(ui.mSkillObject[2]);
             Assert.Equal(10, room.clientOperationUnit.Energy);
+            Assert.Same(hero.GetSkill(100102), hero.useSkill);
+
+            room.clientOperationUnit.Energy = 100;
+            room.OnUnitHurt(hero, 10000, 0);
+            Scene.Press(ui.mSkillObject[2]);
+            Assert.Equal(100, room.clientOperationUnit.Energy);
             Assert.Same(hero.GetSkill(100102), hero.useSkill);
         }
 
@@ -207,6 +216,12 @@ namespace Games.Tests
             static T Add<T>(string name, Transform parent) where T : Component
             {
                 return Ui(name, parent).AddComponent<T>();
+            }
+
+            /// <summary>A tap on the build cell's object in the scene.</summary>
+            public static void Tap(int cell)
+            {
+                Engine.Tap(GameObject.Find("BuildCell_" + cell));
             }
 
             /// <summary>A pointer pressed and let go on the button.</summary>
@@ -359,6 +374,7 @@ namespace Games.Tests
                 ui.lowerHpTip = Ui("LowerHp", hud);
                 ui.bossCommingTip = Ui("BossComming", hud);
                 ui.storySkipObj = Ui("StorySkip", hud);
+                ui.storySkipObj.SetActive(false);
                 ui.TowerControl = Ui("TowerControl", hud);
                 ui.TowerAttackButton = Add<Button>("TowerAttack", ui.TowerControl.transform);
                 ui.TowerCancelButton = Add<Button>("TowerCancel", ui.TowerControl.transform);

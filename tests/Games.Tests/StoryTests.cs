@@ -29,14 +29,11 @@ namespace Games.Tests
             Assert.InRange(Vector3.Distance(expected, actual), 0, 0.001f);
         }
 
-        /// <summary>The first step of the opening story adds the messenger; the test gives it what its prefab carries, an animator.</summary>
+        /// <summary>The first step of the opening story adds the messenger, a blank prefab that the story gives an animator.</summary>
         static StorySceneUnit Messenger(WarRoom room)
         {
             Engine.Step();
-            StorySceneUnit messenger = room.storyManager.objUnitList[0];
-            messenger.gObject.AddComponent<Animator>();
-            messenger.animatorManager = messenger.gObject.AddComponent<AnimatorManager>();
-            return messenger;
+            return room.storyManager.objUnitList[0];
         }
 
         [Fact]
@@ -48,6 +45,7 @@ namespace Games.Tests
             Assert.Equal(WarDisplayModel.Story, room.displayModel);
 
             StorySceneUnit messenger = Messenger(room);
+            Assert.True(ui.storySkipObj.activeSelf);
             Assert.Single(room.storyManager.objUnitList);
             Assert.Equal("信使", messenger.objName);
             Assert.Same(room.clientSceneView.RootUnit, messenger.tForm.parent);

@@ -71,7 +71,7 @@ namespace Games.Wars
         }
 
         /// <summary>
-        /// 技能按钮瞄准或自动搜索(UIHandler 已经花了能量): 英雄对瞄准的位置, 或者最近的敌人, 释放那个位置的技能
+        /// 技能按钮瞄准或自动搜索(UIHandler 已经花了能量): 活着的英雄对瞄准的位置, 或者最近的敌人, 释放那个位置的技能
         /// </summary>
         private void OnButtonClick(WarUIAttackType btid, ButtonState state, bool bHold, bool outButton, int bulletCount)
         {
@@ -80,6 +80,10 @@ namespace Games.Wars
                 return;
             }
             UnitData hero = GetUnitData();
+            if (hero.IsUnusual)
+            {
+                return;
+            }
             SkillController skill = hero.GetSkillByIndex(btid == WarUIAttackType.Skill1 ? 1 : 2);
             float range = hero.prop.GetProp((int)PropEnum.AttackRange, PropType.Final);
             UnitData target = room.skillManager.FindTarget(hero, range);

@@ -4,7 +4,7 @@ using UnityEngine;
 namespace Games.Wars
 {
     /// <summary>
-    /// 战斗场景: 单位的对象都在 RootUnit 下; 造塔格子和选中的格子
+    /// 战斗场景: 单位和造塔格子的对象都在 RootUnit 下; 选中的格子
     /// </summary>
     public class ClientSceneView : AbstractWarScene
     {
@@ -22,7 +22,12 @@ namespace Games.Wars
                 cell.position = config.position;
                 cell.rotation = config.rotation;
                 room.sceneData.AddBuildCell(cell);
-                buildCellList.Add(new BuildCellAgent(cell));
+                BuildCellAgent agent = new GameObject("BuildCell_" + cell.uid).AddComponent<BuildCellAgent>();
+                agent.transform.SetParent(RootUnit);
+                agent.transform.position = cell.position;
+                agent.buildCellData = cell;
+                agent.room = room;
+                buildCellList.Add(agent);
             }
         }
 

@@ -35,7 +35,6 @@ namespace Games.Wars
             skill.skillInfoConfig = controller.skillInfoConfig;
             skill.attackUnit = attackUnit;
             skill.attackPos = attackPos;
-            skill.startTime = room.LTime.time;
             controller.cdEndTime = room.LTime.time + controller.skillLevelConfig.cd;
             unitAgent.unitData.useSkill = controller;
             foreach (SkillActionConfig config in controller.skillInfoConfig.SkillActionConfigList)
@@ -86,7 +85,6 @@ namespace Games.Wars
                 }
                 if (skill.IsEnd)
                 {
-                    skill.endTime = room.LTime.time;
                     skillList.Remove(skill);
                 }
             }

@@ -70,7 +70,13 @@ namespace Games.Wars
             skipNum = 0;
             IsOwnSetSkip = false;
             isReady = true;
-            if (OnReadyEvent != null)
+            NotifyReady();
+        }
+
+        /// <summary>有正在准备的一波时通知 OnReadyEvent</summary>
+        public void NotifyReady()
+        {
+            if (isReady && OnReadyEvent != null)
             {
                 OnReadyEvent();
             }

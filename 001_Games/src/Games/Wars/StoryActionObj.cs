@@ -111,6 +111,11 @@ namespace Games.Wars
 					addUnit.tForm.localScale = actionConfig.objScale;
 					addUnit.gObject.SetActive(true);
 					addUnit.animatorManager = addUnit.gObject.GetComponent<AnimatorManager>();
+					if (addUnit.animatorManager == null)
+					{
+						addUnit.gObject.AddComponent<Animator>();
+						addUnit.animatorManager = addUnit.gObject.AddComponent<AnimatorManager>();
+					}
 
 					addUnit.objName = actionConfig.objName;
 					// Duplicate names are kept, and every lookup by name takes the earliest one.

@@ -97,9 +97,10 @@ namespace Games.Wars
         Server = 2,
     }
 
-    /// <summary>士兵的行为</summary>
+    /// <summary>士兵的行为: 默认沿路线走</summary>
     public enum UnitSoliderAIType
     {
+        Normal,
         LiveOver,
     }
 

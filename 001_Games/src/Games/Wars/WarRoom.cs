@@ -137,6 +137,12 @@ namespace Games.Wars
             {
                 WarUI.Instance.SetRoom(this);
                 WarUI.Instance.Init();
+                // 界面拿到房间之前开始的波次准备和剧情也交给它
+                spawnSolider.NotifyReady();
+                if (displayModel == WarDisplayModel.Story)
+                {
+                    WarUI.Instance.storySkipObj.SetActive(true);
+                }
                 if (enterData.isFirstTutorial)
                 {
                     levelGuideManager.Init();

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Reflection;
 using UnityEngine;
 
 namespace Games.Wars
@@ -13,18 +14,25 @@ namespace Games.Wars
         public UnitData attackUnit;
         public Vector3 attackPos;
         public List<SkillAction> actionList = new List<SkillAction>();
-        public float startTime;
-        public float endTime = -1;
 
         public bool IsEnd
         {
             get { return actionList.TrueForAll(m => m.isEnd); }
         }
 
-        /// <summary>技能从开始到结束用的时间(秒); 还没结束时是到现在的时间</summary>
+        /// <summary>技能的时长(秒), 开始时就知道: 它的动作里最长的持续时间(duration)</summary>
         public float GetSkillEndTime()
         {
-            return (endTime < 0 ? actionUnitAgent.LTime.time : endTime) - startTime;
+            float length = 0;
+            foreach (SkillAction action in actionList)
+            {
+                FieldInfo duration = action.config.config == null ? null : action.config.config.GetType().GetField("duration");
+                if (duration != null)
+                {
+                    length = Mathf.Max(length, (float)duration.GetValue(action.config.config));
+                }
+            }
+            return length;
         }
     }
 }
