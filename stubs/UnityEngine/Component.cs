@@ -29,6 +29,11 @@ namespace UnityEngine
             return _gameObject.GetComponent<T>();
         }
 
+        public Component GetComponent(System.Type type)
+        {
+            return _gameObject.GetComponent(type);
+        }
+
         public T GetComponentInChildren<T>()
         {
             return _gameObject.GetComponentInChildren<T>();

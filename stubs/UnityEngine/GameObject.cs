@@ -105,6 +105,14 @@ namespace UnityEngine
             return default(T);
         }
 
+        public Component GetComponent(Type type)
+        {
+            foreach (Component c in components)
+                if (type.IsInstanceOfType(c) && !c.destroyed)
+                    return c;
+            return null;
+        }
+
         public T GetComponentInChildren<T>()
         {
             T found = GetComponent<T>();

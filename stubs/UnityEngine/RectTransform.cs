@@ -61,19 +61,29 @@ namespace UnityEngine
         public Vector2 sizeDelta
         {
             get { return _sizeDelta; }
-            set { _sizeDelta = value; }
+            set { Rect old = rect; _sizeDelta = value; DimensionsChanged(old); }
         }
 
         public Vector2 anchorMin
         {
             get { return _anchorMin; }
-            set { Vector2 p = anchoredPosition; _anchorMin = value; anchoredPosition = p; }
+            set { Rect old = rect; Vector2 p = anchoredPosition; _anchorMin = value; anchoredPosition = p; DimensionsChanged(old); }
         }
 
         public Vector2 anchorMax
         {
             get { return _anchorMax; }
-            set { Vector2 p = anchoredPosition; _anchorMax = value; anchoredPosition = p; }
+            set { Rect old = rect; Vector2 p = anchoredPosition; _anchorMax = value; anchoredPosition = p; DimensionsChanged(old); }
+        }
+
+        /// <summary>When the size has changed, the behaviours on the object get OnRectTransformDimensionsChange.</summary>
+        void DimensionsChanged(Rect old)
+        {
+            if (rect.width == old.width && rect.height == old.height)
+                return;
+            foreach (Component c in gameObject.components.ToArray())
+                if (c is MonoBehaviour)
+                    Engine.Send((MonoBehaviour)c, "OnRectTransformDimensionsChange");
         }
 
         internal override void CopyLocal(Transform source)

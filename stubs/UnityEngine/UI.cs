@@ -162,7 +162,27 @@ namespace UnityEngine.UI
 
     public class Slider : MonoBehaviour
     {
-        public float value { get; set; }
+        float _value;
+
+        public RectTransform fillRect { get; set; }
+
+        /// <summary>A change stretches fillRect from the left to the value's share of maxValue.</summary>
+        public float value
+        {
+            get { return _value; }
+            set
+            {
+                if (_value == value)
+                    return;
+                _value = value;
+                if (fillRect != null)
+                {
+                    fillRect.anchorMin = Vector2.zero;
+                    fillRect.anchorMax = new Vector2(Mathf.Clamp(value / maxValue, 0, 1), 1);
+                }
+            }
+        }
+
         public float maxValue { get; set; } = 1;
     }
 

@@ -137,6 +137,7 @@ namespace Games.Tests
 
             Slider heroHp = ui.UITipParent.GetComponentsInChildren<UIBloodSlider>().Single().transform.Find("WarHpPlay").GetComponent<Slider>();
             Assert.Equal(600f / 700, heroHp.value, 3);
+            Assert.Equal(heroHp.value, heroHp.GetComponentInChildren<BloodImage>().uvRect.width, 3);
             Image mainbaseHp = ui.UITipParent.GetComponentsInChildren<Image>().Single(m => m.name == "Hp");
             Assert.Equal(0.75f, mainbaseHp.fillAmount, 3);
             Assert.Equal(0.75f, ui.mCrystalHp.fillAmount, 3);
@@ -249,10 +250,11 @@ namespace Games.Tests
                 UIBloodSlider slider = hero.AddComponent<UIBloodSlider>();
                 Add<BloodImage>("SplitFill", hero.transform);
                 Add<Slider>("ShieldSlider", hero.transform);
-                Add<Slider>("WarHpPlay", hero.transform);
+                Slider hp = Add<Slider>("WarHpPlay", hero.transform);
                 Add<Image>("Energy", hero.transform);
                 Add<Text>("Name", hero.transform);
-                slider.imagePlayFriend = Add<BloodImage>("Friend", hero.transform);
+                slider.imagePlayFriend = Add<BloodImage>("Friend", hp.transform);
+                hp.fillRect = slider.imagePlayFriend.rectTransform;
                 Engine.SetAsset(WarRes.WAR_UIBloodHp + "WarHpPlay", hero);
                 foreach (string bar in new[] { "WarHpBuild", "WarHpMonster", "WarHpMonsterNone", "WarHpBoss" })
                 {
@@ -272,6 +274,9 @@ namespace Games.Tests
                 icon.AddComponent<Image>();
                 Add<Text>("Text", icon.transform);
                 Engine.SetAsset(WarRes.WAR_MINIMAPICON, icon);
+                var dot = new GameObject("Path", typeof(RectTransform));
+                dot.AddComponent<Image>();
+                Engine.SetAsset("PrefabUI/UI/Path", dot);
                 var dame = new GameObject("BloodDame", typeof(RectTransform));
                 BloodNum num = dame.AddComponent<BloodNum>();
                 num.ListObject = new GameObject[3];

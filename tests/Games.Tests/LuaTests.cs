@@ -91,6 +91,19 @@ namespace Games.Tests
         }
 
         [Fact]
+        public void AScriptMakesTheUnitEntriesOfALegionFromAClassWithoutAWrapper()
+        {
+            object[] results = env.DoString(@"
+                local tower = CS.Games.Wars.WarEnterUnitData()
+                tower.unitId = 3001
+                local legion = CS.Games.Wars.WarEnterPVELegionData()
+                legion.towerList = { tower }
+                return legion, typeof(CS.Games.Wars.WarEnterUnitData)");
+            Assert.Equal(3001, ((Games.Wars.WarEnterPVELegionData)results[0]).towerList[0].unitId);
+            Assert.Equal(typeof(Games.Wars.WarEnterUnitData), results[1]);
+        }
+
+        [Fact]
         public void ALuaTableBecomesTheListAWrapperAsksFor()
         {
             env.DoString("CS.GameGM.RegisterPanel(0, 300, 'Heroes', { 'hero 1', 'hero 2' }, {})");

@@ -2,6 +2,7 @@ using System.Linq;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
+using XLua;
 using Xunit;
 
 namespace Games.Tests
@@ -218,6 +219,21 @@ namespace Games.Tests
             Assert.Equal("Idle2", hero.GetComponent<Animator>().GetCurrentAnimatorClipInfo(0)[0].clip.name);
             Assert.Equal(50, camera.fieldOfView);
             Assert.Same(preview.GetComponent<RawImage>().texture, camera.targetTexture);
+        }
+
+        [Fact]
+        public void ALuaViewReachesItsPreviewByType()
+        {
+            Camera model = ModelCamera();
+            HeroPrefab("Model/Hero_1001");
+            UguiForModel preview = Preview(TextureRenderWindow.HeroWindow);
+            var show = (LuaFunction)Game.luaEnv.DoString(@"return function(go)
+                local preview = go:GetComponent(typeof(CS.UguiForModel))
+                preview:GetModel('Model/Hero_1001', true, 'Weapon/Sword_1')
+                return preview end")[0];
+
+            Assert.Same(preview, show.Call(preview.gameObject)[0]);
+            Assert.Equal("Hero_1001(Clone)", PreviewCamera(model, TextureRenderWindow.HeroWindow).transform.GetChild(0).name);
         }
 
         [Fact]

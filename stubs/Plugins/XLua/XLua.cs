@@ -209,6 +209,7 @@ local function namespace(path)
     end })
 end
 CS = namespace('')
+function typeof(cls) return cls.UnderlyingSystemType end
 return wrap, finish_object, finish_class, function(t, k) return t[k] end, setmetatable({}, { __mode = 'v' })
 ";
 
@@ -282,15 +283,40 @@ return wrap, finish_object, finish_class, function(t, k) return t[k] end, setmet
             lua.Call(1, 1);
         }
 
+        /// <summary>The class table of the named type: its wrapper's, or else one that reaches the class by reflection.</summary>
         int LoadType(IntPtr L)
         {
             string name = LuaDLL.Lua.lua_tostring(L, 1);
             Type type = AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(name)).FirstOrDefault(t => t != null);
             int reference;
-            if (type == null || !Load(L, type) || !classes.TryGetValue(type, out reference))
+            if (type == null)
                 return 0;
-            LuaDLL.Lua.lua_getref(L, reference);
+            if (Load(L, type) && classes.TryGetValue(type, out reference))
+                LuaDLL.Lua.lua_getref(L, reference);
+            else
+                PushReflectionClass(L, type);
             return 1;
+        }
+
+        /// <summary>A class table whose call runs a public constructor and whose static members are found by reflection.</summary>
+        void PushReflectionClass(IntPtr L, Type type)
+        {
+            KeraLua.Lua lua = KeraLua.Lua.FromIntPtr(L);
+            lua.NewTable();
+            lua.PushString("UnderlyingSystemType");
+            Push(L, type);
+            lua.RawSet(-3);
+            lua.NewTable();
+            lua.PushString("__index");
+            PushFunction(L, l => ReflectionIndex(l, type));
+            lua.RawSet(-3);
+            lua.PushString("__newindex");
+            PushFunction(L, l => ReflectionNewIndex(l, type));
+            lua.RawSet(-3);
+            lua.PushString("__call");
+            PushFunction(L, l => ReflectionCall(l, type.GetConstructors(), 2));
+            lua.RawSet(-3);
+            lua.SetMetaTable(-2);
         }
 
         bool Load(IntPtr L, Type type)
@@ -387,10 +413,10 @@ return wrap, finish_object, finish_class, function(t, k) return t[k] end, setmet
                     lua.NewTable();
                     SetObjectMetamethods(lua, -1);
                     lua.PushString("__index");
-                    PushFunction(L, ReflectionIndex);
+                    PushFunction(L, l => ReflectionIndex(l, type));
                     lua.RawSet(-3);
                     lua.PushString("__newindex");
-                    PushFunction(L, ReflectionNewIndex);
+                    PushFunction(L, l => ReflectionNewIndex(l, type));
                     lua.RawSet(-3);
                     reference = lua.Ref(LuaRegistry.Index);
                 }
@@ -399,49 +425,56 @@ return wrap, finish_object, finish_class, function(t, k) return t[k] end, setmet
             LuaDLL.Lua.lua_getref(L, reference);
         }
 
-        /// <summary>A public field, property or method of an object whose type has no wrapper, found by reflection.</summary>
-        int ReflectionIndex(IntPtr L)
+        /// <summary>
+        /// A public field, property or method of an object whose type has no wrapper, or a static one of
+        /// such a class (whose table gives no object), found by reflection.
+        /// </summary>
+        int ReflectionIndex(IntPtr L, Type type)
         {
             object obj = FastGetCSObj(L, 1);
             string name = LuaDLL.Lua.lua_tostring(L, 2);
-            FieldInfo field = obj.GetType().GetField(name);
-            PropertyInfo property = obj.GetType().GetProperty(name);
-            MethodInfo[] methods = obj.GetType().GetMethods().Where(m => m.Name == name).ToArray();
+            FieldInfo field = type.GetField(name);
+            PropertyInfo property = type.GetProperty(name);
+            MethodInfo[] methods = type.GetMethods().Where(m => m.Name == name).ToArray();
             if (field != null)
                 Push(L, field.GetValue(obj));
             else if (property != null)
                 Push(L, property.GetValue(obj));
             else if (methods.Length > 0)
-                PushFunction(L, l => ReflectionCall(l, methods));
+                PushFunction(L, l => ReflectionCall(l, methods, obj == null ? 1 : 2));
             else
                 return 0;
             return 1;
         }
 
-        /// <summary>Calls the overload that takes as many arguments as the call gives after the object.</summary>
-        int ReflectionCall(IntPtr L, MethodInfo[] methods)
+        /// <summary>
+        /// Calls the overload that takes as many arguments as the call gives from first on: a method of the
+        /// object at 1 (with first 2), a static method, or a constructor, whose result is the new object.
+        /// </summary>
+        int ReflectionCall(IntPtr L, MethodBase[] methods, int first)
         {
-            int count = LuaDLL.Lua.lua_gettop(L) - 1;
-            MethodInfo method = methods.First(m => m.GetParameters().Length == count);
-            object[] args = method.GetParameters().Select((p, i) => GetObject(L, i + 2, p.ParameterType)).ToArray();
-            object result = method.Invoke(FastGetCSObj(L, 1), args);
-            if (method.ReturnType == typeof(void))
+            int count = LuaDLL.Lua.lua_gettop(L) - first + 1;
+            MethodBase method = methods.First(m => m.GetParameters().Length == count);
+            object[] args = method.GetParameters().Select((p, i) => GetObject(L, i + first, p.ParameterType)).ToArray();
+            var constructor = method as ConstructorInfo;
+            object result = constructor != null ? constructor.Invoke(args) : method.Invoke(FastGetCSObj(L, 1), args);
+            if (constructor == null && ((MethodInfo)method).ReturnType == typeof(void))
                 return 0;
             Push(L, result);
             return 1;
         }
 
-        int ReflectionNewIndex(IntPtr L)
+        int ReflectionNewIndex(IntPtr L, Type type)
         {
             object obj = FastGetCSObj(L, 1);
             string name = LuaDLL.Lua.lua_tostring(L, 2);
-            FieldInfo field = obj.GetType().GetField(name);
+            FieldInfo field = type.GetField(name);
             if (field != null)
             {
                 field.SetValue(obj, GetObject(L, 3, field.FieldType));
                 return 0;
             }
-            PropertyInfo property = obj.GetType().GetProperty(name);
+            PropertyInfo property = type.GetProperty(name);
             property.SetValue(obj, GetObject(L, 3, property.PropertyType));
             return 0;
         }
