@@ -56,11 +56,13 @@ namespace Games.Tests
                 local config = CS.Games.VersionSettingConfig()
                 config.ver = '1.2.3'
                 config.model = 1
-                return config, config.ver, config.model");
+                return config, config.ver, config.model, config == CS.Games.VersionSettingConfig(), tostring(config)");
             var config = (VersionSettingConfig)results[0];
             Assert.Equal("1.2.3", config.ver);
             Assert.Equal((VersionSettingConfig.RunModel)1, config.model);
             Assert.Equal(config.model, results[2]);
+            Assert.Equal(false, results[3]);
+            Assert.Equal(config.ToString(), results[4]);
 
             var go = new GameObject("Icons");
             var image = go.AddComponent<UnityEngine.UI.Image>();

@@ -351,10 +351,10 @@ return wrap, finish_object, finish_class, function(t, k) return t[k] end, setmet
             lua.PushCFunction(Keep(new CFunction(Collect)));
             lua.RawSet(meta);
             lua.PushString("__tostring");
-            lua.PushCFunction(Keep(new CFunction(l => Call(ObjectToString, l))));
+            PushFunction(lua.Handle, ObjectToString);
             lua.RawSet(meta);
             lua.PushString("__eq");
-            lua.PushCFunction(Keep(new CFunction(l => Call(ObjectEquals, l))));
+            PushFunction(lua.Handle, ObjectEquals);
             lua.RawSet(meta);
         }
 
