@@ -307,16 +307,23 @@ return wrap, finish_object, finish_class, function(t, k) return t[k] end, setmet
             Push(L, type);
             lua.RawSet(-3);
             lua.NewTable();
+            SetReflectionMembers(L, type);
+            lua.PushString("__call");
+            PushFunction(L, l => ReflectionCall(l, type.GetConstructors(), 2));
+            lua.RawSet(-3);
+            lua.SetMetaTable(-2);
+        }
+
+        /// <summary>The metatable on top reaches the type's members by reflection (__index, __newindex).</summary>
+        void SetReflectionMembers(IntPtr L, Type type)
+        {
+            KeraLua.Lua lua = KeraLua.Lua.FromIntPtr(L);
             lua.PushString("__index");
             PushFunction(L, l => ReflectionIndex(l, type));
             lua.RawSet(-3);
             lua.PushString("__newindex");
             PushFunction(L, l => ReflectionNewIndex(l, type));
             lua.RawSet(-3);
-            lua.PushString("__call");
-            PushFunction(L, l => ReflectionCall(l, type.GetConstructors(), 2));
-            lua.RawSet(-3);
-            lua.SetMetaTable(-2);
         }
 
         bool Load(IntPtr L, Type type)
@@ -412,12 +419,7 @@ return wrap, finish_object, finish_class, function(t, k) return t[k] end, setmet
                     KeraLua.Lua lua = KeraLua.Lua.FromIntPtr(L);
                     lua.NewTable();
                     SetObjectMetamethods(lua, -1);
-                    lua.PushString("__index");
-                    PushFunction(L, l => ReflectionIndex(l, type));
-                    lua.RawSet(-3);
-                    lua.PushString("__newindex");
-                    PushFunction(L, l => ReflectionNewIndex(l, type));
-                    lua.RawSet(-3);
+                    SetReflectionMembers(L, type);
                     reference = lua.Ref(LuaRegistry.Index);
                 }
                 metatables[type] = reference;
