@@ -226,14 +226,20 @@ namespace Games.Tests
         {
             Camera model = ModelCamera();
             HeroPrefab("Model/Hero_1001");
+            HeroPrefab("Model/Hero_1002");
             UguiForModel preview = Preview(TextureRenderWindow.HeroWindow);
             var show = (LuaFunction)Game.luaEnv.DoString(@"return function(go)
                 local preview = go:GetComponent(typeof(CS.UguiForModel))
                 preview:GetModel('Model/Hero_1001', true, 'Weapon/Sword_1')
                 return preview end")[0];
+            var showShort = (LuaFunction)Game.luaEnv.DoString(@"return function(preview)
+                preview:GetModel('Model/Hero_1002') end")[0];
 
             Assert.Same(preview, show.Call(preview.gameObject)[0]);
             Assert.Equal("Hero_1001(Clone)", PreviewCamera(model, TextureRenderWindow.HeroWindow).transform.GetChild(0).name);
+            showShort.Call(preview);
+            Engine.Step();
+            Assert.Equal("Hero_1002(Clone)", PreviewCamera(model, TextureRenderWindow.HeroWindow).transform.GetChild(0).name);
         }
 
         [Fact]

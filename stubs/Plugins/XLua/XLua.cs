@@ -450,14 +450,17 @@ return wrap, finish_object, finish_class, function(t, k) return t[k] end, setmet
         }
 
         /// <summary>
-        /// Calls the overload that takes as many arguments as the call gives from first on: a method of the
-        /// object at 1 (with first 2), a static method, or a constructor, whose result is the new object.
+        /// Calls the overload that takes as many arguments as the call gives from first on, or more whose further
+        /// parameters are optional and get their defaults: a method of the object at 1 (with first 2), a static
+        /// method, or a constructor, whose result is the new object.
         /// </summary>
         int ReflectionCall(IntPtr L, MethodBase[] methods, int first)
         {
             int count = LuaDLL.Lua.lua_gettop(L) - first + 1;
-            MethodBase method = methods.First(m => m.GetParameters().Length == count);
-            object[] args = method.GetParameters().Select((p, i) => GetObject(L, i + first, p.ParameterType)).ToArray();
+            MethodBase method = methods.OrderBy(m => m.GetParameters().Length)
+                .First(m => m.GetParameters().Length >= count && m.GetParameters().Skip(count).All(p => p.IsOptional));
+            object[] args = method.GetParameters()
+                .Select((p, i) => i < count ? GetObject(L, i + first, p.ParameterType) : p.DefaultValue).ToArray();
             var constructor = method as ConstructorInfo;
             object result = constructor != null ? constructor.Invoke(args) : method.Invoke(FastGetCSObj(L, 1), args);
             if (constructor == null && ((MethodInfo)method).ReturnType == typeof(void))
