@@ -564,15 +564,11 @@ public class GameGM : MonoBehaviour {
 			}
 		}
 
-		// Children of the current page are listed only when it is the home page or sits deeper
-		// than the first level; a first-level page's siblings already appear in the home-page list
-		// above, so this keeps them from showing twice.
-		if (CurrentPanelData.parent == null || CurrentPanelData.parent.panelId != 0) {
-			for (int i = 0; i < CurrentPanelData.childs.Count; i++) {
-				PanelData panel = CurrentPanelData.childs [i];
-				if (GUILayout.Button (panel.panelName, logButtonStyle)) {
-					OpenPanel (panel.panelId);
-				}
+		// Children of the current page, at any level, so deeper pages can be reached.
+		for (int i = 0; i < CurrentPanelData.childs.Count; i++) {
+			PanelData panel = CurrentPanelData.childs [i];
+			if (GUILayout.Button (panel.panelName, logButtonStyle)) {
+				OpenPanel (panel.panelId);
 			}
 		}
 

@@ -110,11 +110,11 @@ public class SceneForModel : MonoBehaviour {
     /// <summary>
     /// Only this adder checks for a loaded hero. "Root" attaches the effect to the model itself,
     /// and any other value is looked up as a child path. If nothing is found, the effect ends up at
-    /// the scene root. Effects are added inactive.
+    /// the scene root. Effects are added inactive. Every adder needs the hero's AnimatorManager.
     /// </summary>
     public void AddFxBirth(string path = "", string rootPath = "") {
         // 添加出生特效
-        if (!string.IsNullOrEmpty(path) && heroMObj) {
+        if (!string.IsNullOrEmpty(path) && heroMObj && animatorManager) {
             UnityEngine.Object obj = Game.asset.LoadAsset(path);
             GameObject fx = Instantiate(obj) as GameObject;
 
@@ -138,7 +138,7 @@ public class SceneForModel : MonoBehaviour {
     /// </summary>
     public void AddFxBirthFull(string path = "") {
         // 添加全身出生特效
-        if (!string.IsNullOrEmpty(path)) {
+        if (!string.IsNullOrEmpty(path) && animatorManager) {
             UnityEngine.Object obj = Game.asset.LoadAsset(path);
             GameObject fx = Instantiate(obj) as GameObject;
             fx.transform.SetParent(fxFullRoot);
@@ -151,7 +151,7 @@ public class SceneForModel : MonoBehaviour {
 
     public void AddFxShow(string path = "", string rootPath = "") {
         // 添加登场特效
-        if (!string.IsNullOrEmpty(path)) {
+        if (!string.IsNullOrEmpty(path) && animatorManager) {
 
             UnityEngine.Object obj = Game.asset.LoadAsset(path);
             GameObject fx = Instantiate(obj) as GameObject;
@@ -174,7 +174,7 @@ public class SceneForModel : MonoBehaviour {
 
     public void AddFxIdle(string path = "", string rootPath = "") {
         // 添加待机特效
-        if (!string.IsNullOrEmpty(path)) {
+        if (!string.IsNullOrEmpty(path) && animatorManager) {
 
             UnityEngine.Object obj = Game.asset.LoadAsset(path);
             GameObject fx = Instantiate(obj) as GameObject;
@@ -197,7 +197,7 @@ public class SceneForModel : MonoBehaviour {
 
     public void AddFxShowFull(string path = "") {
         // 添加登场全身特效
-        if (!string.IsNullOrEmpty(path)) {
+        if (!string.IsNullOrEmpty(path) && animatorManager) {
             UnityEngine.Object obj = Game.asset.LoadAsset(path);
             GameObject fx = Instantiate(obj) as GameObject;
 

@@ -26,6 +26,12 @@ public class UVmove : MonoBehaviour {
 	}
 
 	void OnDestroy() {
+		// The instances from Renderer.materials belong to this object and go with it.
+		if (materials != null) {
+			foreach (Material material in materials) {
+				Destroy (material);
+			}
+		}
 		materials = null;
 	}
 }

@@ -103,6 +103,8 @@ public class UguiForModel:MonoBehaviour,IDragHandler,IPointerClickHandler
         if (modelCamera == null)
         {
             AddCamera();
+            // Without the model camera there is nothing to show a model in.
+            if (modelCamera == null) return;
         }
         //读取模型
         var prefab = Game.asset.LoadAsset(modelUrl+"_H");
@@ -142,6 +144,8 @@ public class UguiForModel:MonoBehaviour,IDragHandler,IPointerClickHandler
         if (modelCamera == null)
         {
             AddCamera();
+            // Without the model camera there is nothing to show a model in.
+            if (modelCamera == null) return;
         }
         //读取模型
         var prefab = Game.asset.LoadAsset(modelUrl);

@@ -38,6 +38,9 @@ namespace Games.Tests
             Assert.Equal("1", ui.mSkipWaveText.text);
             Assert.NotNull(GameObject.Find("Path(Clone)"));
             Assert.Contains(ui.mUIMiniMap.mMapBg.transform.Cast<Transform>(), m => m.name.StartsWith("Path"));
+            ui.mUIMiniMap.OnShowFlash(null, false);
+            ui.mUIMiniMap.OnShowFlash(new Dictionary<int, List<Vector3>> { { 0, new List<Vector3> { Vector3.zero, Vector3.forward } } });
+            Assert.Equal(2, ui.mUIMiniMap.mMapBg.transform.Cast<Transform>().Count(m => m.name.StartsWith("Path") && m.gameObject.activeSelf));
             ui.mSkipClickButt.onClick.Invoke();
             Engine.Run(150);
 
@@ -61,6 +64,14 @@ namespace Games.Tests
             Scene.Press(button);
             Assert.Equal(3001, room.sceneData.GetBuildCell(1).unit.unitId);
             Assert.Equal(0, room.clientOperationUnit.Energy, 0);
+
+            UnitData tower = room.sceneData.GetBuildCell(1).unit;
+            int attacks = tower.employAttackNum;
+            Game.camera.CameraMg.EnterFirstCamera(true, tower.unitAgent, tower.unitAgent.transform);
+            ui.TowerCancelButton.onClick.Invoke();
+            Game.camera.CameraMg.EnterFirstCamera(true, tower.unitAgent, tower.unitAgent.transform);
+            ui.TowerAttackButton.onClick.Invoke();
+            Assert.Equal(attacks - 1, tower.employAttackNum);
 
             Scene.Tap(2);
             Engine.Run(260);
@@ -187,6 +198,38 @@ namespace Games.Tests
             Engine.Step();
             Transform effect = ui.UITipParent.Cast<Transform>().Single(m => m.name.StartsWith("DieEffect"));
             Assert.True(effect.gameObject.activeSelf);
+        }
+
+        [Fact]
+        public void ASkillsChargesAndBulletsRefillUpToTheirMaximums()
+        {
+            UITowerPanel panel = ui.mPlayerSkillUI[0];
+            UnitData hero = room.clientOperationUnit.GetUnitData();
+            panel.OnInitItem("", 1, 0, hero.GetSkill(100102), 3, 0.5f, 2, hero.uid);
+            Engine.Run(100);
+
+            Assert.Equal("3", panel.maxCharge.text);
+            Assert.Equal("2", panel.bulletCount.text);
+
+            panel.OnInitItem("", 1, 0, hero.GetSkill(100102), 2, 0.5f, 3, hero.uid);
+            Engine.Run(100);
+            Assert.Equal("2", panel.maxCharge.text);
+            Assert.Equal("3", panel.bulletCount.text);
+        }
+
+        [Fact]
+        public void TheMiniMapsVoiceButtonsDoWhatTheyName()
+        {
+            Transform audio = ui.mUIMiniMap.transform.Find("audio");
+            audio.Find("micophone_open").GetComponent<Button>().onClick.Invoke();
+            audio.Find("audio_open").GetComponent<Button>().onClick.Invoke();
+            Assert.True(MumbleMicrophone.Instance.IsSending);
+            Assert.True(MumbleMicrophone.Instance.PlayVoice);
+
+            audio.Find("micophone_close").GetComponent<Button>().onClick.Invoke();
+            audio.Find("audio_close").GetComponent<Button>().onClick.Invoke();
+            Assert.False(MumbleMicrophone.Instance.IsSending);
+            Assert.False(MumbleMicrophone.Instance.PlayVoice);
         }
 
         [Fact]

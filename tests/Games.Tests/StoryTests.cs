@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Games.Wars;
 using UnityEngine;
 using Xunit;
@@ -69,6 +70,31 @@ namespace Games.Tests
             Near(new Vector3(0, 0, 18) + point - new Vector3(2, 0, 10), camera.position);
             Assert.False(messenger.gObject.activeSelf);
             Assert.Equal(CameraStatus.None, camera.GetComponent<CameraMg>().mCameraStatus);
+        }
+
+        [Fact]
+        public void AMoveOfAnObjectThatIsNotThereEndsAndTheStoryGoesOn()
+        {
+            WarRoom room = BattleTests.Enter(skipStory: false);
+            HudTests.Scene.Build();
+            Messenger(room).objName = "Someone else";
+
+            StepWhile(() => room.displayModel == WarDisplayModel.Story);
+            Assert.NotEqual(WarDisplayModel.Story, room.displayModel);
+        }
+
+        [Fact]
+        public void ABubbleOverAStoryObjectStaysOverItOnTheScreen()
+        {
+            WarRoom room = BattleTests.Enter(skipStory: false);
+            WarUI ui = HudTests.Scene.Build();
+            Transform messenger = Messenger(room).tForm;
+            ui.OnAddTextTip(5, Vector3.up, null, "Here", messenger);
+            Engine.Step();
+
+            Vector3 screen = Camera.main.WorldToScreenPoint(messenger.position + Vector3.up);
+            WarUIAddText bubble = ui.UITipParent.parent.GetComponentsInChildren<WarUIAddText>().Single(m => m.addText.text == "Here");
+            Assert.InRange(Vector3.Distance(new Vector3(screen.x - 640, screen.y - 360), bubble.transform.localPosition), 0, 5);
         }
 
         [Fact]

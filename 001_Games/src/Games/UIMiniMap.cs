@@ -76,25 +76,25 @@ namespace Games
         {
             micophone_open.SetActive(false);
             micophone_close.SetActive(true);
-            Game.chat.StopMicrophone();
+            Game.chat.OpenLineMicrophone();
         }
         void Micoro_Close_OnClick()
         {
             micophone_open.SetActive(true);
             micophone_close.SetActive(false);
-            Game.chat.OpenLineMicrophone();
+            Game.chat.StopMicrophone();
         }
         void Audio_open_OnClick()
         {
             audio_open.SetActive(false);
             audio_close.SetActive(true);
-            Game.chat.CloseVoice();
+            Game.chat.OpenVoice();
         }
         void Audio_close_OnClick()
         {
             audio_open.SetActive(true);
             audio_close.SetActive(false);
-            Game.chat.OpenVoice();
+            Game.chat.CloseVoice();
         }
         private void Init()
         {
@@ -344,6 +344,11 @@ namespace Games
         {
             if (Show && bShowPath != Show && path.Count > 0)
             {
+                // Dots still showing from the last paths are hidden, so the pool can reuse them.
+                foreach (List<MapItem> dots in pathList.Values)
+                {
+                    dots.ForEach(m => m.HideItem());
+                }
                 pathList.Clear();
                 pathFlash.Clear();
                 pathHide.Clear();

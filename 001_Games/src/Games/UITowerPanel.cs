@@ -201,14 +201,17 @@ namespace Games
                         currentBulletCD = bulletCd;
                         if (this.bulletCount != null)
                         {
-                            if (bulletMax > 0)
+                            if (bulletMax > 0 && bulletCurrent < bulletMax)
                             {
                                 bulletCurrent++;
                                 bulletCount.text = bulletCurrent.ToString();
                                 UIHandler.OnUIHandlerSkillBulleted(uid, skillId, bulletCurrent, openCloseBullet, this);
                             }
                         }
-                        curMaxChargeCount++;
+                        if (curMaxChargeCount < maxChargeCount)
+                        {
+                            curMaxChargeCount++;
+                        }
                         if (maxChargeCount > 1)
                         {
                             maxCharge.text = curMaxChargeCount.ToString();

@@ -1005,8 +1005,6 @@ namespace Games
             CurrunitAgeent = unitAgent;
             if (_bool)
             {
-                // Listeners are added on each entry without removal, so repeated entries stack
-                // extra handlers on the same buttons.
                 InitFirstButton();
             }
             mRecoverObject.transform.parent.gameObject.SetActive(!_bool);
@@ -1019,6 +1017,9 @@ namespace Games
         }
         void InitFirstButton()
         {
+            // Each entry replaces the listeners of the last one, so a tap acts once.
+            TowerAttackButton.onClick.RemoveAllListeners();
+            TowerCancelButton.onClick.RemoveAllListeners();
             TowerAttackButton.onClick.AddListener(() =>
             {
                 CurrunitAgeent.animatorManager.Do_Attack(1);

@@ -31,7 +31,7 @@ namespace Games.Wars
         }
 
         /// <summary>
-        /// If no cell matches both ids, towerUnit stays null and OnTick throws on its first read.
+        /// If no cell matches both ids, towerUnit stays null and the arrow is not moved.
         /// </summary>
         protected override void OnStart() {
             WarUI.Instance.OnSetArrowTipIcon(actionConfig.effectPath);
@@ -49,7 +49,9 @@ namespace Games.Wars
 
         protected override void OnTick() {
             // 箭头保持在头顶，巫师应该有站位的偏移量
-            com.daldaro.UIUtil.SetPosition(WarUI.Instance.mCanvas, this.towerUnit.BloodStartPos + new Vector3(1, 3), WarUI.Instance.arrowTipRtf);
+            if (this.towerUnit != null) {
+                com.daldaro.UIUtil.SetPosition(WarUI.Instance.mCanvas, this.towerUnit.BloodStartPos + new Vector3(1, 3), WarUI.Instance.arrowTipRtf);
+            }
 
             // manager.clickHaveTower is set outside this class. This action only polls it each
             // tick.

@@ -77,7 +77,7 @@ namespace Games.Wars
                                                 actionConfig.effectConfig.pathOffset
                                                 );
 
-                        bullet.OnStart(room, actionConfig.duration);
+                        bullet.OnStart(room, actionConfig.effectConfig.life);
                         manager.skillBulletList.Add(bullet);
                     }
 

@@ -123,6 +123,10 @@ namespace Games.Wars
                         {
                             warSkill.actionUnitAgent.unitData.prop.AddProp(prop);
                         }
+                        for (int i = enemyCount; i < preEnemyCount; i++)
+                        {
+                            warSkill.actionUnitAgent.unitData.prop.AddProp(removeProp);
+                        }
 
                         preEnemyCount=enemyCount;
                     }

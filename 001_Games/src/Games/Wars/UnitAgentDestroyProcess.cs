@@ -39,9 +39,9 @@ namespace Games.Wars
                     showEffects = room.skillManager.GetEffectFromPool("PrefabFx/AttackEffect/FX_Gunner_xiaoshi", unitAgent.modelTform, false, Vector3.zero);
                     showEffects.OnStart(room, 2f, false);
                     room.skillManager.skillBulletList.Add(showEffects);
-                    unitAgent.UnitDestroy();
-                    Finish();
                 }
+                unitAgent.UnitDestroy();
+                Finish();
                 return;
             }
             if (showEffects == null)

@@ -183,14 +183,15 @@ namespace com.daldaro
             // delayTime + noDealy (0.3 + 0.5 = 0.8 s with the defaults).
             if (state == WindowState.Opening && Time.time - startTime >= delayTime + noDealy)
             {
-                OpenFinish();
-                // Resetting to None makes each callback fire once per open or close.
+                // Reset to None before the callback, so each fires once per open or close and a
+                // callback that opens or closes again keeps its new state.
                 state = WindowState.None;
+                OpenFinish();
             }
             if (state == WindowState.Hideing && Time.time - startTime >= delayTime)
             {
-                CloseFinish();
                 state = WindowState.None;
+                CloseFinish();
             }
         }
         protected virtual void OpenFinish()
