@@ -104,7 +104,10 @@ public class UguiForModel:MonoBehaviour,IDragHandler,IPointerClickHandler
         {
             AddCamera();
             // Without the model camera there is nothing to show a model in.
-            if (modelCamera == null) return;
+            if (modelCamera == null)
+            {
+                return;
+            }
         }
         //读取模型
         var prefab = Game.asset.LoadAsset(modelUrl+"_H");
@@ -145,7 +148,10 @@ public class UguiForModel:MonoBehaviour,IDragHandler,IPointerClickHandler
         {
             AddCamera();
             // Without the model camera there is nothing to show a model in.
-            if (modelCamera == null) return;
+            if (modelCamera == null)
+            {
+                return;
+            }
         }
         //读取模型
         var prefab = Game.asset.LoadAsset(modelUrl);
