@@ -10,9 +10,9 @@ static class Program
     static int Main()
     {
         string root = AppContext.BaseDirectory;
-        while (!Directory.Exists(Path.Combine(root, "001_Games")))
+        while (!Directory.Exists(Path.Combine(root, "Resources")))
             root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
-        Engine.AssetRoot = Path.Combine(root, "001_Games", "Resources");
+        Engine.AssetRoot = Path.Combine(root, "Resources");
 
         SceneManager.LoadScene(GameScene.Launch);
         var main = new GameObject("GameMain");

@@ -22,9 +22,9 @@ namespace Games.Tests
             started = true;
             Engine.Reset();
             string root = AppContext.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(root, "001_Games")))
+            while (!Directory.Exists(Path.Combine(root, "Resources")))
                 root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
-            Engine.AssetRoot = Path.Combine(root, "001_Games", "Resources");
+            Engine.AssetRoot = Path.Combine(root, "Resources");
             SceneManager.LoadScene(GameScene.Launch);
             main = new GameObject("GameMain");
             main.AddComponent<GameMain>();
