@@ -198,7 +198,7 @@ public class AnimatorManager : MonoBehaviour {
     /// Empty, so every Do_ method that passes giveLength here leaves Animator.speed at whatever
     /// value was set last.
     /// </summary>
-    void GetRealSpeed(string str, float giveLength) {
+    void GetRealSpeed(string clipName, float giveLength) {
     }
 
 
@@ -224,7 +224,7 @@ public class AnimatorManager : MonoBehaviour {
     /// Ignored after Do_Death until ReLive clears the flag, so a dead unit cannot be put back into
     /// another state.
     /// </summary>
-    public void PlayAnimator(string _str) {
+    public void PlayAnimator(string stateName) {
         if (bStartDeath)
             return;
 
@@ -235,14 +235,14 @@ public class AnimatorManager : MonoBehaviour {
             // Any state outside this list snaps the aim point back to the weapon and stops
             // following. "Attack1" and "Idle" are compared as state names, while GetAnimatorState
             // looks at clip names.
-            if(haveAimTarget && !_str.Equals("Attack1") && !_str.Equals("RunIdle") && !_str.Equals("RunU") && !_str.Equals("RunD") && !_str.Equals("RunL") && !_str.Equals("RunR") && !_str.Equals("Idle")) {
+            if(haveAimTarget && !stateName.Equals("Attack1") && !stateName.Equals("RunIdle") && !stateName.Equals("RunU") && !stateName.Equals("RunD") && !stateName.Equals("RunL") && !stateName.Equals("RunR") && !stateName.Equals("Idle")) {
                 aimTarget.SetParent(weaponPos);
                 aimTarget.localPosition = new Vector3(0f, 0f, 3f);
                 aimState = AimState.None;
             }
             // Plays the state immediately with no crossfade; an unknown name is left to
             // Animator.Play.
-            _Animator.Play(_str);
+            _Animator.Play(stateName);
         }
     }
 
@@ -315,8 +315,8 @@ public class AnimatorManager : MonoBehaviour {
     /// owning unit, and 678 and 679 toggle the vehicle; codes with an empty case and unknown codes
     /// do nothing.
     /// </summary>
-    public void NewEvent(int _int) {
-        switch (_int) {
+    public void NewEvent(int eventCode) {
+        switch (eventCode) {
             case 10101:
                 this.ShowBirthFxList();
                 break;
@@ -338,9 +338,9 @@ public class AnimatorManager : MonoBehaviour {
             case 555:
                 // Searches this object and its parents; with no UnitAgent found the event does
                 // nothing.
-                Games.Wars.UnitAgent component = base.transform.GetComponentInParent<UnitAgent>();
-                if (component != null) {
-                    component.UnitDestroy();
+                UnitAgent unitAgent = base.transform.GetComponentInParent<UnitAgent>();
+                if (unitAgent != null) {
+                    unitAgent.UnitDestroy();
                 }
                 break;
 
@@ -740,10 +740,10 @@ public class AnimatorManager : MonoBehaviour {
     /// Example: AttackL 0.6 s plus AttackR 0.4 s with giveLength 0.5 gives speed 2. A non-positive
     /// giveLength or a missing clip resets the speed to 1.
     /// </summary>
-    void GetRealRLSpeed(string str, string str2, float giveLength) {
+    void GetRealRLSpeed(string clipName, string otherClipName, float giveLength) {
         float realSpeed = 1f;
-        if (giveLength > 0 && aniLengthDic.ContainsKey(str) && aniLengthDic.ContainsKey(str2)) {
-            realSpeed = (aniLengthDic[str] + aniLengthDic[str2]) / giveLength;
+        if (giveLength > 0 && aniLengthDic.ContainsKey(clipName) && aniLengthDic.ContainsKey(otherClipName)) {
+            realSpeed = (aniLengthDic[clipName] + aniLengthDic[otherClipName]) / giveLength;
         }
         _Animator.speed = realSpeed;
     }
