@@ -328,13 +328,12 @@ public class ChatManager
 	private MumbleAudioPlayer CreateMumbleAudioPlayerFromPrefab (string username)
 	{
 		//c# lua原则上无法动态生成gameobject 挂载函数不能用 特意为此创建
-		GameObject temp = new GameObject ();
-		UnityEngine.Object.DontDestroyOnLoad (temp);
-		temp.AddComponent<AudioSource> ();
+		GameObject playerObject = new GameObject ();
+		UnityEngine.Object.DontDestroyOnLoad (playerObject);
+		playerObject.AddComponent<AudioSource> ();
 		//给每一个角色一个音频播放器
-		temp.name = username + "_MumbleAudioPlayer";
-		MumbleAudioPlayer player = temp.AddComponent<MumbleAudioPlayer> ();
-		return player;
+		playerObject.name = username + "_MumbleAudioPlayer";
+		return playerObject.AddComponent<MumbleAudioPlayer> ();
 	}
 
 	/// <summary>
