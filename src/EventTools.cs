@@ -16,8 +16,7 @@ public class  EventTools {
 	/// /// </summary>
 	public static void RegisterEvent(string id,EventCall callBack)
 	{
-		bool b = data.ContainsKey(id);
-		if(b)
+		if(data.ContainsKey(id))
 			data[id] = callBack;
 		else
 			data.Add(id,callBack);
@@ -29,8 +28,7 @@ public class  EventTools {
 	/// /// </summary>
 	public static void UnRegisterEvent(string id)
 	{
-		bool b = data.ContainsKey(id);
-		if(b)
+		if(data.ContainsKey(id))
 			data.Remove(id);
 
 	}
@@ -41,8 +39,7 @@ public class  EventTools {
 	/// /// </summary>
 	public static void SendEvent(string id, params object[] param)
 	{
-		bool b = data.ContainsKey(id);
-		if(b)
+		if(data.ContainsKey(id))
 		{
 			try
 			{
