@@ -431,18 +431,16 @@ namespace com.daldaro
 			return GetDelayOpenTime() + forceOpenDelayTime + 0.1f;
         }
 
-        public void MoveTween(float xx)
+        public void MoveTween(float distance)
         {
             for (int i = 0; i < MoveGroup.Count; i++)
             {
                  MoveGroup[i].DOKill();
-                RectTransform rt = MoveGroup[i];
-                float x = MovePos[i];
                 // 0.2 × 0.7 gives 0.14 s, used both as the delay and as the move time.
                 float duration = 0.2F * (1 - springBackTimeRatio);
                 // The offset is taken from the saved x, not the current one. OnMoveFinish fires
                 // once per MoveGroup element, not once in total.
-                MoveGroup[i].DOAnchorPosX(MovePos[i]+xx, duration).SetEase(flyTweenEase).SetDelay(duration).OnComplete(() => { MoveOver(); });
+                MoveGroup[i].DOAnchorPosX(MovePos[i]+distance, duration).SetEase(flyTweenEase).SetDelay(duration).OnComplete(() => { MoveOver(); });
             }
         }
         private void MoveOver()
