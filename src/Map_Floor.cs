@@ -6,9 +6,9 @@ public class Map_Floor : MonoBehaviour {
     {
         // Renames itself and destroys only its first child, if any.
         gameObject.name = "Map_Floor";
-        Transform transform1 = transform.childCount > 0 ? transform.GetChild(0) : null;
-        if (transform1 != null) {
-            Destroy(transform1.gameObject);
+        Transform firstChild = transform.childCount > 0 ? transform.GetChild(0) : null;
+        if (firstChild != null) {
+            Destroy(firstChild.gameObject);
         }
     }
 }

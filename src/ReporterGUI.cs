@@ -19,9 +19,9 @@ public class ReporterGUI : MonoBehaviour
         if (gameGM == null)
             gameGM = gameObject.AddComponent<GameGM>();
 
-        GameObject cav = GameObject.Find("Canvas");
-        if (cav != null)
-            layerGUIMask = cav.transform.Find("Layer_GUIMask");
+        GameObject canvas = GameObject.Find("Canvas");
+        if (canvas != null)
+            layerGUIMask = canvas.transform.Find("Layer_GUIMask");
     }
 
     void OnGUI()

@@ -46,17 +46,17 @@ public class SceneForModel : MonoBehaviour {
 		if (bNeedChangeMaterial) {
 			// Hides the parent object of the first particle system found in the model, not only
 			// the particle system itself.
-			ParticleSystem hs = heroMObj.GetComponentInChildren<ParticleSystem>();
-			if (hs != null) {
-				hs.transform.parent.gameObject.SetActive(false);
+			ParticleSystem particle = heroMObj.GetComponentInChildren<ParticleSystem>();
+			if (particle != null) {
+				particle.transform.parent.gameObject.SetActive(false);
 			}
 		}
         // 更换武器模型
         if (animatorManager != null && animatorManager.weaponPos != null && !string.IsNullOrEmpty(weaponModel)) {
             // Here the main weapon asset is weaponModel plus "_H", while ChangeWeapon uses the
             // name unchanged. For "sword", this loads "sword_H" and "sword_2".
-            UnityEngine.Object W1 = Game.asset.LoadAsset(weaponModel + "_H");
-            animatorManager.weaponObj = Instantiate(W1) as GameObject;
+            UnityEngine.Object weaponPrefab = Game.asset.LoadAsset(weaponModel + "_H");
+            animatorManager.weaponObj = Instantiate(weaponPrefab) as GameObject;
             animatorManager.weaponObj.transform.SetParent(animatorManager.weaponPos);
             animatorManager.weaponObj.transform.localPosition = Vector3.zero;
             animatorManager.weaponObj.transform.localEulerAngles = Vector3.zero;
@@ -68,8 +68,8 @@ public class SceneForModel : MonoBehaviour {
                     Destroy(animatorManager.weaponObj2);
                 }
 
-                UnityEngine.Object W2 = Game.asset.LoadAsset(weaponModel + "_2");
-                animatorManager.weaponObj2 = Instantiate(W2) as GameObject;
+                UnityEngine.Object weaponPrefab2 = Game.asset.LoadAsset(weaponModel + "_2");
+                animatorManager.weaponObj2 = Instantiate(weaponPrefab2) as GameObject;
                 animatorManager.weaponObj2.transform.SetParent(animatorManager.weaponPos2);
                 animatorManager.weaponObj2.transform.localPosition = Vector3.zero;
                 animatorManager.weaponObj2.transform.localEulerAngles = Vector3.zero;
@@ -221,8 +221,8 @@ public class SceneForModel : MonoBehaviour {
                 Destroy(animatorManager.weaponObj);
             }
 
-            UnityEngine.Object W1 = Game.asset.LoadAsset(weaponModel);
-            animatorManager.weaponObj = Instantiate(W1) as GameObject;
+            UnityEngine.Object weaponPrefab = Game.asset.LoadAsset(weaponModel);
+            animatorManager.weaponObj = Instantiate(weaponPrefab) as GameObject;
             animatorManager.weaponObj.transform.SetParent(animatorManager.weaponPos);
             animatorManager.weaponObj.transform.localPosition = Vector3.zero;
             animatorManager.weaponObj.transform.localEulerAngles = Vector3.zero;
@@ -233,8 +233,8 @@ public class SceneForModel : MonoBehaviour {
                     Destroy(animatorManager.weaponObj2);
                 }
 
-                UnityEngine.Object W2 = Game.asset.LoadAsset(weaponModel + "_2");
-                animatorManager.weaponObj2 = Instantiate(W2) as GameObject;
+                UnityEngine.Object weaponPrefab2 = Game.asset.LoadAsset(weaponModel + "_2");
+                animatorManager.weaponObj2 = Instantiate(weaponPrefab2) as GameObject;
                 animatorManager.weaponObj2.transform.SetParent(animatorManager.weaponPos2);
                 animatorManager.weaponObj2.transform.localPosition = Vector3.zero;
                 animatorManager.weaponObj2.transform.localEulerAngles = Vector3.zero;

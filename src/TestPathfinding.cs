@@ -61,14 +61,14 @@ public class TestPathfinding : MonoBehaviour {
             Vector3 targetPos = transform.position + help.forward * 12 * Time.deltaTime * 0.3f;
             // Snaps the probe point to the nearest position on the active graph, so movement stays
             // on the graph.
-            NNInfo nni =  AstarPath.active.GetNearest(targetPos);
-            Vector3 closePos = nni.position;
+            NNInfo nearest =  AstarPath.active.GetNearest(targetPos);
+            Vector3 closePos = nearest.position;
             Vector3 dirClosePos = closePos - transform.position;
             // A zero offset means the object is already at the nearest point, so no step is taken.
             if(dirClosePos.magnitude > 0){
                 //1.表示同向 ,  -1 表示反向, 0表示垂直
-                float angle = Vector3.Dot(inputDir , dirClosePos);
-                if(angle >= 0){
+                float dot = Vector3.Dot(inputDir , dirClosePos);
+                if(dot >= 0){
                 }
                 rotation.rotation = help.rotation;
                 // Re-aims help at the snapped point. The real step heads there, while Rotation

@@ -16,20 +16,20 @@ public class TestVerctor3 : MonoBehaviour
 
         //对象有引用解释  值类型外壳 , 没有解决引用问题
         //这里借助了一个转换过程来求解(传递实参)
-        Vector3 temp = VectorUtil.Set(new Vector3() , v1);
+        Vector3 setCopy = VectorUtil.Set(new Vector3() , v1);
 
          //对象有引用解释  值类型外壳  
-        Vector3 temp2 = v1;
-        temp2.x = 56;
+        Vector3 assignedCopy = v1;
+        assignedCopy.x = 56;
 
         //对象有引用解释  值类型外壳  
-        Vector3 temp3;
-        temp3 = temp2;
-        temp3.x = 66;
+        Vector3 copyOfCopy;
+        copyOfCopy = assignedCopy;
+        copyOfCopy.x = 66;
 
-        Loger.Log(temp);
-        Loger.Log(temp2);
-        Loger.Log(temp3);
+        Loger.Log(setCopy);
+        Loger.Log(assignedCopy);
+        Loger.Log(copyOfCopy);
         // v1 is logged last to show that none of the copies changed it.
         Loger.Log(v1);
     }

@@ -178,14 +178,14 @@ public class UIPointer:MonoBehaviour,IPointerDownHandler,IPointerUpHandler,IDrag
             Skillthumb.anchoredPosition = thumbPosition;
             // Distance from the finger to the cancel area in the parent space; within 96 units the
             // release counts as a cancel.
-            float d11 = Vector2.Distance(thumbPosition2 + cachedRectTransform.anchoredPosition, WarUI.Instance.SkillCancelRT.anchoredPosition);
-            bool mCall = d11 < mCancelCircle ? true : false;
+            float cancelDistance = Vector2.Distance(thumbPosition2 + cachedRectTransform.anchoredPosition, WarUI.Instance.SkillCancelRT.anchoredPosition);
+            bool inCancelArea = cancelDistance < mCancelCircle;
             // Swaps the tip sprite only when the cancel state changes.
-            if (mCnacelSkill != mCall)
+            if (mCnacelSkill != inCancelArea)
             {
-                SkillTipImage.sprite = WarUI.Instance.SkillTipSprite[mCall ? 1 : 0];
+                SkillTipImage.sprite = WarUI.Instance.SkillTipSprite[inCancelArea ? 1 : 0];
             }
-            mCnacelSkill = mCall;
+            mCnacelSkill = inCancelArea;
             // The last argument is the drag length in units of 160.
             UIHandler.OnJoyPosed(btid, thumbPosition.normalized, true, Vector2.Distance(thumbPosition2 + cachedRectTransform.anchoredPosition, cachedRectTransform.anchoredPosition) / 160);
         }
@@ -213,10 +213,10 @@ public class UIPointer:MonoBehaviour,IPointerDownHandler,IPointerUpHandler,IDrag
                 {
                     // Quick release within 0.5 s: over 25 units of drag aims (LookAt), less
                     // auto-searches; slower releases always aim.
-                    float d = Vector2.Distance(Vector2.zero, thumbPosition2);
+                    float dragDistance = Vector2.Distance(Vector2.zero, thumbPosition2);
                     if (Time.time - mStartPressTime <= 0.5f)
                     {
-                        if (d > 25)
+                        if (dragDistance > 25)
                         {
                             bs = ButtonState.LookAt;
                         }
@@ -233,11 +233,11 @@ public class UIPointer:MonoBehaviour,IPointerDownHandler,IPointerUpHandler,IDrag
             }
             if(bCanClick)
             {
-                Vector2 thumbPosition22 = (data.position - data.pressPosition) * mRate;
-                thumbPosition22.x = Mathf.FloorToInt(thumbPosition22.x);
-                thumbPosition22.y = Mathf.FloorToInt(thumbPosition22.y);
+                Vector2 dragOffset = (data.position - data.pressPosition) * mRate;
+                dragOffset.x = Mathf.FloorToInt(dragOffset.x);
+                dragOffset.y = Mathf.FloorToInt(dragOffset.y);
                 // Drag length over 130 units is sent as the last flag.
-                float mDis = Vector2.Distance(thumbPosition22 + cachedRectTransform.anchoredPosition, cachedRectTransform.anchoredPosition) / 130f;
+                float mDis = Vector2.Distance(dragOffset + cachedRectTransform.anchoredPosition, cachedRectTransform.anchoredPosition) / 130f;
                 UIHandler.OnButtonCklicked(btid, bs,isHoldPress,mDis > 1);
             }
 
