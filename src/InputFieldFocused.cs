@@ -15,9 +15,9 @@ public class InputFieldFocused : MonoBehaviour {
 		bg.onClick.AddListener (OnClick_bg);
 	}
 
-	void OnValueChanged (string v)
+	void OnValueChanged (string text)
 	{
-		if (v.Length >= 100) {
+		if (text.Length >= 100) {
 			go.SetActive (true);
 		} else {
 			go.SetActive (false);
@@ -47,20 +47,20 @@ public class InputFieldFocused : MonoBehaviour {
 
 	}
 
-	void LaunchProjectile ()
+	void SendUnfocusedEvent ()
 	{
 		SendFocusedEvent (false);
 	}
 
 	void OnClick_bg ()
 	{
-		LaunchProjectile ();
+		SendUnfocusedEvent ();
 		emoji.SetActive (false);
 	}
 
-	void SendFocusedEvent (bool bo)
+	void SendFocusedEvent (bool focused)
 	{
-		EventTools.SendEvent ("InputFieldEventFocused", bo);
+		EventTools.SendEvent ("InputFieldEventFocused", focused);
 	}
 
 }

@@ -11,7 +11,7 @@ public class Player_Arrow : MonoBehaviour
     public Transform _Tf;
     [HideInInspector]
     public Transform _Target;
-    private Transform _TargetTf;
+    private Transform _GoTf;
 
     //0圆射箭
     public GameObject ObjArrow;
@@ -25,7 +25,7 @@ public class Player_Arrow : MonoBehaviour
     private void Awake()
     {
         _Go = gameObject;
-        _TargetTf = _Go.transform;
+        _GoTf = _Go.transform;
     }
 
 
@@ -37,7 +37,7 @@ public class Player_Arrow : MonoBehaviour
             Awake();
         }
         // _Target must be set before the first Update, otherwise this throws on every frame.
-        _TargetTf.position = _Target.position;
+        _GoTf.position = _Target.position;
     }
 
     /// <summary>

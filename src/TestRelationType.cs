@@ -11,24 +11,22 @@ public class TestRelationType : MonoBehaviour
 
     [ContextMenu("Test")]
     public void Test(){
-        // The local names differ from the enum values they hold. The log lines print the enum
-        // values.
-        RelationType friend = RelationType.Own;
-        RelationType enemy = RelationType.Friendly;
-        RelationType player = RelationType.Enemy;
-        RelationType third = friend | enemy ;
-        RelationType all = friend | enemy | player;
+        RelationType own = RelationType.Own;
+        RelationType friendly = RelationType.Friendly;
+        RelationType enemy = RelationType.Enemy;
+        RelationType ownAndFriendly = own | friendly ;
+        RelationType all = own | friendly | enemy;
 
-        Loger.LogFormat("{0},   {1}" , friend , (int)friend);
+        Loger.LogFormat("{0},   {1}" , own , (int)own);
+        Loger.LogFormat("{0},   {1}" , friendly , (int)friendly);
         Loger.LogFormat("{0},   {1}" , enemy , (int)enemy);
-        Loger.LogFormat("{0},   {1}" , player , (int)player);
-        Loger.LogFormat("{0},   {1}" , third , (int)third);
+        Loger.LogFormat("{0},   {1}" , ownAndFriendly , (int)ownAndFriendly);
         Loger.LogFormat("{0},   {1}" , all , (int)all);
         // == compares the whole value, not a single bit. The REnemy column is logged alongside it
         // for comparison.
         Loger.LogFormat("{0} == {1},   {2},   Bit  {3}" , all , RelationType.Enemy , all == RelationType.Enemy, RelationTypeUtils.REnemy(all));
-        Loger.LogFormat("{0} == {1},   {2},   Bit  {3}" , third , RelationType.Enemy , third == RelationType.Enemy , RelationTypeUtils.REnemy(third));
-        Loger.LogFormat("{0} == {1},   {2}" , player , RelationType.Enemy , player == RelationType.Enemy);
+        Loger.LogFormat("{0} == {1},   {2},   Bit  {3}" , ownAndFriendly , RelationType.Enemy , ownAndFriendly == RelationType.Enemy , RelationTypeUtils.REnemy(ownAndFriendly));
+        Loger.LogFormat("{0} == {1},   {2}" , enemy , RelationType.Enemy , enemy == RelationType.Enemy);
         
         Loger.Log("=============");
         // Casting to int shows which bits All spans.

@@ -7,11 +7,11 @@ public class UIHandler
     //回調引導步
     public delegate void HandlerNextGuide(Games.PB.WarUIAttackType warUIAttackType);
     public static event HandlerNextGuide OnNextGuide;
-    public static void OnNextGuideed(Games.PB.WarUIAttackType warUIAttackTyp)
+    public static void OnNextGuideed(Games.PB.WarUIAttackType warUIAttackType)
     {
         if (OnNextGuide != null)
         {
-            OnNextGuide(warUIAttackTyp);
+            OnNextGuide(warUIAttackType);
         }
     }
 
@@ -52,7 +52,7 @@ public class UIHandler
     //按鈕回調
     public delegate void UIHandlerButtonClick(WarUIAttackType btid, ButtonState State, bool bHold, bool OutButton, int bulletCurrentCount);
     public static event UIHandlerButtonClick OnButtonClick;
-    private static int state = -1;
+    private static int pressState = -1;
     public static void OnButtonCklicked(WarUIAttackType btid, Games.PB.ButtonState State, bool bHold = false,bool OutButton = false,bool bSound = true)
     {
         int bulletCurrentCount = 0;
@@ -64,29 +64,29 @@ public class UIHandler
             {
                 return;
             }
-            // state is -1 when idle and 0 after a ButtonDown. Any other state counts only if a
+            // pressState is -1 when idle and 0 after a ButtonDown. Any other state counts only if a
             // ButtonDown came first, and it consumes that press, so a second release is ignored.
             if (State != ButtonState.ButtonDown)
             {
-                if (state == -1) return;
-                state = -1;
+                if (pressState == -1) return;
+                pressState = -1;
             }
             else
-                state = 0;
+                pressState = 0;
             int skillIdIndex = (btid == WarUIAttackType.Skill1) ? 0 : 1;
             // If energy is short, the press is cancelled and no event fires. The button then needs
             // a fresh ButtonDown.
             if (WarUI.Instance.mPlayerSkillUI[skillIdIndex].cost <= WarUI.Instance.room.clientOperationUnit.Energy)
             {
-                // On ButtonDown state was just set to 0, so energy is spent only on the later
+                // On ButtonDown pressState was just set to 0, so energy is spent only on the later
                 // LookAt, Aimed or AutoSearch state, never on the press itself.
-                if (state != 0)
+                if (pressState != 0)
                 {
                     if (State == ButtonState.LookAt || State == ButtonState.Aimed || State == ButtonState.AutoSearch)
                     {
                         if (!WarUI.Instance.room.clientOperationUnit.GetUnitData().IsUnusual)
                         {
-                            state = -1;
+                            pressState = -1;
                             // The delta is negative, so the energy store and the network report
                             // agree. Example: cost 3 with energy 10 sets energy to 7 and reports
                             // -3.
@@ -102,7 +102,7 @@ public class UIHandler
                 }
             }else
             {
-                state = -1;
+                pressState = -1;
                 return;
             }
             
