@@ -73,11 +73,11 @@ namespace SRDebugger.UI.Tabs
         /// <summary>
         /// The canvas is shown or hidden along with the debug panel.
         /// </summary>
-        void PanelOnVisibilityChanged(IDebugPanelService debugPanelService, bool b)
+        void PanelOnVisibilityChanged(IDebugPanelService debugPanelService, bool isVisible)
         {
             if (_optionCanvas != null)
             {
-                _optionCanvas.enabled = b;
+                _optionCanvas.enabled = isVisible;
             }
         }
 
@@ -159,7 +159,7 @@ namespace SRDebugger.UI.Tabs
 
                 } else {
                     
-                    itemGo = (Instantiate(MenuHeadPrefab) as Button).GetComponent<Button>();
+                    itemGo = Instantiate(MenuHeadPrefab);
                     itemGo.transform.SetParent(menuHeadContent);
 
                     menuHeadList.Add(itemGo);
@@ -196,7 +196,7 @@ namespace SRDebugger.UI.Tabs
 
                 } else {
 
-                    itemGo = (Instantiate(MenuPrefab) as Button).GetComponent<Button>();
+                    itemGo = Instantiate(MenuPrefab);
                     itemGo.transform.SetParent(menuContent);
 
                     menuList.Add(itemGo);
@@ -245,7 +245,7 @@ namespace SRDebugger.UI.Tabs
 
                         } else {
 
-                            itemGo = (Instantiate(MenuPrefab) as Button).GetComponent<Button>();
+                            itemGo = Instantiate(MenuPrefab);
                             itemGo.transform.SetParent(menuContent);
 
                             menuList.Add(itemGo);
@@ -276,7 +276,7 @@ namespace SRDebugger.UI.Tabs
             if (CurrentPanelData.panelId == 0) {
                 // The root panel lists the whole command list of the tab: tab 0 is local, any
                 // other tab is server.
-                cmds = tab == 0 ? GameGM.localCmdList : GameGM.serverCmdList;
+                cmds = tab == GameGM.Tab.Local ? GameGM.localCmdList : GameGM.serverCmdList;
             } else {
                 cmds = CurrentPanelData.cmds;
             }
