@@ -5,8 +5,5 @@ namespace Games.Wars
     /// </summary>
     public class AbstractWarScene : AbstractRoomObject
     {
-        public AbstractWarScene()
-        {
-        }
     }
 }

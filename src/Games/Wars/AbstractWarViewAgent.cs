@@ -5,8 +5,5 @@ namespace Games.Wars
     /// </summary>
     public abstract class AbstractWarViewAgent : AbstractRoomObject
     {
-        protected AbstractWarViewAgent()
-        {
-        }
     }
 }

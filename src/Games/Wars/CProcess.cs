@@ -13,10 +13,6 @@ namespace Games.Wars
         private int curProcessCount;
         private TaskProcess curProcess;
 
-        public CProcess()
-        {
-        }
-
         public void Start()
         {
             if (isFinish) return;

@@ -15,8 +15,6 @@ namespace Games.Wars
         protected StoryActionEndType endType; //动作完成类型
         protected float durationTime = 1; //动作持续时间
 
-        protected LGAction() { }
-
         public LGActionConfig config { get; set; }
         public virtual void SetConfig(LGActionConfig config) {
             this.config = config;

@@ -12,10 +12,6 @@ namespace Games.Wars
         LGActionConfigBuildClick actionConfig;
         UnitData towerUnit;
 
-        public LGActionBuildClick() {
-
-        }
-
         public override void SetConfig(LGActionConfig config) {
             base.SetConfig(config);
             // Needs the inner config to be a LGActionConfigBuildClick, which

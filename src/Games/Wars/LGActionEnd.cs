@@ -4,8 +4,6 @@ namespace Games.Wars
 {
     public class LGActionEnd : LGAction
     {
-        public LGActionEnd() { }
-
         public override void SetConfig(LGActionConfig config)
         {
             base.SetConfig(config);

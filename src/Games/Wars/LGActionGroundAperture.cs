@@ -12,7 +12,6 @@ namespace Games.Wars
         StorySceneUnit GroundApertureObject;
         bool isActive;
         Transform objParent;
-        public LGActionGroundAperture() { }
 
         public override void SetConfig(LGActionConfig config)
         {

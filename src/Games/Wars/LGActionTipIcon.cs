@@ -11,9 +11,6 @@ namespace Games.Wars
     {
         private LGActionConfigTipIcon actionConfig;
         private UnitData towerUnit;
-        public LGActionTipIcon()
-        {
-        }
         public override void SetConfig(LGActionConfig config)
         {
             base.SetConfig(config);

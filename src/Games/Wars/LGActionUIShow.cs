@@ -3,9 +3,6 @@ namespace Games.Wars
     public class LGActionUIShow : LGAction
     {
         private LGActionConfigSHowUI actionConfig;
-        public LGActionUIShow()
-        {
-        }
         public override void SetConfig(LGActionConfig config)
         {
             base.SetConfig(config);

@@ -7,9 +7,6 @@ namespace Games.Wars
 	{
 		private LGActionConfigTextTip actionConfig;
 		private UnitData towerUnit;
-		public LGActionUITextTip()
-		{
-		}
 		public override void SetConfig(LGActionConfig config)
 		{
 			base.SetConfig(config);

@@ -2,9 +2,6 @@ namespace Games.Wars
 {
 	public class LGTriggerDefault : LGTrigger
 	{
-		public LGTriggerDefault()
-		{
-		}
 		public override void SetConfig(LevelGuideTriggerConfig config)
 		{
 			base.SetConfig(config);

@@ -7,9 +7,6 @@ namespace Games.Wars
 		private float dis;
 		private bool isTick;
 		private LGTriggerConfigMonsterShow triggerConfig;
-		public LGTriggerMonsterShow()
-		{
-		}
 		public override void SetConfig(LevelGuideTriggerConfig config)
 		{
 			base.SetConfig(config);

@@ -4,9 +4,6 @@ namespace Games.Wars
 	public class LGTriggerWave : LGTrigger
 	{
 		private LGTriggerConfigWaveStart triggerConfig;
-		public LGTriggerWave()
-		{
-		}
 		public override void SetConfig(LevelGuideTriggerConfig config)
 		{
 			base.SetConfig(config);

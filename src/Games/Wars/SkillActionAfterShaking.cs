@@ -8,10 +8,6 @@ namespace Games.Wars
     {
         SkillActionConfig actionConfig;
 
-        public SkillActionAfterShaking()
-        {
-        }
-
         public override void SetConfig(SkillActionConfig config)
         {
             base.SetConfig(config);

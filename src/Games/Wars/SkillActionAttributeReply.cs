@@ -12,10 +12,6 @@ namespace Games.Wars
         float duration = 0f;
         float getPropVal = 0f;
 
-        public SkillActionAttributeReply()
-        {
-        }
-
         public override void SetConfig(SkillActionConfig config)
         {
             base.SetConfig(config);

@@ -15,10 +15,6 @@ namespace Games.Wars
         float cd = 0f;
         Transform parent;
 
-        public SkillActionAttributeUpdate()
-        {
-        }
-
         public override void SetConfig(SkillActionConfig config)
         {
             base.SetConfig(config);

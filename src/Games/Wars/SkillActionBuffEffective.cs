@@ -11,10 +11,6 @@ namespace Games.Wars
 
         SkillActionConfigBuffCreate actionConfig;
 
-        public SkillActionBuffEffective()
-        {
-        }
-
         public override void SetConfig(SkillActionConfig config)
         {
             base.SetConfig(config);

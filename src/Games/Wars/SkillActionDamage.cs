@@ -10,10 +10,6 @@ namespace Games.Wars
     {
         public SkillActionConfigDamage actionConfig;
 
-        public SkillActionDamage()
-        {
-        }
-
         public override void SetConfig(SkillActionConfig config)
         {
             base.SetConfig(config);

@@ -15,10 +15,6 @@ namespace Games.Wars
         Transform parent;
         int skillLv = 1;
 
-        public SkillActionDamageAbsorption()
-        {
-        }
-
         public override void SetConfig(SkillActionConfig config)
         {
             base.SetConfig(config);

@@ -14,10 +14,6 @@ namespace Games.Wars
         float damageCD = 0f;
         int skillLv = 1;
 
-        public SkillActionFollowHalo()
-        {
-        }
-
         public override void SetConfig(SkillActionConfig config)
         {
             base.SetConfig(config);

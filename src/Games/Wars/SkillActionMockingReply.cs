@@ -22,10 +22,6 @@ namespace Games.Wars
         Prop prop;//属性增幅
         Prop removeProp;//属性增幅 反向作用
 
-        public SkillActionMockingReply()
-		{
-		}
-
         public override void SetConfig(SkillActionConfig config)
         {
             base.SetConfig(config);
