@@ -32,21 +32,21 @@ namespace Games.Wars {
             // Skips the whole refresh while the agent or its data is missing, so the fields keep
             // their last values and show no error.
             if (null != unitAgent && null != unitAgent.unitData) {
-                // Parts are read with id 25 for Defense and 26 for Critical, beside these totals.
+                // Parts are read by the Defence and Critical prop ids, beside these totals.
                 Defense = unitAgent.unitData.prop.Defense;
                 Critical = unitAgent.unitData.prop.Critical;
                 //格挡
-                DefenseBase = unitAgent.unitData.prop.GetProp(25, PropType.Base);
-                DefenseBasesadd = unitAgent.unitData.prop.GetProp(25, PropType.Basesadd);
-                DefenseBasepers = unitAgent.unitData.prop.GetProp(25, PropType.Baseper);
-                DefenseAdd = unitAgent.unitData.prop.GetProp(25, PropType.Add);
-                DefensePers = unitAgent.unitData.prop.GetProp(25, PropType.Per);
+                DefenseBase = unitAgent.unitData.prop.GetProp((int)PropEnum.Defence, PropType.Base);
+                DefenseBasesadd = unitAgent.unitData.prop.GetProp((int)PropEnum.Defence, PropType.Basesadd);
+                DefenseBasepers = unitAgent.unitData.prop.GetProp((int)PropEnum.Defence, PropType.Baseper);
+                DefenseAdd = unitAgent.unitData.prop.GetProp((int)PropEnum.Defence, PropType.Add);
+                DefensePers = unitAgent.unitData.prop.GetProp((int)PropEnum.Defence, PropType.Per);
                 //暴击
-                CriticalBase = unitAgent.unitData.prop.GetProp(26, PropType.Base);
-                CriticalBasesadd = unitAgent.unitData.prop.GetProp(26, PropType.Basesadd);
-                CriticalBasepers = unitAgent.unitData.prop.GetProp(26, PropType.Baseper);
-                CriticalAdd = unitAgent.unitData.prop.GetProp(26, PropType.Add);
-                CriticalPers = unitAgent.unitData.prop.GetProp(26, PropType.Per);
+                CriticalBase = unitAgent.unitData.prop.GetProp((int)PropEnum.Critical, PropType.Base);
+                CriticalBasesadd = unitAgent.unitData.prop.GetProp((int)PropEnum.Critical, PropType.Basesadd);
+                CriticalBasepers = unitAgent.unitData.prop.GetProp((int)PropEnum.Critical, PropType.Baseper);
+                CriticalAdd = unitAgent.unitData.prop.GetProp((int)PropEnum.Critical, PropType.Add);
+                CriticalPers = unitAgent.unitData.prop.GetProp((int)PropEnum.Critical, PropType.Per);
             }
         }
     }
