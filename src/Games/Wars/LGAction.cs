@@ -24,7 +24,7 @@ namespace Games.Wars
         /// Only the six listed types have a case. Any other actionType leaves action null, so the
         /// next line throws NullReferenceException.
         /// </summary>
-        public static LGAction CreateAction(LGActionConfig config,LevelGuideStage trigger)
+        public static LGAction CreateAction(LGActionConfig config,LevelGuideStage stage)
         {
             LGAction action = null;
             switch (config.actionType)
@@ -48,9 +48,9 @@ namespace Games.Wars
                     action = new LGActionTipIcon();
                     break;
             }
-            action.stage = trigger;
-            action.room = trigger.room;
-            action.manager = trigger.manager;
+            action.stage = stage;
+            action.room = stage.room;
+            action.manager = stage.manager;
             // Runs after room and manager are assigned, because some SetConfig overrides read
             // room.
             action.SetConfig(config);

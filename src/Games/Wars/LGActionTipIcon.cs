@@ -24,9 +24,9 @@ namespace Games.Wars
         }
         protected override void OnStart()
         {
-            // A uiType of All or 0 ends the step at once. No arrow is shown and buildClickOver is
+            // A uiType of All or None ends the step at once. No arrow is shown and buildClickOver is
             // left as it was.
-            if (this.actionConfig.uiType == LGUIType.All || this.actionConfig.uiType == 0)
+            if (this.actionConfig.uiType == LGUIType.All || this.actionConfig.uiType == LGUIType.None)
             {
                 this.End();
                 return;
@@ -41,11 +41,11 @@ namespace Games.Wars
                 List<BuildCellAgent> bulidCellList = this.room.clientSceneView.GetBuildCellList();
                 // There is no break, so if several cells match, the last one wins. If none match,
                 // towerUnit stays null and the arrow is not moved.
-                foreach (BuildCellAgent current in bulidCellList)
+                foreach (BuildCellAgent cell in bulidCellList)
                 {
-                    if (current.uid == this.actionConfig.buildCellId && current.buildCellData.unit != null && current.buildCellData.unit.unitId == this.actionConfig.towerId)
+                    if (cell.uid == this.actionConfig.buildCellId && cell.buildCellData.unit != null && cell.buildCellData.unit.unitId == this.actionConfig.towerId)
                     {
-                        this.towerUnit = current.buildCellData.unit;
+                        this.towerUnit = cell.buildCellData.unit;
                         this.manager.buildClickTowerId = this.actionConfig.towerId;
                         this.manager.buildCellId = this.actionConfig.buildCellId;
                     }

@@ -27,11 +27,11 @@ namespace Games.Wars
 				this.manager.buildClickOver = false;
 				WarUI.Instance.OnShowHideUITextTip(this.actionConfig.textTip);
 				List<BuildCellAgent> bulidCellList = this.room.clientSceneView.GetBuildCellList();
-				foreach (BuildCellAgent current in bulidCellList)
+				foreach (BuildCellAgent cell in bulidCellList)
 				{
-					if (current.uid == this.actionConfig.buildCellId && current.buildCellData.unit != null && current.buildCellData.unit.unitId == this.actionConfig.towerId)
+					if (cell.uid == this.actionConfig.buildCellId && cell.buildCellData.unit != null && cell.buildCellData.unit.unitId == this.actionConfig.towerId)
 					{
-						this.towerUnit = current.buildCellData.unit;
+						this.towerUnit = cell.buildCellData.unit;
 						this.manager.buildClickTowerId = this.actionConfig.towerId;
 						this.manager.buildCellId = this.actionConfig.buildCellId;
 					}

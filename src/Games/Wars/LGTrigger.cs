@@ -17,26 +17,26 @@ namespace Games.Wars
 		}
 		public static LGTrigger CreateTrigger(LevelGuideTriggerConfig config, LevelGuideStage stage)
 		{
-			LGTrigger lGTrigger = null;
+			LGTrigger trigger = null;
 			// Unknown trigger types fall back to LGTriggerDefault, which fires immediately.
 			switch (config.lgTirggerType)
 			{
 			case LGTirggerType.MonsterShow:
-				lGTrigger = new LGTriggerMonsterShow();
+				trigger = new LGTriggerMonsterShow();
 				break;
 			case LGTirggerType.WaveStart:
-				lGTrigger = new LGTriggerWave();
+				trigger = new LGTriggerWave();
 				break;
 			default:
-				lGTrigger = new LGTriggerDefault();
+				trigger = new LGTriggerDefault();
 				break;
 			}
 			// stage and room must be set before SetConfig, because LGTriggerMonsterShow.SetConfig
 			// reads room.
-			lGTrigger.stage = stage;
-			lGTrigger.room = stage.room;
-			lGTrigger.SetConfig(config);
-			return lGTrigger;
+			trigger.stage = stage;
+			trigger.room = stage.room;
+			trigger.SetConfig(config);
+			return trigger;
 		}
 		public virtual void SetConfig(LevelGuideTriggerConfig config)
 		{

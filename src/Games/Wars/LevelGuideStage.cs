@@ -20,9 +20,9 @@ namespace Games.Wars
 			this.Init(manager);
 			this.actionList = new List<LGAction>();
 			this.levelGuideConfig = config;
-			foreach (LGActionConfig current in config.levelGuideActionConfigList)
+			foreach (LGActionConfig actionConfig in config.levelGuideActionConfigList)
 			{
-				LGAction action = LGAction.CreateAction(current, this);
+				LGAction action = LGAction.CreateAction(actionConfig, this);
 				this.actionList.Add(action);
 			}
 			this.tigger = LGTrigger.CreateTrigger(config.levelGuideTriggerConfig, this);
