@@ -95,8 +95,7 @@ namespace Games.Wars
                                 continue;
 
                             //常规伤害                            
-                            DamageData data;
-                            data = new DamageData();
+                            DamageData data = new DamageData();
                             data.AttackSend = warSkill.actionUnitAgent.unitData;           
 
                             data.damageInfBaseCSV = new DamageInfBaseCSV();                       
