@@ -15,8 +15,6 @@ namespace Games.Wars
         protected StoryActionEndType endType; //动作完成类型
         protected float durationTime = 1; //动作持续时间
 
-        protected LGAction() { }
-
         public LGActionConfig config { get; set; }
         public virtual void SetConfig(LGActionConfig config) {
             this.config = config;
@@ -26,7 +24,7 @@ namespace Games.Wars
         /// Only the six listed types have a case. Any other actionType leaves action null, so the
         /// next line throws NullReferenceException.
         /// </summary>
-        public static LGAction CreateAction(LGActionConfig config,LevelGuideStage trigger)
+        public static LGAction CreateAction(LGActionConfig config,LevelGuideStage stage)
         {
             LGAction action = null;
             switch (config.actionType)
@@ -50,9 +48,9 @@ namespace Games.Wars
                     action = new LGActionTipIcon();
                     break;
             }
-            action.stage = trigger;
-            action.room = trigger.room;
-            action.manager = trigger.manager;
+            action.stage = stage;
+            action.room = stage.room;
+            action.manager = stage.manager;
             // Runs after room and manager are assigned, because some SetConfig overrides read
             // room.
             action.SetConfig(config);

@@ -15,10 +15,6 @@ namespace Games.Wars
         Transform parent;
         int skillLv = 1;
 
-        public SkillActionDamageAbsorption()
-        {
-        }
-
         public override void SetConfig(SkillActionConfig config)
         {
             base.SetConfig(config);
@@ -99,8 +95,7 @@ namespace Games.Wars
                                 continue;
 
                             //常规伤害                            
-                            DamageData data;
-                            data = new DamageData();
+                            DamageData data = new DamageData();
                             data.AttackSend = warSkill.actionUnitAgent.unitData;           
 
                             data.damageInfBaseCSV = new DamageInfBaseCSV();                       
