@@ -75,8 +75,8 @@ namespace Games.Wars
 						{
 							// Faces along the last segment, as the look-at of the path tween would
 							// leave it.
-							Vector3 vector = actionConfig.objMovePath[count - 1] - actionConfig.objMovePath[count - 2];
-							move.tForm.rotation = Quaternion.LookRotation(vector);
+							Vector3 direction = actionConfig.objMovePath[count - 1] - actionConfig.objMovePath[count - 2];
+							move.tForm.rotation = Quaternion.LookRotation(direction);
 						}
 					}
 					break;
@@ -84,10 +84,10 @@ namespace Games.Wars
 				case StoryActionType.ObjRemove:
 					// Remove only deactivates, so the entry stays in objUnitList and its name
 					// still resolves.
-					int remvoeIndex = manager.objUnitList.FindIndex((m) => { return m.objName.Equals(actionConfig.currentObjName); });
-					if (remvoeIndex != -1)
+					int removeIndex = manager.objUnitList.FindIndex((m) => { return m.objName.Equals(actionConfig.currentObjName); });
+					if (removeIndex != -1)
 					{
-						manager.objUnitList[remvoeIndex].gObject.SetActive(false);
+						manager.objUnitList[removeIndex].gObject.SetActive(false);
 					}
 					break;
 			}

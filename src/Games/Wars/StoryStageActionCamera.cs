@@ -77,15 +77,15 @@ namespace Games.Wars
                     Game.camera.CameraMg.OnShakeCamera(actionConfig.duration, actionConfig.shakeAmplitude, actionConfig.shakeRange, Game.camera.CameraMg.transform.position);
                     break;
                 case StoryActionType.CameraFollow:
-                    UnityEngine.Transform obj = null;
+                    UnityEngine.Transform followTarget = null;
                     // An empty or unmatched name passes null to OnFollowUnit.
                     if (actionConfig.followName != null && actionConfig.followName.Length > 0)
                     {
                         StorySceneUnit sceneUnit = manager.objUnitList.Find((m) => { return m.objName.Equals(actionConfig.followName); });
                         if (sceneUnit != null)
-                            obj = sceneUnit.tForm;
+                            followTarget = sceneUnit.tForm;
                     }
-                    Game.camera.CameraMg.OnFollowUnit(obj);
+                    Game.camera.CameraMg.OnFollowUnit(followTarget);
 
                     break;
             }
