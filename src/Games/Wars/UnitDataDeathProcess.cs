@@ -25,17 +25,17 @@ namespace Games.Wars
         void CloneDeath(int attackUid)
         {
             // The main unit may already be gone; the clone is still removed below.
-            UnitAgent p = unitAgent.room.clientSceneView.GetUnit(unitData.cloneUnitMainUid);
-            if (p != null)
+            UnitAgent mainAgent = unitAgent.room.clientSceneView.GetUnit(unitData.cloneUnitMainUid);
+            if (mainAgent != null)
             {
                 // Unlinks this clone so a later death of the main does not try to remove it again.
-                int index = p.unitData.cloneChilds.FindIndex(m =>
+                int index = mainAgent.unitData.cloneChilds.FindIndex(m =>
                 {
                     return m == unitData.uid;
                 });
                 if (index >= 0)
                 {
-                    p.unitData.cloneChilds.RemoveAt(index);
+                    mainAgent.unitData.cloneChilds.RemoveAt(index);
                 }
             }
 
@@ -44,16 +44,15 @@ namespace Games.Wars
 
         public override void OnExecute()
         {
-            UnitType unitType = unitAgent.unitData.unitType;
-            switch (unitType)
+            switch (unitAgent.unitData.unitType)
             {
                 case UnitType.Solider:
                     {
                         // Energy goes only if the attacker can still be found; heroes grant none.
-                        UnitData temp = unitAgent.room.sceneData.GetUnit(attackUid);
-                        if (temp != null)
+                        UnitData attacker = unitAgent.room.sceneData.GetUnit(attackUid);
+                        if (attacker != null)
                         {
-                            unitAgent.room.clientNetS.LegionEnergyAdd(temp.legionId, unitData.deathCost, unitData.position);
+                            unitAgent.room.clientNetS.LegionEnergyAdd(attacker.legionId, unitData.deathCost, unitData.position);
                         }
 
                         if (unitData.isCloneUnit)

@@ -5,7 +5,7 @@ namespace Games.Wars
     public class UnitDeathSkillProcess : TaskProcess
     {
         private WarSkill skill;
-        private float duration;
+        private float elapsedTime;
         private float endTime;
 
         public UnitDeathSkillProcess(WarSkill skill)
@@ -15,14 +15,14 @@ namespace Games.Wars
 
         public override void Start()
         {
-            duration = 0;
+            elapsedTime = 0;
             endTime = skill.GetSkillEndTime();
         }
 
         public override void OnExecute()
         {
-            duration += Time.deltaTime;
-            if (duration>endTime)
+            elapsedTime += Time.deltaTime;
+            if (elapsedTime>endTime)
             {
                 Finish();
             }
