@@ -62,8 +62,7 @@ namespace Games.Wars
 			{
 				for (int j = 0; j < dungeonConfig.levelGuideId.Count; j++)
 				{
-					LevelGuideStage item = new LevelGuideStage(this.GetLevelGuideConfig(dungeonConfig.levelGuideId[j]), this);
-					this.stageList.Add(item);
+					this.stageList.Add(new LevelGuideStage(this.GetLevelGuideConfig(dungeonConfig.levelGuideId[j]), this));
 				}
 				this.Start();
 			}
@@ -102,7 +101,7 @@ namespace Games.Wars
 			this.room.displayModel = WarDisplayModel.Normal;
 			WarUI.Instance.storySkipObj.SetActive(false);
 		}
-		private void UIHandler_OnNextGuide(WarUIAttackType warUIAttackTyp)
+		private void UIHandler_OnNextGuide(WarUIAttackType attackType)
 		{
 			// Clicks are ignored unless an action has set waitNextStep.
 			if (!this.waitNextStep)
@@ -115,7 +114,7 @@ namespace Games.Wars
 				// buildClickOver is set for any click while waiting, even on the wrong button.
 				// tickStep advances and waitNextStep clears only on the matching one.
 				this.buildClickOver = true;
-				if (warUIAttackTyp == WarUIAttackType.Normal)
+				if (attackType == WarUIAttackType.Normal)
 				{
 					this.tickStep++;
 					this.waitNextStep = false;
@@ -123,7 +122,7 @@ namespace Games.Wars
 				break;
 			case NextStepType.SkillAttack00:
 				this.buildClickOver = true;
-				if (warUIAttackTyp == WarUIAttackType.Skill1)
+				if (attackType == WarUIAttackType.Skill1)
 				{
 					this.tickStep++;
 					this.waitNextStep = false;
@@ -131,7 +130,7 @@ namespace Games.Wars
 				break;
 			case NextStepType.SkillAttack01:
 				this.buildClickOver = true;
-				if (warUIAttackTyp == WarUIAttackType.Skill2)
+				if (attackType == WarUIAttackType.Skill2)
 				{
 					this.waitNextStep = false;
 					this.tickStep++;
@@ -139,7 +138,7 @@ namespace Games.Wars
 				break;
 			case NextStepType.ClickBuildTower:
 				this.buildClickOver = true;
-				switch (warUIAttackTyp)
+				switch (attackType)
 				{
 				case WarUIAttackType.Tower1:
 					// nextTowerIndexOf 0 to 3 maps to Tower1 to Tower4. For example, 2 accepts
@@ -175,7 +174,7 @@ namespace Games.Wars
 				break;
 			case NextStepType.ClickTower:
 				this.buildClickOver = true;
-				if (warUIAttackTyp == WarUIAttackType.ClickTower)
+				if (attackType == WarUIAttackType.ClickTower)
 				{
 					// clickHaveTower is only ever set here, never cleared.
 					this.clickHaveTower = true;
@@ -185,7 +184,7 @@ namespace Games.Wars
 				break;
 			case NextStepType.ClickFixTower:
 				this.buildClickOver = true;
-				if (warUIAttackTyp == WarUIAttackType.FixTower)
+				if (attackType == WarUIAttackType.FixTower)
 				{
 					this.tickStep++;
 					this.waitNextStep = false;
@@ -193,7 +192,7 @@ namespace Games.Wars
 				break;
 			case NextStepType.ClickSellTower:
 				this.buildClickOver = true;
-				if (warUIAttackTyp == WarUIAttackType.SellTower)
+				if (attackType == WarUIAttackType.SellTower)
 				{
 					this.tickStep++;
 					this.waitNextStep = false;
@@ -201,7 +200,7 @@ namespace Games.Wars
 				break;
 			case NextStepType.ClickMoveJoy:
 				this.buildClickOver = true;
-				if (warUIAttackTyp == WarUIAttackType.MovePlay)
+				if (attackType == WarUIAttackType.MovePlay)
 				{
 					this.tickStep++;
 					this.waitNextStep = false;
