@@ -9,10 +9,6 @@ namespace Games.Wars
 
         protected TaskProcessData processData;
 
-        public TaskProcess()
-        {
-        }
-
         public ProcessState state { get; set; }
 
         public void Init()
@@ -53,8 +49,5 @@ namespace Games.Wars
 
     public class TaskProcessData
     {
-        public TaskProcessData()
-        {
-        }
     }
 }

@@ -9,9 +9,6 @@ namespace Games.Wars
 			get;
 			set;
 		}
-		public WarUnityDirve()
-		{
-		}
 		public void SetRoom(WarRoom room)
 		{
 			this.room = room;
