@@ -80,35 +80,33 @@ namespace Games.Wars
             return ((item & value) != 0);
         }
         /// <summary>
-        /// Tests fixed bits, 1 for client and 2 for server. A value with both bits set passes both
-        /// checks.
+        /// Tests the Client and the Server bit. A value with both bits set passes both checks.
         /// </summary>
         public static bool PClient(this WarProxieModel val)
         {
-            return ((1 & (int)val) != 0);
+            return ((WarProxieModel.Client & val) != 0);
         }
         public static bool PServer(this WarProxieModel val)
         {
-            return ((2 & (int)val) != 0);
+            return ((WarProxieModel.Server & val) != 0);
         }
     }
     public static class RelationTypeUtils
     {
         /// <summary>
-        /// The masks 1, 2 and 4 are tied to RelationType's numeric values. Renumbering the enum
-        /// changes what these helpers return.
+        /// Each helper tests one RelationType bit, so a combined value can pass more than one.
         /// </summary>
         public static bool ROwn(this RelationType relation)
         {
-            return ((1 & (int)relation) != 0);
+            return ((RelationType.Own & relation) != 0);
         }
         public static bool RFriendly(this RelationType relation)
         {
-            return ((2 & (int)relation) != 0);
+            return ((RelationType.Friendly & relation) != 0);
         }
         public static bool REnemy(this RelationType relation)
         {
-            return ((4 & (int)relation) != 0);
+            return ((RelationType.Enemy & relation) != 0);
         }
         public static bool RContain(this RelationType relation, RelationType item)
         {
