@@ -103,29 +103,27 @@ public class ProtoS
 	/// </summary>
 	public static void Install()
 	{
-		// This entry is built through a local variable and then added, while all later ones use
-		// object initializers. The result is the same: the fields are set before AddItem reads
-		// opcode and the two types.
-		ProtoItem<Games.PB.S_ArenaList_12045> protoItem_12045 = new ProtoItem<Games.PB.S_ArenaList_12045>();
-        // The code written here must match the numeric suffix of the alias type and alias name
-        // below (12045 in S_ArenaList_12045). Nothing in the code checks that they agree, so
-        // editing one without the others silently breaks lookup by code versus lookup by type.
-        protoItem_12045.opcode = 12045;
-        protoItem_12045.protoStructType = typeof(SMSG_ArenaList_Ntf);
-        // The alias type repeats the generic argument of ProtoItem. Keep the two identical when
-        // editing an entry, since GetItemByType resolves alias instances through aliasTypeDict
-        // using this field, not through the generic parameter.
-        protoItem_12045.protoStructAliasType = typeof(Games.PB.S_ArenaList_12045);
-        protoItem_12045.protoStructName = "SMSG_ArenaList_Ntf";
-        protoItem_12045.protoStructAliasName = "S_ArenaList_12045";
-        protoItem_12045.protoFilename = "arena";
-        // An empty array in every entry shown; no entry here maps to other codes.
-        protoItem_12045.opcodeMapping = new int[] { };
-        protoItem_12045.note = "返回竞技场列表";
-		AddItem(protoItem_12045);
+        AddItem(new ProtoItem<Games.PB.S_ArenaList_12045>()
+        {
+            // The code written here must match the numeric suffix of the alias type and alias name
+            // below (12045 in S_ArenaList_12045). Nothing in the code checks that they agree, so
+            // editing one without the others silently breaks lookup by code versus lookup by type.
+            opcode = 12045,
+            protoStructType = typeof(SMSG_ArenaList_Ntf),
+            // The alias type repeats the generic argument of ProtoItem. Keep the two identical when
+            // editing an entry, since GetItemByType resolves alias instances through aliasTypeDict
+            // using this field, not through the generic parameter.
+            protoStructAliasType = typeof(Games.PB.S_ArenaList_12045),
+            protoStructName = "SMSG_ArenaList_Ntf",
+            protoStructAliasName = "S_ArenaList_12045",
+            protoFilename = "arena",
+            // An empty array in every entry shown; no entry here maps to other codes.
+            opcodeMapping = new int[] { },
+            note = "返回竞技场列表"
+        });
 
-        // Entries from here on use object initializers. All fields are assigned before AddItem is
-        // called, so AddItem always sees the final code and types.
+        // Each entry's object initializer assigns all its fields before AddItem is called, so
+        // AddItem always sees the final code and types.
         AddItem(new ProtoItem<Games.PB.S_ArenaChallenge_12047>()
         {
             opcode = 12047,
