@@ -673,7 +673,8 @@ public class ProtoS
             note = "服务器通知有新好友信息"
         });
 
-        // Shares its note with 12074. As above, the note has no effect on registration.
+        // Its note is 12074's with a final 果 added. As above, the note has no effect on
+        // registration.
         AddItem(new ProtoItem<Games.PB.S_SearchPlayer_12086>()
         {
             opcode = 12086,
