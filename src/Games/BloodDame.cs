@@ -85,6 +85,5 @@ namespace Games
         public bool bAction;
         public System.Action<object[]> callback;
         public object[] callbackArg;
-        public BloodHpBar() { }
     }
 }

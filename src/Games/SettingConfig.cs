@@ -16,10 +16,6 @@ namespace Games
 		public float CacheAssetTime = 60;
 		public int LoadTimeOut = 20;
 
-		public AssetSettingConfig ()
-		{
-		}
-
 		public void Set()
 		{
 		}
@@ -40,10 +36,6 @@ namespace Games
 			ZH_CN = 1,
 			ZH_TW = 2,
 		}
-
-		public LocalSettingConfig ()
-		{
-		}
 	}
 
 	[Serializable]
@@ -51,9 +43,6 @@ namespace Games
 	{
 		public string appName = "demoapp";
 		public string appPrefix = "demoapp_";
-
-		public AppSettingConfig()
-		{}
 	}
 
 	[Serializable]
@@ -86,10 +75,6 @@ namespace Games
 				}
 			}
 		}
-
-		public UrlSettingConfig()
-		{
-		}
 	}
 
 	[Serializable]
@@ -103,10 +88,6 @@ namespace Games
 		public UrlSettingConfig url = new UrlSettingConfig();
 		[UnityEngine.SerializeField]
 		public AssetSettingConfig asset = new AssetSettingConfig();
-
-		public SettingConfig ()
-		{
-		}
 
 		/// <summary>
 		/// Hands the app, version and url sections to the static Setting holder; the asset section

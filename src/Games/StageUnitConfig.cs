@@ -14,10 +14,6 @@ namespace Games
 		// 配置角度
         [SerializeField]
 		public Vector3 rotation = Vector3.zero;
-		public StageMainbaseConfig()
-		{
-
-		}
 
 		/// <summary>
 		/// Deep-copies unit through its virtual Clone, so a derived unit type survives the copy;
@@ -47,11 +43,6 @@ namespace Games
         public int avatarId;
 		public int unitLevel = 1;
 		public string name = string.Empty;
-
-		public StageUnitConfig()
-		{
-
-		}
 
         /// <summary>
         /// This Clone always creates a plain StageUnitConfig, so a subclass that adds fields must

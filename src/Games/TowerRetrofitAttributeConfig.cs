@@ -19,11 +19,6 @@ namespace Games
         public List<Prop> propList = new List<Prop>();
         public Dictionary<int, Prop> propDict = new Dictionary<int, Prop>();
 
-        public TowerRetrofitAttributeConfig()
-        {
-
-        }
-
         /// <summary>
         /// Built from propList on first read and then cached; replacing propList later does not
         /// rebuild it.

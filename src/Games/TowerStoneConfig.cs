@@ -12,11 +12,6 @@ namespace Games
         public List<Prop> propList = new List<Prop>();
         public Dictionary<int, Prop> propDict = new Dictionary<int, Prop>();
 
-        public TowerStoneConfig()
-        {
-
-        }
-
         /// <summary>
         /// Built from propList on first access and kept; later changes to propList never rebuild
         /// it.

@@ -14,9 +14,5 @@ namespace Games
         public string language;
         public string ver;
         public RunModel model;
-
-        public VersionSettingConfig()
-        {
-        }
     }
 }
