@@ -122,8 +122,7 @@ namespace Games
 				return  new SettingConfig();
 			}
 			var jsonstr = File.ReadAllText (path);
-			var val = UnityEngine.JsonUtility.FromJson<SettingConfig> (jsonstr);
-			return  val;
+			return  UnityEngine.JsonUtility.FromJson<SettingConfig> (jsonstr);
 		}
 	}
 }

@@ -32,8 +32,8 @@ namespace Games
 
             // skills is split on ';' while the AI lists above use ','; ids of 0 or less are
             // skipped, so blank slots pass.
-            List<int> skillLIst = StringUtils.GetInt32List(csv, GetHeadIndex("skills"), ';');
-            foreach(var skillId in skillLIst)
+            List<int> skillIds = StringUtils.GetInt32List(csv, GetHeadIndex("skills"), ';');
+            foreach(var skillId in skillIds)
             {
                 if (skillId > 0)
                 {

@@ -31,8 +31,8 @@ namespace Games
 
             // skills is split on ';' unlike the ','-separated AI lists; ids of 0 or less are
             // ignored.
-            List<int> skillLIst = StringUtils.GetInt32List(csv, GetHeadIndex("skills"), ';');
-            foreach (var skillId in skillLIst)
+            List<int> skillIds = StringUtils.GetInt32List(csv, GetHeadIndex("skills"), ';');
+            foreach (var skillId in skillIds)
             {
                 if (skillId > 0)
                 {
