@@ -31,9 +31,9 @@ namespace Games
             {
                 spriteImage = "B-";
             }
-            // propId 1 takes precedence over crit and heal; a negative value without it uses the
+            // The Hp prop takes precedence over crit and heal; a negative value without it uses the
             // H- set and is shown positive.
-            if(propId == 1)
+            if(propId == (int)PropEnum.Hp)
             {
                 spriteImage = "E-";
             }
@@ -47,18 +47,18 @@ namespace Games
             // Random horizontal offset of -20, 0 or 20.
             randomPos = Random.Range(-1, 2) * 20;
 
-            string mReal = DamVal.ToString();
-            int[] mNum = new int[mReal.Length];
-            for (int i = 0; i < mReal.Length; i++)
+            string valueText = DamVal.ToString();
+            int[] digits = new int[valueText.Length];
+            for (int i = 0; i < valueText.Length; i++)
             {
-                mNum[i] = int.Parse(mReal.Substring(i, 1));
+                digits[i] = int.Parse(valueText.Substring(i, 1));
             }
             // Digits beyond ListImage length are not shown; unused slots are hidden.
             for (int i = 0; i < bloodNum.ListImage.Length; i++)
             {
-                if (i < mNum.Length)
+                if (i < digits.Length)
                 {
-                    bloodNum.ListImage[i].sprite = Game.asset.GetSprire("ImageSprites/Num/" + spriteImage + mNum[i]);
+                    bloodNum.ListImage[i].sprite = Game.asset.GetSprire("ImageSprites/Num/" + spriteImage + digits[i]);
                     bloodNum.ListImage[i].color = new Color(1, 1, 1, 1);
                     bloodNum.ListImage[i].SetNativeSize();
                     bloodNum.ListObject[i].gameObject.SetActive(true);

@@ -26,20 +26,20 @@ namespace Games
         }
         /// <summary>
         /// In hide mode, only a false value hides and clears bActive; otherwise the object just
-        /// follows _bool.
+        /// follows visible.
         /// </summary>
-        public void FlashItem(bool _bool,bool hide)
+        public void FlashItem(bool visible,bool hide)
         {
             if(hide)
             {
-                if(_bool == false)
+                if(visible == false)
                 {
                     HideItem ();
                 }
             }
             else
             {
-                if (mGo.activeSelf != _bool) mGo.SetActive(_bool);
+                if (mGo.activeSelf != visible) mGo.SetActive(visible);
             }
         }
     }

@@ -16,11 +16,11 @@ namespace Games
         public MeshRenderer meshRenderer0;
         public MeshRenderer meshRenderer1;
 
-        public void OnSet(Vector3 v3)
+        public void OnSet(Vector3 position)
         {
             meshRenderer0.enabled = true;
             meshRenderer1.enabled = true;
-            Tf.position = v3;
+            Tf.position = position;
             Active = true;
             Gobject.SetActive(true);
 
