@@ -139,32 +139,31 @@ namespace Games
             List<UnitData> unitList = sceneData.GetUnitList(false, true);
             int count = unitList.Count;
 
-            List<int> UnitDataIDs = new List<int>();  //  这个列表是存储目前存在的单位
+            List<int> liveUids = new List<int>();  //  这个列表是存储目前存在的单位
 
             for (int i = 0; i < count; i++)
             {
-                UnitData UnitDatas = unitList[i];
-                Vector3 vector = UnitDatas.position;
+                UnitData unitData = unitList[i];
                 // 不存在移除
-                if (!UnitDatas.isLive || UnitDatas.unitType == UnitType.Halo)
+                if (!unitData.isLive || unitData.unitType == UnitType.Halo)
                 {
                     continue;
                 }
                 else
                 {
-                    MapItem mapitem;
-                    if (!mapItemDic.ContainsKey(UnitDatas.uid))
+                    MapItem newItem;
+                    if (!mapItemDic.ContainsKey(unitData.uid))
                     {
-                        mapitem = InitMapItem(UnitDatas.avatarConfig.MiniIcon);
-                        mapItemDic.Add(UnitDatas.uid, mapitem);
-                        if (UnitDatas.unitType == UnitType.Build)
+                        newItem = InitMapItem(unitData.avatarConfig.MiniIcon);
+                        mapItemDic.Add(unitData.uid, newItem);
+                        if (unitData.unitType == UnitType.Build)
                         {
                             // Buildings go first among siblings so they draw under mobile units
                             // and flashes.
-                            mapitem.mTf.SetAsFirstSibling();
+                            newItem.mTf.SetAsFirstSibling();
                         }
                     }
-                    MapItem mapItem = mapItemDic[UnitDatas.uid];
+                    MapItem mapItem = mapItemDic[unitData.uid];
                     // Pooled items can be hidden by HideItem, so a reused entry is switched back
                     // on every frame.
                     if (mapItem.mGo.activeSelf == false || mapItem.bActive == false)
@@ -172,11 +171,11 @@ namespace Games
                         mapItem.mGo.SetActive(true);
                         mapItem.bActive = true;
                     }
-                    if (UnitDatas.unitAgent.unitBloodBag != null)
+                    if (unitData.unitAgent.unitBloodBag != null)
                     {
                         // The countdown shows whole seconds, truncated and clamped at 0 so a
                         // negative cooldown never shows.
-                        int attackCD = (int)UnitDatas.attackCD;
+                        int attackCD = (int)unitData.attackCD;
                         if (attackCD < 0)
                             attackCD = 0;
                         mapItem.countDownText.text = attackCD.ToString();
@@ -188,8 +187,8 @@ namespace Games
                         if (mapItem.countDownObject.activeSelf)
                             mapItem.countDownObject.SetActive(false);
                     }
-                    SetElementIconPosition(mapItem.mTf, VectorUtil.ToV2(UnitDatas.position));
-                    UnitDataIDs.Add(UnitDatas.uid);
+                    SetElementIconPosition(mapItem.mTf, VectorUtil.ToV2(unitData.position));
+                    liveUids.Add(unitData.uid);
                 }
             }
 
@@ -197,13 +196,13 @@ namespace Games
             {
                 // The keys are copied because entries are removed from the dictionary inside the
                 // loop.
-                List<int> tmp = new List<int>(mapItemDic.Keys);  // 这个存储的地图当前里面存在的ID（单位的ID（UI坐标也存储在里面））
-                for (int i = 0; i < tmp.Count; i++)
+                List<int> shownUids = new List<int>(mapItemDic.Keys);  // 这个存储的地图当前里面存在的ID（单位的ID（UI坐标也存储在里面））
+                for (int i = 0; i < shownUids.Count; i++)
                 {
-                    if (!UnitDataIDs.Contains(tmp[i]))  // 如果UnitData单位不存在了
+                    if (!liveUids.Contains(shownUids[i]))  // 如果UnitData单位不存在了
                     {
-                        mapItemDic[tmp[i]].HideItem();
-                        mapItemDic.Remove(tmp[i]);
+                        mapItemDic[shownUids[i]].HideItem();
+                        mapItemDic.Remove(shownUids[i]);
                     }
                 }
             }

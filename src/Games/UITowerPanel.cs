@@ -47,13 +47,13 @@ namespace Games
         public GameObject afterSkillCD;
         [HideInInspector]
         public int towerUnitId;
-        private float temCd = 0;
+        private float remainCd = 0;
         public void OnInit(Games.Wars.WarEnterUnitData warEnterUnitData)
         {
             this.towerUnitId = warEnterUnitData.unitId;
-            UnitLevelConfig lCfg = Game.config.unitLevel.GetConfig(warEnterUnitData.unitId, warEnterUnitData.unitLevel,1);
+            UnitLevelConfig levelConfig = Game.config.unitLevel.GetConfig(warEnterUnitData.unitId, warEnterUnitData.unitLevel,1);
             AvatarConfig avatarConfig = Game.config.unit.GetConfig(warEnterUnitData.unitId).GetAvatarConfig();
-            OnInitItem(avatarConfig.icon, lCfg.buildCd, lCfg.buildCost);
+            OnInitItem(avatarConfig.icon, levelConfig.buildCd, levelConfig.buildCost);
         }
 
         public void OnInitItem(string path, float cd, int energycount,Games.Wars.SkillController skillController = null ,int maxCharge = 0, float bulletCd = 0, int bulletMax = 0, int uid = 0)
@@ -89,7 +89,7 @@ namespace Games
             Icons.sprite = Game.asset.GetSprire(path);
             this.mCD = cd;
             this.mInitCD = cd;
-            this.temCd = mCD;
+            this.remainCd = mCD;
             CD.fillAmount = 0;
             bCanClick = true;
             this.bulletCd = bulletCd;
@@ -231,12 +231,12 @@ namespace Games
             // The countdown uses the room's LTime, so it follows that room clock and not Time.
             if (!bCanClick&&mCD>0)
             {
-                temCd -= WarUI.Instance.room.LTime.deltaTime;
+                remainCd -= WarUI.Instance.room.LTime.deltaTime;
                 // The label and fill update only while the fill is above 0, which means after
                 // OnClick set it to 1.
                 if (CD.fillAmount > 0)
                 {
-                    CD.fillAmount = temCd / mCD;
+                    CD.fillAmount = remainCd / mCD;
                     if (cdRemain != null)
                     {
                         if (!cdRemain.enabled)
@@ -244,11 +244,11 @@ namespace Games
                             cdRemain.enabled = true;
                         }
                         // Rounds to the nearest second, so 2.6s left shows as 3.
-                        cdRemain.text = ((int)(temCd + 0.5f)).ToString();
+                        cdRemain.text = ((int)(remainCd + 0.5f)).ToString();
                         
                     }
                 }
-                if (temCd <= 0)
+                if (remainCd <= 0)
                 {
                     if(cdRemain != null)
                     {
@@ -258,7 +258,7 @@ namespace Games
                         }
                     }
                    
-                    temCd = mCD;
+                    remainCd = mCD;
                     bCanClick = true;
                     CD.fillAmount = 0;
                     if (bEnoughEnergy)
@@ -293,7 +293,7 @@ namespace Games
                 }
             }
 
-            temCd = mCD;
+            remainCd = mCD;
             bCanClick = true;
             CD.fillAmount = 0;
             if (bEnoughEnergy)
@@ -320,11 +320,11 @@ namespace Games
             bCanClick = false;
             if (mCD > 0)
             {
-                temCd = mCD;
+                remainCd = mCD;
             }
             if (WarUI.Instance.noSkillCD)
             {
-                temCd = 0;
+                remainCd = 0;
             }
             // This can go below zero when the charge system is unused. A value of 0 or less greys
             // the icon.
@@ -345,7 +345,7 @@ namespace Games
                 openCloseBullet = !openCloseBullet;
                 if(openCloseBullet)
                 {
-                    temCd = 0;
+                    remainCd = 0;
                 }
                 OpenImage.gameObject.SetActive(openCloseBullet);
                 UIHandler.OnUIHandlerSkillBulleted(uid, skillId, bulletCurrent, openCloseBullet, this);
