@@ -170,7 +170,7 @@ namespace Games
         List<TipBar> UITipList = new List<TipBar>();
 
         //伤害数字
-        List<BloodDame> UIBloodDameDic = new List<BloodDame>();
+        List<BloodDame> UIBloodDameShow = new List<BloodDame>();
         List<BloodDame> UIBloodDameList = new List<BloodDame>();
 
         Dictionary<int, BloodHpBar> UIBloodDic = new Dictionary<int, BloodHpBar>();
@@ -241,15 +241,15 @@ namespace Games
         }
         void OnSkillButtonClick(WarUIAttackType btid, ButtonState State, bool bHold, bool OutButton, int bulletCount)
         {
-            // Tower buttons are the four WarUIAttackType values starting at 9, so this maps them
+            // Tower buttons are the four WarUIAttackType values starting at Tower1, so this maps them
             // onto slots 0..3 of ownTowerList and mTowerList. Any other button gives an index
             // outside 0..3 and skips the tower branches.
-            int settowerBtid = (int)btid - 9;
+            int towerIndex = (int)btid - (int)WarUIAttackType.Tower1;
             if (State == ButtonState.ButtonDown)
             {
                 if (!bHold)
                 {
-                    if (settowerBtid >= 0 && settowerBtid < 4)
+                    if (towerIndex >= 0 && towerIndex < 4)
                     {
                         //如果没有选择格子，不打开UI
                         BuildCellAgent buildAgent = room.clientSceneView.GetSelectBuildCell();
@@ -257,31 +257,31 @@ namespace Games
                             return;
 
                         //确保镀层。否则只有一个格子的时候，由于找不到第二个放置UI提示，从而导致底层在第二次打开的时候卡住
-                        WarEnterUnitData own = room.enterData.ownTowerList[settowerBtid];
-                        var cell1 = mPoolTipTower.Find(m => m.TowerId == 0);
-                        if (cell1 == null)
+                        WarEnterUnitData own = room.enterData.ownTowerList[towerIndex];
+                        var markerTip = mPoolTipTower.Find(m => m.TowerId == 0);
+                        if (markerTip == null)
                         {
-                            cell1 = new TowerTipModel();
-                            cell1.Gobject = room.clientRes.GetGameObjectInstall("PrefabWar/UnitTip", null, false);
-                            cell1.TowerId = 0;
-                            cell1.bActive = false;
-                            mPoolTipTower.Add(cell1);
+                            markerTip = new TowerTipModel();
+                            markerTip.Gobject = room.clientRes.GetGameObjectInstall("PrefabWar/UnitTip", null, false);
+                            markerTip.TowerId = 0;
+                            markerTip.bActive = false;
+                            mPoolTipTower.Add(markerTip);
                         }
-                        var cell2 = mPoolTipTower.Find(m => m.TowerId == own.unitId);
-                        if (cell2 == null)
+                        var modelTip = mPoolTipTower.Find(m => m.TowerId == own.unitId);
+                        if (modelTip == null)
                         {
-                            cell2 = new TowerTipModel();
-                            AvatarConfig avatarconfigCell = Game.config.unit.GetConfig(own.unitId).GetAvatarConfig();
-                            cell2.Gobject = room.clientRes.GetGameObjectInstall(avatarconfigCell.model, null, false);
-                            cell2.TowerId = own.unitId;
-                            cell2.bActive = false;
-                            mPoolTipTower.Add(cell2);
+                            modelTip = new TowerTipModel();
+                            AvatarConfig avatarConfig = Game.config.unit.GetConfig(own.unitId).GetAvatarConfig();
+                            modelTip.Gobject = room.clientRes.GetGameObjectInstall(avatarConfig.model, null, false);
+                            modelTip.TowerId = own.unitId;
+                            modelTip.bActive = false;
+                            mPoolTipTower.Add(modelTip);
                         }
                         UnitLevelConfig unitLevelConfig = Game.config.unitLevel.GetConfig(own.unitId, own.unitLevel, 1);
-                        cell1.OnShow(buildAgent.buildCellData.position, buildAgent.buildCellData.rotation, unitLevelConfig.GetPropVal(11));
+                        markerTip.OnShow(buildAgent.buildCellData.position, buildAgent.buildCellData.rotation, unitLevelConfig.GetPropVal(PropEnum.Size));
                         // The model takes its rotation from the scene's build cell by uid, while
                         // the marker above uses the agent's own cell data rotation.
-                        cell2.OnShow(buildAgent.buildCellData.position, room.sceneData.GetBuildCell(buildAgent.buildCellData.uid).rotation, 1);
+                        modelTip.OnShow(buildAgent.buildCellData.position, room.sceneData.GetBuildCell(buildAgent.buildCellData.uid).rotation, 1);
                     }
                 }
             }
@@ -298,13 +298,13 @@ namespace Games
                     }
                 }
 
-                if (settowerBtid >= 0 && settowerBtid < 4)
+                if (towerIndex >= 0 && towerIndex < 4)
                 {
                     if (!OutButton)
                     {
-                        if (mTowerList[settowerBtid].bCanClick)
+                        if (mTowerList[towerIndex].bCanClick)
                         {
-                            WarEnterUnitData own = room.enterData.ownTowerList[settowerBtid];
+                            WarEnterUnitData own = room.enterData.ownTowerList[towerIndex];
                             UnitLevelConfig config = Game.config.unitLevel.GetConfig(own.unitId, own.unitLevel, 1);
                             int needEnergy = config.buildCost;
                             // These two stage types build towers without spending energy.
@@ -318,7 +318,7 @@ namespace Games
                                 // actually created.
                                 bool isCreate = room.clientOperationUnit.CreateTowerUnit((WarUIType)btid);
                                 if (isCreate)
-                                    mTowerList[settowerBtid].OnClick();
+                                    mTowerList[towerIndex].OnClick();
                             }
                             else
                             {
@@ -416,8 +416,7 @@ namespace Games
             else
             {
                 activityMaxMonsterCount = room.monsterAllCount;
-                Dictionary<int, StageWaveUnitConfig> dic = new Dictionary<int, StageWaveUnitConfig>();
-                List<StageWaveUnitInf> inf = new List<StageWaveUnitInf>();
+                List<StageWaveUnitInf> waveUnits = new List<StageWaveUnitInf>();
                 for (int i = 0; i < room.spawnSolider.UnitList.Count; i++)
                 {
                     StageWaveUnitConfig config = room.spawnSolider.UnitList[i];
@@ -425,7 +424,7 @@ namespace Games
 
                     // Entries with the same unit id are merged into one preview slot with summed
                     // counts, so the same monster split across spawn entries shows once.
-                    StageWaveUnitInf info = inf.Find(m => m.unitId == id);
+                    StageWaveUnitInf info = waveUnits.Find(m => m.unitId == id);
                     if (info != null)
                     {
                         info.num += config.num;
@@ -437,18 +436,18 @@ namespace Games
                         info.unitSoliderType = config.GetSoliderType();
                         info.num = config.num;
                         info.unitId = id;
-                        inf.Add(info);
+                        waveUnits.Add(info);
                     }
                 }
 
-                int count = inf.Count;
+                int count = waveUnits.Count;
                 // Exactly six preview slots exist. Kinds beyond the sixth are not shown, and
                 // unused slots are hidden.
                 for (int i = 0; i < 6; i++)
                 {
                     if (i < count)
                     {
-                        StageWaveUnitInf info = inf[i];
+                        StageWaveUnitInf info = waveUnits[i];
                         mSkipMonsterIcon[i].sprite = Game.asset.GetSprire(info.icon);
 
                         string qualityPath = "ImageSprites/Icon/SkipGeneral";
@@ -502,15 +501,15 @@ namespace Games
                     // still be held by the minimap from its last OnShowFlash call.
                     configPath = new Dictionary<int, List<Vector3>>();
                     bShowMiniMap = false;
-                    int count2 = 0;
+                    int routeIndex = 0;
                     foreach (var item in pathList)
                     {
                         List<Vector3> listPath = GetPathList(item.path);
                         configPath.Add(configPath.Count, listPath);
 
-                        int count1 = listPath.Count;
-                        int num = 0;
-                        List<GameObject> list = new List<GameObject>();
+                        int pointCount = listPath.Count;
+                        int pointIndex = 0;
+                        List<GameObject> arrows = new List<GameObject>();
                         List<MeshRenderer> listMeshRenderer = new List<MeshRenderer>();
 
                         // Every point except the last gets a pooled arrow. Each new point turns
@@ -518,42 +517,42 @@ namespace Games
                         // toward the path end, so every arrow faces its successor.
                         foreach (Vector3 pos in listPath)
                         {
-                            if (num < count1 - 1)
+                            if (pointIndex < pointCount - 1)
                             {
                                 var pathObj = GetPathObject();
                                 pathObj.OnSet(pos);
-                                list.Add(pathObj.Gobject);
+                                arrows.Add(pathObj.Gobject);
 
                                 listMeshRenderer.Add(pathObj.meshRenderer0);
                                 listMeshRenderer.Add(pathObj.meshRenderer1);
 
-                                if (list.Count > 1)
+                                if (arrows.Count > 1)
                                 {
-                                    list[list.Count - 2].transform.LookAt(pos);
+                                    arrows[arrows.Count - 2].transform.LookAt(pos);
                                 }
                             }
                             else
                             {
                                 // This branch assumes the path has at least two points. With a
-                                // single point, list is empty here and indexing it would throw.
-                                list[list.Count - 1].transform.LookAt(pos);
+                                // single point, arrows is empty here and indexing it would throw.
+                                arrows[arrows.Count - 1].transform.LookAt(pos);
                             }
-                            num++;
+                            pointIndex++;
                         }
                         // Path keys restart at 0 every wave. This works only because ClosePathShow
                         // has just cleared meshRendererDic; otherwise Add would throw on a
                         // duplicate key.
-                        meshRendererDic.Add(count2, listMeshRenderer);
+                        meshRendererDic.Add(routeIndex, listMeshRenderer);
                         // AddColorIndex and SpawnIndex keep entries across waves and only grow.
                         // SpawnIndex is reset to 0 below so each wave hides arrows from the start
                         // again.
-                        if (!AddColorIndex.ContainsKey(count2))
+                        if (!AddColorIndex.ContainsKey(routeIndex))
                         {
-                            AddColorIndex.Add(count2, 0);
-                            SpawnIndex.Add(count2, 0);
+                            AddColorIndex.Add(routeIndex, 0);
+                            SpawnIndex.Add(routeIndex, 0);
                         }
-                        SpawnIndex[count2] = 0;
-                        count2++;
+                        SpawnIndex[routeIndex] = 0;
+                        routeIndex++;
                     }
                 }
                 mSkipObject.SetActive(true);
@@ -795,13 +794,13 @@ namespace Games
                 }
                 else
                 {
-                    int id = (int)btid - 9;
+                    int towerIndex = (int)btid - (int)WarUIAttackType.Tower1;
                     // Long-pressing a tower shows its tooltip only when both an owned tower and a
                     // button exist for that slot.
-                    if (id >= 0 && id < room.enterData.ownTowerList.Count && id < mTowerList.Length)
+                    if (towerIndex >= 0 && towerIndex < room.enterData.ownTowerList.Count && towerIndex < mTowerList.Length)
                     {
-                        WarEnterUnitData data = room.enterData.ownTowerList[id];
-                        Transform tf = mTowerList[id]._Gobject.transform;
+                        WarEnterUnitData data = room.enterData.ownTowerList[towerIndex];
+                        Transform tf = mTowerList[towerIndex]._Gobject.transform;
                         mUISkillTips.OnSetValue(new Vector2(tf.localPosition.x + tf.parent.localPosition.x + tf.parent.parent.localPosition.x, 
                             tf.localPosition.y + tf.parent.localPosition.y + tf.parent.parent.localPosition.y-120), 1, data, null);
                     }
@@ -816,7 +815,7 @@ namespace Games
         public void OnBloodDame(Vector3 TargetPos, int DamVal, bool bCrit, int propId)
         {
             // Damage numbers come from a pool of inactive items. Each shown one is also added to
-            // UIBloodDameDic, which Update drains as the numbers fade.
+            // UIBloodDameShow, which Update drains as the numbers fade.
             BloodDame item = UIBloodDameList.Find(m => m._Action == false);
             if (item == null)
             {
@@ -831,7 +830,7 @@ namespace Games
             }
             item._TargetPos = TargetPos;
             item.Show(DamVal, bCrit, propId);
-            UIBloodDameDic.Add(item);
+            UIBloodDameShow.Add(item);
         }
 
         /// <summary>
@@ -1000,20 +999,20 @@ namespace Games
         /// First-person mode swaps the normal HUD for the tower controls. The tower bar is touched
         /// only when towers exist, so an empty bar stays hidden.
         /// </summary>
-        public void EnterFirstCamera(bool _bool, UnitAgent unitAgent)
+        public void EnterFirstCamera(bool isFirst, UnitAgent unitAgent)
         {
             CurrunitAgeent = unitAgent;
-            if (_bool)
+            if (isFirst)
             {
                 InitFirstButton();
             }
-            mRecoverObject.transform.parent.gameObject.SetActive(!_bool);
+            mRecoverObject.transform.parent.gameObject.SetActive(!isFirst);
             if (room.enterData.ownTowerList.Count > 0)
             {
-                mTowerObject.SetActive(!_bool);
+                mTowerObject.SetActive(!isFirst);
             }
-            SkillCancelRT.parent.gameObject.SetActive(!_bool);
-            TowerControl.SetActive(_bool);
+            SkillCancelRT.parent.gameObject.SetActive(!isFirst);
+            TowerControl.SetActive(isFirst);
         }
         void InitFirstButton()
         {
@@ -1065,15 +1064,15 @@ namespace Games
             BloodHpBar hpbar = DieEffectList.Find(m => m.bAction == false);
             if (hpbar == null)
             {
-                var tempGO = clientViewAgent.CreateUIObjectWithParent(WarRes.WAR_UIDieEffect, UITipParent);
+                var go = clientViewAgent.CreateUIObjectWithParent(WarRes.WAR_UIDieEffect, UITipParent);
                 hpbar = new BloodHpBar();
-                hpbar.tForm = tempGO.transform;
+                hpbar.tForm = go.transform;
                 DieEffectList.Add(hpbar);
             }
-            Vector3 temp = Camera.main.WorldToScreenPoint(pos);
+            Vector3 screenPos = Camera.main.WorldToScreenPoint(pos);
             // The screen point is shifted by half the screen size, because UI local positions are
             // measured from the centre. Integer division drops half a pixel on odd sizes.
-            hpbar.tForm.localPosition = temp + new Vector3(Screen.width / (-2), Screen.height / (-2));
+            hpbar.tForm.localPosition = screenPos + new Vector3(Screen.width / (-2), Screen.height / (-2));
             hpbar.bAction = true;
             hpbar.tForm.gameObject.SetActive(true);
 
@@ -1248,8 +1247,8 @@ namespace Games
             {
                 TextTipArow[i].SetActive(false);
             }
-            float xNum = 0;
-            float yNum = 0;
+            float xOffset = 0;
+            float yOffset = 0;
             switch (lgUIType)
             {
                 case LGUIType.All:
@@ -1262,22 +1261,22 @@ namespace Games
                     TextTipRtf.SetParent(UIButtonList[10].transform.GetChild(0));
                     TextTipRtf.localPosition = Vector3.zero;
                     TextTipRtf.SetParent(textTipParent);
-                    yNum = 310;
-                    xNum = 400;
+                    yOffset = 310;
+                    xOffset = 400;
                     break;
                 case LGUIType.AttackButton:
                     TextTipRtf.SetParent(UIButtonList[3].transform);
                     TextTipRtf.localPosition = Vector3.zero;
                     TextTipRtf.SetParent(textTipParent);
-                    yNum = 235;
-                    xNum = 320;
+                    yOffset = 235;
+                    xOffset = 320;
                     break;
                 case LGUIType.SkillButton:
                     TextTipRtf.SetParent(UIButtonList[indexOf + 4].transform);
                     TextTipRtf.localPosition = Vector3.zero;
                     TextTipRtf.SetParent(textTipParent);
-                    yNum = 235;
-                    xNum = 320;
+                    yOffset = 235;
+                    xOffset = 320;
                     break;
                 case LGUIType.TowerButton:
                     int towerIndexOf = 0;
@@ -1292,8 +1291,8 @@ namespace Games
                     // slot 0 is used.
                     TextTipRtf.SetParent(UIButtonList[towerIndexOf + 6].transform);
                     TextTipRtf.localPosition = Vector3.zero;
-                    yNum = 200;
-                    xNum = 275;
+                    yOffset = 200;
+                    xOffset = 275;
                     break;
                 default:
                     break;
@@ -1301,19 +1300,19 @@ namespace Games
             switch (directionType)
             {
                 case LGDirectionType.Up:
-                    TextTipRtf.localPosition += new Vector3(0, yNum);
+                    TextTipRtf.localPosition += new Vector3(0, yOffset);
                     TextTipArow[2].SetActive(true);
                     break;
                 case LGDirectionType.Left:
-                    TextTipRtf.localPosition -= new Vector3(xNum, 0);
+                    TextTipRtf.localPosition -= new Vector3(xOffset, 0);
                     TextTipArow[3].SetActive(true);
                     break;
                 case LGDirectionType.Down:
-                    TextTipRtf.localPosition -= new Vector3(0, yNum);
+                    TextTipRtf.localPosition -= new Vector3(0, yOffset);
                     TextTipArow[0].SetActive(true);
                     break;
                 case LGDirectionType.Right:
-                    TextTipRtf.localPosition += new Vector3(xNum, 0);
+                    TextTipRtf.localPosition += new Vector3(xOffset, 0);
                     TextTipArow[1].SetActive(true);
                     break;
                 default:
@@ -1368,8 +1367,8 @@ namespace Games
                 lgUIType = LGUIType.All;
             }
 
-            float xNum = 0;
-            float yNum = 0;
+            float xOffset = 0;
+            float yOffset = 0;
             switch (lgUIType)
             {
                 case LGUIType.All:
@@ -1380,22 +1379,22 @@ namespace Games
                     arrowTipRtf.SetParent(UIButtonList[10].transform.GetChild(0));
                     arrowTipRtf.localPosition = Vector3.zero;
                     arrowTipRtf.SetParent(textTipParent);
-                    yNum = 250;
-                    xNum = 250;
+                    yOffset = 250;
+                    xOffset = 250;
                     break;
                 case LGUIType.AttackButton:
                     arrowTipRtf.SetParent(UIButtonList[3].transform);
                     arrowTipRtf.localPosition = Vector3.zero;
                     arrowTipRtf.SetParent(textTipParent);
-                    yNum = 200;
-                    xNum = 200;
+                    yOffset = 200;
+                    xOffset = 200;
                     break;
                 case LGUIType.SkillButton:
                     arrowTipRtf.SetParent(UIButtonList[indexOf + 4].transform);
                     arrowTipRtf.localPosition = Vector3.zero;
                     arrowTipRtf.SetParent(textTipParent);
-                    yNum = 150;
-                    xNum = 150;
+                    yOffset = 150;
+                    xOffset = 150;
                     break;
                 case LGUIType.TowerButton:
                     int towerIndexOf = 0;
@@ -1408,8 +1407,8 @@ namespace Games
                     }
                     arrowTipRtf.SetParent(UIButtonList[towerIndexOf + 6].transform);
                     arrowTipRtf.localPosition = Vector3.zero;
-                    yNum = 150;
-                    xNum = 150;
+                    yOffset = 150;
+                    xOffset = 150;
                     break;
                 default:
                     break;
@@ -1417,19 +1416,19 @@ namespace Games
             switch (directionType)
             {
                 case LGDirectionType.Up:
-                    arrowTipRtf.localPosition += new Vector3(0, yNum);
+                    arrowTipRtf.localPosition += new Vector3(0, yOffset);
                     arrowIcon.rectTransform.localEulerAngles = new Vector3(0, 0, 0);
                     break;
                 case LGDirectionType.Left:
-                    arrowTipRtf.localPosition -= new Vector3(xNum, 0);
+                    arrowTipRtf.localPosition -= new Vector3(xOffset, 0);
                     arrowIcon.rectTransform.localEulerAngles = new Vector3(0, 0, 90);
                     break;
                 case LGDirectionType.Down:
-                    arrowTipRtf.localPosition -= new Vector3(0, yNum);
+                    arrowTipRtf.localPosition -= new Vector3(0, yOffset);
                     arrowIcon.rectTransform.localEulerAngles = new Vector3(0, 0, 180);
                     break;
                 case LGDirectionType.Right:
-                    arrowTipRtf.localPosition += new Vector3(xNum, 0);
+                    arrowTipRtf.localPosition += new Vector3(xOffset, 0);
                     arrowIcon.rectTransform.localEulerAngles = new Vector3(0, 0, -90);
                     break;
                 default:
@@ -1556,9 +1555,9 @@ namespace Games
                         {
                             pos = item.offsetPos;
                         }
-                        Vector2 temp = Camera.main.WorldToScreenPoint(pos);
-                        temp = new Vector2(temp.x - Screen.width / 2f, temp.y - Screen.height / 2f);
-                        item.tForm.localPosition = temp;
+                        Vector2 screenPos = Camera.main.WorldToScreenPoint(pos);
+                        screenPos = new Vector2(screenPos.x - Screen.width / 2f, screenPos.y - Screen.height / 2f);
+                        item.tForm.localPosition = screenPos;
                     }
                 }
             }
@@ -1581,15 +1580,15 @@ namespace Games
                         UIBloodDic.Remove(keys[i]);
                     }
                 }
-                if (UIBloodDameDic.Count > 0)
+                if (UIBloodDameShow.Count > 0)
                 {
-                    for (int i = UIBloodDameDic.Count - 1; i >= 0; i--)
+                    for (int i = UIBloodDameShow.Count - 1; i >= 0; i--)
                     {
-                        BloodDame item = UIBloodDameDic[i];
+                        BloodDame item = UIBloodDameShow[i];
                         if (item._Action)
                         {
                             item.Hide();
-                            UIBloodDameDic.RemoveAt(i);
+                            UIBloodDameShow.RemoveAt(i);
                         }
                     }
                 }
@@ -1642,7 +1641,7 @@ namespace Games
             List<UnitData> list = sceneData.GetUnitList(false, false);
                 
             int count = list.Count;
-            List<int> Skeys = new List<int>();
+            List<int> shownUids = new List<int>();
             // The aim marker starts far off-screen and moves to the nearest enemy within the
             // hero's range, measured on the ground plane.
             Vector3 AttackAim = new Vector3(100000, 0);
@@ -1669,7 +1668,7 @@ namespace Games
                         return;
                     }
                     float tempDis = Vector3.Distance(VectorUtil.SetY(item.AnchorAttackbyPos, 0), VectorUtil.SetY(HerounitAgent.position, 0));
-                    if (tempDis <= HerounitAgent.unitData.unitLevelConfig.propDict[10].val )
+                    if (tempDis <= HerounitAgent.unitData.unitLevelConfig.propDict[(int)PropEnum.AttackRange].val )
                     {
                         if (tempDis <= MinDistance)
                         {
@@ -1689,8 +1688,8 @@ namespace Games
                     if (item.unitType == UnitType.Build)
                     {
                         
-                        var NeutralityTip = NeutralityTipUI.Find(c => c.unitData.uid == item.uid);
-                        if (NeutralityTip == null)
+                        var neutralityTip = NeutralityTipUI.Find(c => c.unitData.uid == item.uid);
+                        if (neutralityTip == null)
                         {
                             OnShowNeutrality(item);
                         }
@@ -1705,8 +1704,7 @@ namespace Games
                 BloodHpBar hpBar;
                 if (!UIBloodDic.ContainsKey(item.uid))
                 {
-                    BloodHpBar nowBar = InitBloodHpBar(item);
-                    UIBloodDic.Add(item.uid, nowBar);
+                    UIBloodDic.Add(item.uid, InitBloodHpBar(item));
                 }
                 hpBar = UIBloodDic[item.uid];
                 com.daldaro.UIUtil.SetPosition(mCanvas ,pos, hpBar.hpTransform as RectTransform);
@@ -1742,16 +1740,16 @@ namespace Games
                         OnSetCristalHp((int)item.prop.Hp, (int)item.prop.HpMax);
                     }
                 }
-                Skeys.Add(item.uid);
+                shownUids.Add(item.uid);
             }
             // Bars whose units were not listed this frame are released. The check skips the scan
             // when the counts match.
-            if (UIBloodDic.Count > 0 && UIBloodDic.Count != Skeys.Count)
+            if (UIBloodDic.Count > 0 && UIBloodDic.Count != shownUids.Count)
             {
                 List<int> keys = new List<int>(UIBloodDic.Keys);
                 for (int i = 0; i < keys.Count; i++)
                 {
-                    if (Skeys.Contains(keys[i]) == false)
+                    if (shownUids.Contains(keys[i]) == false)
                     {
                         UIBloodDic[keys[i]].bAction = false;
                         UIBloodDic[keys[i]].hpTransform.gameObject.SetActive(false);
@@ -1759,12 +1757,12 @@ namespace Games
                     }
                 }
             }
-            int UIBloodDameCount = UIBloodDameDic.Count;
+            int UIBloodDameCount = UIBloodDameShow.Count;
             if (UIBloodDameCount > 0)
             {
                 for (int i = UIBloodDameCount - 1; i >= 0; i--)
                 {
-                    BloodDame item = UIBloodDameDic[i];
+                    BloodDame item = UIBloodDameShow[i];
                     if (item._Action)
                     {
                         com.daldaro.UIUtil.SetPosition(mCanvas , item._TargetPos, item._BloodDame as RectTransform, item.randomPos, -60);
@@ -1772,7 +1770,7 @@ namespace Games
                         if (item.bloodNum.ListImage[0].color.a < 0.01f)
                         {
                             item.Hide();
-                            UIBloodDameDic.RemoveAt(i);
+                            UIBloodDameShow.RemoveAt(i);
                         }
                     }
                 }
