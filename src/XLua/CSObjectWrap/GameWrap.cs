@@ -11,29 +11,29 @@ namespace XLua.CSObjectWrap
 			// Looked up once per registration. The translator ties C# objects to this specific Lua
 			// state.
 			ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
-			// Every instance count is zero and the meta index is -1 because Game exposes nothing
-			// per instance to Lua. All access goes through the static class table built below.
+			// Every instance count is zero because Game exposes nothing per instance to Lua. All
+			// access goes through the static class table built below.
 			Utils.BeginObjectRegister(typeof(Game), L, translator, 0, 0, 0, 0, -1);
 			// This still has to pair with BeginObjectRegister even with no members, because the
 			// begin call leaves tables on the Lua stack that this call pops.
 			Utils.EndObjectRegister(typeof(Game), L, translator, null, null, null, null, null);
 
-			// The three counts presize the class table: 8 global entries (seven functions plus
+			// The three counts presize the class table: 8 class fields (seven functions plus
 			// UnderlyingSystemType), 28 getters and 19 setters. They must match the RegisterFunc
 			// and RegisterObject calls below, so update them whenever an entry is added or
 			// removed.
 			Utils.BeginClassRegister(typeof(Game), L, __CreateInstance, 8, 28, 19);
-			Utils.RegisterFunc(L, Utils.CLS_GLOBAL_IDX, "SetLoginSeverTime", _m_SetLoginSeverTime_xlua_st_);
-			Utils.RegisterFunc(L, Utils.CLS_GLOBAL_IDX, "InitLuaEnvVersion", _m_InitLuaEnvVersion_xlua_st_);
-			Utils.RegisterFunc(L, Utils.CLS_GLOBAL_IDX, "DestoryLuaEnvVersion", _m_DestoryLuaEnvVersion_xlua_st_);
-			Utils.RegisterFunc(L, Utils.CLS_GLOBAL_IDX, "InitLuaEnv", _m_InitLuaEnv_xlua_st_);
-			Utils.RegisterFunc(L, Utils.CLS_GLOBAL_IDX, "Install", _m_Install_xlua_st_);
-			Utils.RegisterFunc(L, Utils.CLS_GLOBAL_IDX, "Update", _m_Update_xlua_st_);
-			Utils.RegisterFunc(L, Utils.CLS_GLOBAL_IDX, "OnDestroy", _m_OnDestroy_xlua_st_);
+			Utils.RegisterFunc(L, Utils.CLS_IDX, "SetLoginSeverTime", _m_SetLoginSeverTime_xlua_st_);
+			Utils.RegisterFunc(L, Utils.CLS_IDX, "InitLuaEnvVersion", _m_InitLuaEnvVersion_xlua_st_);
+			Utils.RegisterFunc(L, Utils.CLS_IDX, "DestoryLuaEnvVersion", _m_DestoryLuaEnvVersion_xlua_st_);
+			Utils.RegisterFunc(L, Utils.CLS_IDX, "InitLuaEnv", _m_InitLuaEnv_xlua_st_);
+			Utils.RegisterFunc(L, Utils.CLS_IDX, "Install", _m_Install_xlua_st_);
+			Utils.RegisterFunc(L, Utils.CLS_IDX, "Update", _m_Update_xlua_st_);
+			Utils.RegisterFunc(L, Utils.CLS_IDX, "OnDestroy", _m_OnDestroy_xlua_st_);
 			
 			
 			// Exposes the C# Type so Lua can pass Game where a System.Type argument is expected.
-			Utils.RegisterObject(L, translator, Utils.CLS_GLOBAL_IDX, "UnderlyingSystemType", typeof(Game));
+			Utils.RegisterObject(L, translator, Utils.CLS_IDX, "UnderlyingSystemType", typeof(Game));
 			Utils.RegisterFunc(L, Utils.CLS_GETTER_IDX, "LoginServerTime", _g_get_LoginServerTime);
             // The Lua-facing names, including the misspelled ones, are what scripts use. Changing
             // a string here breaks those scripts even though the C# member remains unchanged.
