@@ -21,75 +21,71 @@ namespace XLua.CSObjectWrap
         /// could free it while Lua can still call it. A later __Register call, for example on
         /// another Lua state, reuses the same instance.
         /// </summary>
-        private static XLua.LuaDLL.lua_CSFunction csk;
-        private static XLua.LuaDLL.lua_CSFunction csl;
-        private static XLua.LuaDLL.lua_CSFunction csm;
-        private static XLua.LuaDLL.lua_CSFunction csn;
-        private static XLua.LuaDLL.lua_CSFunction cso;
-        private static XLua.LuaDLL.lua_CSFunction csp;
-        private static XLua.LuaDLL.lua_CSFunction csq;
-        private static XLua.LuaDLL.lua_CSFunction csr;
-        private static XLua.LuaDLL.lua_CSFunction css;
-        private static XLua.LuaDLL.lua_CSFunction cst;
-        private static XLua.LuaDLL.lua_CSFunction csu;
-        private static XLua.LuaDLL.lua_CSFunction csw;
-        private static XLua.LuaDLL.lua_CSFunction csx;
-        private static XLua.LuaDLL.lua_CSFunction csy;
-        private static XLua.LuaDLL.lua_CSFunction csz;
-        private static XLua.LuaDLL.lua_CSFunction cta;
-        private static XLua.LuaDLL.lua_CSFunction ctb;
-        private static XLua.LuaDLL.lua_CSFunction ctc;
-        private static XLua.LuaDLL.lua_CSFunction ctd;
-        private static XLua.LuaDLL.lua_CSFunction cte;
-        private static XLua.LuaDLL.lua_CSFunction ctf;
-        private static XLua.LuaDLL.lua_CSFunction ctg;
-        private static XLua.LuaDLL.lua_CSFunction cth;
-        private static XLua.LuaDLL.lua_CSFunction cti;
-        private static XLua.LuaDLL.lua_CSFunction ctj;
-        private static XLua.LuaDLL.lua_CSFunction ctk;
-        private static XLua.LuaDLL.lua_CSFunction ctm;
-        private static XLua.LuaDLL.lua_CSFunction ctn;
-        private static XLua.LuaDLL.lua_CSFunction cto;
-        private static XLua.LuaDLL.lua_CSFunction ctp;
-        private static XLua.LuaDLL.lua_CSFunction ctq;
-        private static XLua.LuaDLL.lua_CSFunction ctr;
-        private static XLua.LuaDLL.lua_CSFunction cts;
-        private static XLua.LuaDLL.lua_CSFunction ctt;
-        private static XLua.LuaDLL.lua_CSFunction ctu;
-        private static XLua.LuaDLL.lua_CSFunction ctv;
-        private static XLua.LuaDLL.lua_CSFunction ctw;
-        private static XLua.LuaDLL.lua_CSFunction cty;
-        private static XLua.LuaDLL.lua_CSFunction ctz;
-        private static XLua.LuaDLL.lua_CSFunction cua;
-        private static XLua.LuaDLL.lua_CSFunction cub;
-        private static XLua.LuaDLL.lua_CSFunction cuc;
-        private static XLua.LuaDLL.lua_CSFunction cud;
-        private static XLua.LuaDLL.lua_CSFunction cue;
-        private static XLua.LuaDLL.lua_CSFunction cuf;
-        private static XLua.LuaDLL.lua_CSFunction cug;
-        private static XLua.LuaDLL.lua_CSFunction cuh;
-        private static XLua.LuaDLL.lua_CSFunction cui;
-        private static XLua.LuaDLL.lua_CSFunction cuj;
-        private static XLua.LuaDLL.lua_CSFunction cuk;
-        private static XLua.LuaDLL.lua_CSFunction cul;
-        private static XLua.LuaDLL.lua_CSFunction cum;
-        private static XLua.LuaDLL.lua_CSFunction cun;
-        private static XLua.LuaDLL.lua_CSFunction cuo;
-        private static XLua.LuaDLL.lua_CSFunction cup;
-        private static XLua.LuaDLL.lua_CSFunction cuq;
-        private static XLua.LuaDLL.lua_CSFunction cur;
-        private static XLua.LuaDLL.lua_CSFunction cus;
-        private static XLua.LuaDLL.lua_CSFunction cut;
-        
-        	public GameGMWrap()
-        {
-        }
+        private static XLua.LuaDLL.lua_CSFunction onGUIDrawFunc;
+        private static XLua.LuaDLL.lua_CSFunction openFunc;
+        private static XLua.LuaDLL.lua_CSFunction closeFunc;
+        private static XLua.LuaDLL.lua_CSFunction getImagesFunc;
+        private static XLua.LuaDLL.lua_CSFunction getIsShowFunc;
+        private static XLua.LuaDLL.lua_CSFunction getMenuRectFunc;
+        private static XLua.LuaDLL.lua_CSFunction getCmdRectFunc;
+        private static XLua.LuaDLL.lua_CSFunction getSizeConfigFunc;
+        private static XLua.LuaDLL.lua_CSFunction getSizeFunc;
+        private static XLua.LuaDLL.lua_CSFunction getMenuScrollPositionFunc;
+        private static XLua.LuaDLL.lua_CSFunction getScrollPositionFunc;
+        private static XLua.LuaDLL.lua_CSFunction setIsShowFunc;
+        private static XLua.LuaDLL.lua_CSFunction setMenuRectFunc;
+        private static XLua.LuaDLL.lua_CSFunction setCmdRectFunc;
+        private static XLua.LuaDLL.lua_CSFunction setSizeConfigFunc;
+        private static XLua.LuaDLL.lua_CSFunction setSizeFunc;
+        private static XLua.LuaDLL.lua_CSFunction setMenuScrollPositionFunc;
+        private static XLua.LuaDLL.lua_CSFunction setScrollPositionFunc;
+        private static XLua.LuaDLL.lua_CSFunction createInstanceFunc;
+        private static XLua.LuaDLL.lua_CSFunction callCmdFunc;
+        private static XLua.LuaDLL.lua_CSFunction callServerCmdFunc;
+        private static XLua.LuaDLL.lua_CSFunction callLocalCmdFunc;
+        private static XLua.LuaDLL.lua_CSFunction callPanelCmdFunc;
+        private static XLua.LuaDLL.lua_CSFunction callPanelMenuFunc;
+        private static XLua.LuaDLL.lua_CSFunction callGuiFunc;
+        private static XLua.LuaDLL.lua_CSFunction addLocalCmdFunc;
+        private static XLua.LuaDLL.lua_CSFunction addServerCmdFunc;
+        private static XLua.LuaDLL.lua_CSFunction sendFunc;
+        private static XLua.LuaDLL.lua_CSFunction sendLocalFunc;
+        private static XLua.LuaDLL.lua_CSFunction sendServerFunc;
+        private static XLua.LuaDLL.lua_CSFunction getPanelDataFunc;
+        private static XLua.LuaDLL.lua_CSFunction registerPanelFunc;
+        private static XLua.LuaDLL.lua_CSFunction updatePanelFunc;
+        private static XLua.LuaDLL.lua_CSFunction openTabFunc;
+        private static XLua.LuaDLL.lua_CSFunction openPanelFunc;
+        private static XLua.LuaDLL.lua_CSFunction backPanelFunc;
+        private static XLua.LuaDLL.lua_CSFunction homePanelFunc;
+        private static XLua.LuaDLL.lua_CSFunction saveCmdFunc;
+        private static XLua.LuaDLL.lua_CSFunction readCmdFunc;
+        private static XLua.LuaDLL.lua_CSFunction clearCmdFunc;
+        private static XLua.LuaDLL.lua_CSFunction mInitFunc;
+        private static XLua.LuaDLL.lua_CSFunction serverCmdEventFunc;
+        private static XLua.LuaDLL.lua_CSFunction localCmdEventFunc;
+        private static XLua.LuaDLL.lua_CSFunction panelMenuEventFunc;
+        private static XLua.LuaDLL.lua_CSFunction panelCmdEventFunc;
+        private static XLua.LuaDLL.lua_CSFunction guiEventFunc;
+        private static XLua.LuaDLL.lua_CSFunction getPanelDictFunc;
+        private static XLua.LuaDLL.lua_CSFunction getCurrentPanelDataFunc;
+        private static XLua.LuaDLL.lua_CSFunction getLocalCmdListFunc;
+        private static XLua.LuaDLL.lua_CSFunction getServerCmdListFunc;
+        private static XLua.LuaDLL.lua_CSFunction getPanelDictFieldFunc;
+        private static XLua.LuaDLL.lua_CSFunction getCurrentPanelDataFieldFunc;
+        private static XLua.LuaDLL.lua_CSFunction getTabFunc;
+        private static XLua.LuaDLL.lua_CSFunction setCurrentPanelDataFunc;
+        private static XLua.LuaDLL.lua_CSFunction setLocalCmdListFunc;
+        private static XLua.LuaDLL.lua_CSFunction setServerCmdListFunc;
+        private static XLua.LuaDLL.lua_CSFunction setPanelDictFieldFunc;
+        private static XLua.LuaDLL.lua_CSFunction setCurrentPanelDataFieldFunc;
+        private static XLua.LuaDLL.lua_CSFunction setTabFunc;
         
         /// <summary>
         /// Builds both Lua-side views of GameGM: the per-object metatable first, then the class
-        /// table. Each RegisterFunc call must stay between its own Begin/End pair. The _ref offsets
-        /// (-1 to -4) point at tables that Begin leaves on top of the stack, and End removes them
-        /// again.
+        /// table. Each RegisterFunc call must stay between its own Begin/End pair. The index
+        /// constants (-1 to -4) point at tables that Begin leaves on top of the stack, and End
+        /// removes them again.
         /// </summary>
         public static void __Register(System.IntPtr L)
         {
@@ -102,190 +98,138 @@ namespace XLua.CSObjectWrap
         	// registration.
         	Utils.BeginObjectRegister(typeof(GameGM), L, translator, 0, 3, 8, 7, -1);
         	{
-        System.IntPtr _func = L;
-        // -3 is the instance method table left by BeginObjectRegister. Entries here are called
-        // with the object as argument 1, as in gm:Open().
-        int _ref = -3;
-        string _field = "OnGUIDraw";
-                if (csk == null) {
-                    csk = new XLua.LuaDLL.lua_CSFunction(_m_OnGUIDraw);
+                // METHOD_IDX (-3) is the instance method table left by BeginObjectRegister. Entries
+                // here are called with the object as argument 1, as in gm:Open().
+                if (onGUIDrawFunc == null) {
+                    onGUIDrawFunc = new XLua.LuaDLL.lua_CSFunction(_m_OnGUIDraw);
                 }
                 
-                Utils.RegisterFunc(_func,_ref,_field,csk);
+                Utils.RegisterFunc(L, Utils.METHOD_IDX, "OnGUIDraw", onGUIDrawFunc);
                 
             }{
-        System.IntPtr _func = L;
-        int _ref = -3;
-        string _field = "Open";
-                if (csl == null) {
-                    csl = new XLua.LuaDLL.lua_CSFunction(_m_Open);
+                if (openFunc == null) {
+                    openFunc = new XLua.LuaDLL.lua_CSFunction(_m_Open);
                 }
                 
-                Utils.RegisterFunc(_func,_ref,_field,csl);
+                Utils.RegisterFunc(L, Utils.METHOD_IDX, "Open", openFunc);
                 
             }{
-        System.IntPtr _func = L;
-        int _ref = -3;
-        string _field = "Close";
-                if (csm == null) {
-                    csm = new XLua.LuaDLL.lua_CSFunction(_m_Close);
+                if (closeFunc == null) {
+                    closeFunc = new XLua.LuaDLL.lua_CSFunction(_m_Close);
                 }
                 
-                Utils.RegisterFunc(_func,_ref,_field,csm);
+                Utils.RegisterFunc(L, Utils.METHOD_IDX, "Close", closeFunc);
                 
             }{
-        System.IntPtr _func = L;
-        // -2 is the instance getter table. Reading gm.images runs the bound function, which pushes
-        // the current field value. Lua does not store a snapshot of the field.
-        int _ref = -2;
-        string _field = "images";
-                if (csn == null) {
-                    csn = new XLua.LuaDLL.lua_CSFunction(_g_get_images);
+                // GETTER_IDX (-2) is the instance getter table. Reading gm.images runs the bound
+                // function, which pushes the current field value. Lua does not store a snapshot of
+                // the field.
+                if (getImagesFunc == null) {
+                    getImagesFunc = new XLua.LuaDLL.lua_CSFunction(_g_get_images);
                 }
                 
-                Utils.RegisterFunc(_func,_ref,_field,csn);
+                Utils.RegisterFunc(L, Utils.GETTER_IDX, "images", getImagesFunc);
                 
             }{
-        System.IntPtr _func = L;
-        int _ref = -2;
-        string _field = "isShow";
-                if (cso == null) {
-                    cso = new XLua.LuaDLL.lua_CSFunction(_g_get_isShow);
+                if (getIsShowFunc == null) {
+                    getIsShowFunc = new XLua.LuaDLL.lua_CSFunction(_g_get_isShow);
                 }
                 
-                Utils.RegisterFunc(_func,_ref,_field,cso);
+                Utils.RegisterFunc(L, Utils.GETTER_IDX, "isShow", getIsShowFunc);
                 
             }{
-        System.IntPtr _func = L;
-        int _ref = -2;
-        string _field = "menuRect";
-                if (csp == null) {
-                    csp = new XLua.LuaDLL.lua_CSFunction(_g_get_menuRect);
+                if (getMenuRectFunc == null) {
+                    getMenuRectFunc = new XLua.LuaDLL.lua_CSFunction(_g_get_menuRect);
                 }
                 
-                Utils.RegisterFunc(_func,_ref,_field,csp);
+                Utils.RegisterFunc(L, Utils.GETTER_IDX, "menuRect", getMenuRectFunc);
                 
             }{
-        System.IntPtr _func = L;
-        int _ref = -2;
-        string _field = "cmdRect";
-                if (csq == null) {
-                    csq = new XLua.LuaDLL.lua_CSFunction(_g_get_cmdRect);
+                if (getCmdRectFunc == null) {
+                    getCmdRectFunc = new XLua.LuaDLL.lua_CSFunction(_g_get_cmdRect);
                 }
                 
-                Utils.RegisterFunc(_func,_ref,_field,csq);
+                Utils.RegisterFunc(L, Utils.GETTER_IDX, "cmdRect", getCmdRectFunc);
                 
             }{
-        System.IntPtr _func = L;
-        int _ref = -2;
-        string _field = "sizeConfig";
-                if (csr == null) {
-                    csr = new XLua.LuaDLL.lua_CSFunction(_g_get_sizeConfig);
+                if (getSizeConfigFunc == null) {
+                    getSizeConfigFunc = new XLua.LuaDLL.lua_CSFunction(_g_get_sizeConfig);
                 }
                 
-                Utils.RegisterFunc(_func,_ref,_field,csr);
+                Utils.RegisterFunc(L, Utils.GETTER_IDX, "sizeConfig", getSizeConfigFunc);
                 
             }{
-        System.IntPtr _func = L;
-        int _ref = -2;
-        string _field = "size";
-                if (css == null) {
-                    css = new XLua.LuaDLL.lua_CSFunction(_g_get_size);
+                if (getSizeFunc == null) {
+                    getSizeFunc = new XLua.LuaDLL.lua_CSFunction(_g_get_size);
                 }
                 
-                Utils.RegisterFunc(_func,_ref,_field,css);
+                Utils.RegisterFunc(L, Utils.GETTER_IDX, "size", getSizeFunc);
                 
             }{
-        System.IntPtr _func = L;
-        int _ref = -2;
-        string _field = "menuScrollPosition";
-                if (cst == null) {
-                    cst = new XLua.LuaDLL.lua_CSFunction(_g_get_menuScrollPosition);
+                if (getMenuScrollPositionFunc == null) {
+                    getMenuScrollPositionFunc = new XLua.LuaDLL.lua_CSFunction(_g_get_menuScrollPosition);
                 }
                 
-                Utils.RegisterFunc(_func,_ref,_field,cst);
+                Utils.RegisterFunc(L, Utils.GETTER_IDX, "menuScrollPosition", getMenuScrollPositionFunc);
                 
             }{
-        System.IntPtr _func = L;
-        int _ref = -2;
-        string _field = "scrollPosition";
-                if (csu == null) {
-                    csu = new XLua.LuaDLL.lua_CSFunction(_g_get_scrollPosition);
+                if (getScrollPositionFunc == null) {
+                    getScrollPositionFunc = new XLua.LuaDLL.lua_CSFunction(_g_get_scrollPosition);
                 }
                 
-                Utils.RegisterFunc(_func,_ref,_field,csu);
+                Utils.RegisterFunc(L, Utils.GETTER_IDX, "scrollPosition", getScrollPositionFunc);
                 
             }{
-        System.IntPtr _func = L;
-        // -1 is the instance setter table. The key "isShow" is registered a second time here on
-        // purpose: the getter above and this setter live in different tables.
-        int _ref = -1;
-        string _field = "isShow";
-                if (csw == null) {
-                    csw = new XLua.LuaDLL.lua_CSFunction(_s_set_isShow);
+                // SETTER_IDX (-1) is the instance setter table. The key "isShow" is registered a
+                // second time here on purpose: the getter above and this setter live in different
+                // tables.
+                if (setIsShowFunc == null) {
+                    setIsShowFunc = new XLua.LuaDLL.lua_CSFunction(_s_set_isShow);
                 }
                 
-                Utils.RegisterFunc(_func,_ref,_field,csw);
+                Utils.RegisterFunc(L, Utils.SETTER_IDX, "isShow", setIsShowFunc);
                 
             }{
-        System.IntPtr _func = L;
-        int _ref = -1;
-        string _field = "menuRect";
-                if (csx == null) {
-                    csx = new XLua.LuaDLL.lua_CSFunction(_s_set_menuRect);
+                if (setMenuRectFunc == null) {
+                    setMenuRectFunc = new XLua.LuaDLL.lua_CSFunction(_s_set_menuRect);
                 }
                 
-                Utils.RegisterFunc(_func,_ref,_field,csx);
+                Utils.RegisterFunc(L, Utils.SETTER_IDX, "menuRect", setMenuRectFunc);
                 
             }{
-        System.IntPtr _func = L;
-        int _ref = -1;
-        string _field = "cmdRect";
-                if (csy == null) {
-                    csy = new XLua.LuaDLL.lua_CSFunction(_s_set_cmdRect);
+                if (setCmdRectFunc == null) {
+                    setCmdRectFunc = new XLua.LuaDLL.lua_CSFunction(_s_set_cmdRect);
                 }
                 
-                Utils.RegisterFunc(_func,_ref,_field,csy);
+                Utils.RegisterFunc(L, Utils.SETTER_IDX, "cmdRect", setCmdRectFunc);
                 
             }{
-        System.IntPtr _func = L;
-        int _ref = -1;
-        string _field = "sizeConfig";
-                if (csz == null) {
-                    csz = new XLua.LuaDLL.lua_CSFunction(_s_set_sizeConfig);
+                if (setSizeConfigFunc == null) {
+                    setSizeConfigFunc = new XLua.LuaDLL.lua_CSFunction(_s_set_sizeConfig);
                 }
                 
-                Utils.RegisterFunc(_func,_ref,_field,csz);
+                Utils.RegisterFunc(L, Utils.SETTER_IDX, "sizeConfig", setSizeConfigFunc);
                 
             }{
-        System.IntPtr _func = L;
-        int _ref = -1;
-        string _field = "size";
-                if (cta == null) {
-                    cta = new XLua.LuaDLL.lua_CSFunction(_s_set_size);
+                if (setSizeFunc == null) {
+                    setSizeFunc = new XLua.LuaDLL.lua_CSFunction(_s_set_size);
                 }
                 
-                Utils.RegisterFunc(_func,_ref,_field,cta);
+                Utils.RegisterFunc(L, Utils.SETTER_IDX, "size", setSizeFunc);
                 
             }{
-        System.IntPtr _func = L;
-        int _ref = -1;
-        string _field = "menuScrollPosition";
-                if (ctb == null) {
-                    ctb = new XLua.LuaDLL.lua_CSFunction(_s_set_menuScrollPosition);
+                if (setMenuScrollPositionFunc == null) {
+                    setMenuScrollPositionFunc = new XLua.LuaDLL.lua_CSFunction(_s_set_menuScrollPosition);
                 }
                 
-                Utils.RegisterFunc(_func,_ref,_field,ctb);
+                Utils.RegisterFunc(L, Utils.SETTER_IDX, "menuScrollPosition", setMenuScrollPositionFunc);
                 
             }{
-        System.IntPtr _func = L;
-        int _ref = -1;
-        string _field = "scrollPosition";
-                if (ctc == null) {
-                    ctc = new XLua.LuaDLL.lua_CSFunction(_s_set_scrollPosition);
+                if (setScrollPositionFunc == null) {
+                    setScrollPositionFunc = new XLua.LuaDLL.lua_CSFunction(_s_set_scrollPosition);
                 }
                 
-                Utils.RegisterFunc(_func,_ref,_field,ctc);
+                Utils.RegisterFunc(L, Utils.SETTER_IDX, "scrollPosition", setScrollPositionFunc);
                 
             }
         	// No custom indexer handlers are passed. Member lookup on a GameGM object therefore
@@ -295,286 +239,205 @@ namespace XLua.CSObjectWrap
             
 			// __CreateInstance runs when Lua calls the class itself, as in GameGM(). It is cached
 			// for the same reason as the member delegates.
-			if (ctd == null) {
-			    ctd = new XLua.LuaDLL.lua_CSFunction(__CreateInstance);
+			if (createInstanceFunc == null) {
+			    createInstanceFunc = new XLua.LuaDLL.lua_CSFunction(__CreateInstance);
 			}
 			// The counts are 28 class fields, 7 static getters and 6 static setters. The 28 fields
 			// are 22 static methods, 5 events and UnderlyingSystemType, which is added further
 			// down. There are 7 getters but only 6 setters because PanelDict has no setter.
-			Utils.BeginClassRegister(typeof(GameGM), L, ctd, 28, 7, 6);
+			Utils.BeginClassRegister(typeof(GameGM), L, createInstanceFunc, 28, 7, 6);
 			{
-        System.IntPtr _func = L;
-        // -4 is the class table itself. Static methods are called with a dot and no self argument,
-        // as in GameGM.CallCmd("x").
-        int _ref = -4;
-        string _field = "CallCmd";
-                if (cte == null) {
-                    cte = new XLua.LuaDLL.lua_CSFunction(_m_CallCmd_xlua_st_);
+                // CLS_IDX (-4) is the class table itself. Static methods are called with a dot and no
+                // self argument, as in GameGM.CallCmd("x").
+                if (callCmdFunc == null) {
+                    callCmdFunc = new XLua.LuaDLL.lua_CSFunction(_m_CallCmd_xlua_st_);
                 }
                 
-                Utils.RegisterFunc(_func,_ref,_field,cte);
+                Utils.RegisterFunc(L, Utils.CLS_IDX, "CallCmd", callCmdFunc);
                 
             }{
-        System.IntPtr _func = L;
-        int _ref = -4;
-        string _field = "CallServerCmd";
-                if (ctf == null) {
-                    ctf = new XLua.LuaDLL.lua_CSFunction(_m_CallServerCmd_xlua_st_);
+                if (callServerCmdFunc == null) {
+                    callServerCmdFunc = new XLua.LuaDLL.lua_CSFunction(_m_CallServerCmd_xlua_st_);
                 }
                 
-                Utils.RegisterFunc(_func,_ref,_field,ctf);
+                Utils.RegisterFunc(L, Utils.CLS_IDX, "CallServerCmd", callServerCmdFunc);
                 
             }{
-        System.IntPtr _func = L;
-        int _ref = -4;
-        string _field = "CallLocalCmd";
-                if (ctg == null) {
-                    ctg = new XLua.LuaDLL.lua_CSFunction(_m_CallLocalCmd_xlua_st_);
+                if (callLocalCmdFunc == null) {
+                    callLocalCmdFunc = new XLua.LuaDLL.lua_CSFunction(_m_CallLocalCmd_xlua_st_);
                 }
                 
-                Utils.RegisterFunc(_func,_ref,_field,ctg);
+                Utils.RegisterFunc(L, Utils.CLS_IDX, "CallLocalCmd", callLocalCmdFunc);
                 
             }{
-        System.IntPtr _func = L;
-        int _ref = -4;
-        string _field = "CallPanelCmd";
-                if (cth == null) {
-                    cth = new XLua.LuaDLL.lua_CSFunction(_m_CallPanelCmd_xlua_st_);
+                if (callPanelCmdFunc == null) {
+                    callPanelCmdFunc = new XLua.LuaDLL.lua_CSFunction(_m_CallPanelCmd_xlua_st_);
                 }
                 
-                Utils.RegisterFunc(_func,_ref,_field,cth);
+                Utils.RegisterFunc(L, Utils.CLS_IDX, "CallPanelCmd", callPanelCmdFunc);
                 
             }{
-        System.IntPtr _func = L;
-        int _ref = -4;
-        string _field = "CallPanelMenu";
-                if (cti == null) {
-                    cti = new XLua.LuaDLL.lua_CSFunction(_m_CallPanelMenu_xlua_st_);
+                if (callPanelMenuFunc == null) {
+                    callPanelMenuFunc = new XLua.LuaDLL.lua_CSFunction(_m_CallPanelMenu_xlua_st_);
                 }
                 
-                Utils.RegisterFunc(_func,_ref,_field,cti);
+                Utils.RegisterFunc(L, Utils.CLS_IDX, "CallPanelMenu", callPanelMenuFunc);
                 
             }{
-        System.IntPtr _func = L;
-        int _ref = -4;
-        string _field = "CallGui";
-                if (ctj == null) {
-                    ctj = new XLua.LuaDLL.lua_CSFunction(_m_CallGui_xlua_st_);
+                if (callGuiFunc == null) {
+                    callGuiFunc = new XLua.LuaDLL.lua_CSFunction(_m_CallGui_xlua_st_);
                 }
                 
-                Utils.RegisterFunc(_func,_ref,_field,ctj);
+                Utils.RegisterFunc(L, Utils.CLS_IDX, "CallGui", callGuiFunc);
                 
             }{
-        System.IntPtr _func = L;
-        int _ref = -4;
-        string _field = "AddLocalCmd";
-                if (ctk == null) {
-                    ctk = new XLua.LuaDLL.lua_CSFunction(_m_AddLocalCmd_xlua_st_);
+                if (addLocalCmdFunc == null) {
+                    addLocalCmdFunc = new XLua.LuaDLL.lua_CSFunction(_m_AddLocalCmd_xlua_st_);
                 }
                 
-                Utils.RegisterFunc(_func,_ref,_field,ctk);
+                Utils.RegisterFunc(L, Utils.CLS_IDX, "AddLocalCmd", addLocalCmdFunc);
                 
             }{
-        System.IntPtr _func = L;
-        int _ref = -4;
-        string _field = "AddServerCmd";
-                if (ctm == null) {
-                    ctm = new XLua.LuaDLL.lua_CSFunction(_m_AddServerCmd_xlua_st_);
+                if (addServerCmdFunc == null) {
+                    addServerCmdFunc = new XLua.LuaDLL.lua_CSFunction(_m_AddServerCmd_xlua_st_);
                 }
                 
-                Utils.RegisterFunc(_func,_ref,_field,ctm);
+                Utils.RegisterFunc(L, Utils.CLS_IDX, "AddServerCmd", addServerCmdFunc);
                 
             }{
-        System.IntPtr _func = L;
-        int _ref = -4;
-        string _field = "Send";
-                if (ctn == null) {
-                    ctn = new XLua.LuaDLL.lua_CSFunction(_m_Send_xlua_st_);
+                if (sendFunc == null) {
+                    sendFunc = new XLua.LuaDLL.lua_CSFunction(_m_Send_xlua_st_);
                 }
                 
-                Utils.RegisterFunc(_func,_ref,_field,ctn);
+                Utils.RegisterFunc(L, Utils.CLS_IDX, "Send", sendFunc);
                 
             }{
-        System.IntPtr _func = L;
-        int _ref = -4;
-        string _field = "SendLocal";
-                if (cto == null) {
-                    cto = new XLua.LuaDLL.lua_CSFunction(_m_SendLocal_xlua_st_);
+                if (sendLocalFunc == null) {
+                    sendLocalFunc = new XLua.LuaDLL.lua_CSFunction(_m_SendLocal_xlua_st_);
                 }
                 
-                Utils.RegisterFunc(_func,_ref,_field,cto);
+                Utils.RegisterFunc(L, Utils.CLS_IDX, "SendLocal", sendLocalFunc);
                 
             }{
-        System.IntPtr _func = L;
-        int _ref = -4;
-        string _field = "SendServer";
-                if (ctp == null) {
-                    ctp = new XLua.LuaDLL.lua_CSFunction(_m_SendServer_xlua_st_);
+                if (sendServerFunc == null) {
+                    sendServerFunc = new XLua.LuaDLL.lua_CSFunction(_m_SendServer_xlua_st_);
                 }
                 
-                Utils.RegisterFunc(_func,_ref,_field,ctp);
+                Utils.RegisterFunc(L, Utils.CLS_IDX, "SendServer", sendServerFunc);
                 
             }{
-        System.IntPtr _func = L;
-        int _ref = -4;
-        string _field = "GetPanelData";
-                if (ctq == null) {
-                    ctq = new XLua.LuaDLL.lua_CSFunction(_m_GetPanelData_xlua_st_);
+                if (getPanelDataFunc == null) {
+                    getPanelDataFunc = new XLua.LuaDLL.lua_CSFunction(_m_GetPanelData_xlua_st_);
                 }
                 
-                Utils.RegisterFunc(_func,_ref,_field,ctq);
+                Utils.RegisterFunc(L, Utils.CLS_IDX, "GetPanelData", getPanelDataFunc);
                 
             }{
-        System.IntPtr _func = L;
-        int _ref = -4;
-        string _field = "RegisterPanel";
-                if (ctr == null) {
-                    ctr = new XLua.LuaDLL.lua_CSFunction(_m_RegisterPanel_xlua_st_);
+                if (registerPanelFunc == null) {
+                    registerPanelFunc = new XLua.LuaDLL.lua_CSFunction(_m_RegisterPanel_xlua_st_);
                 }
                 
-                Utils.RegisterFunc(_func,_ref,_field,ctr);
+                Utils.RegisterFunc(L, Utils.CLS_IDX, "RegisterPanel", registerPanelFunc);
                 
             }{
-        System.IntPtr _func = L;
-        int _ref = -4;
-        string _field = "UpdatePanel";
-                if (cts == null) {
-                    cts = new XLua.LuaDLL.lua_CSFunction(_m_UpdatePanel_xlua_st_);
+                if (updatePanelFunc == null) {
+                    updatePanelFunc = new XLua.LuaDLL.lua_CSFunction(_m_UpdatePanel_xlua_st_);
                 }
                 
-                Utils.RegisterFunc(_func,_ref,_field,cts);
+                Utils.RegisterFunc(L, Utils.CLS_IDX, "UpdatePanel", updatePanelFunc);
                 
             }{
-        System.IntPtr _func = L;
-        int _ref = -4;
-        string _field = "OpenTab";
-                if (ctt == null) {
-                    ctt = new XLua.LuaDLL.lua_CSFunction(_m_OpenTab_xlua_st_);
+                if (openTabFunc == null) {
+                    openTabFunc = new XLua.LuaDLL.lua_CSFunction(_m_OpenTab_xlua_st_);
                 }
                 
-                Utils.RegisterFunc(_func,_ref,_field,ctt);
+                Utils.RegisterFunc(L, Utils.CLS_IDX, "OpenTab", openTabFunc);
                 
             }{
-        System.IntPtr _func = L;
-        int _ref = -4;
-        string _field = "OpenPanel";
-                if (ctu == null) {
-                    ctu = new XLua.LuaDLL.lua_CSFunction(_m_OpenPanel_xlua_st_);
+                if (openPanelFunc == null) {
+                    openPanelFunc = new XLua.LuaDLL.lua_CSFunction(_m_OpenPanel_xlua_st_);
                 }
                 
-                Utils.RegisterFunc(_func,_ref,_field,ctu);
+                Utils.RegisterFunc(L, Utils.CLS_IDX, "OpenPanel", openPanelFunc);
                 
             }{
-        System.IntPtr _func = L;
-        int _ref = -4;
-        string _field = "BackPanel";
-                if (ctv == null) {
-                    ctv = new XLua.LuaDLL.lua_CSFunction(_m_BackPanel_xlua_st_);
+                if (backPanelFunc == null) {
+                    backPanelFunc = new XLua.LuaDLL.lua_CSFunction(_m_BackPanel_xlua_st_);
                 }
                 
-                Utils.RegisterFunc(_func,_ref,_field,ctv);
+                Utils.RegisterFunc(L, Utils.CLS_IDX, "BackPanel", backPanelFunc);
                 
             }{
-        System.IntPtr _func = L;
-        int _ref = -4;
-        string _field = "HomePanel";
-                if (ctw == null) {
-                    ctw = new XLua.LuaDLL.lua_CSFunction(_m_HomePanel_xlua_st_);
+                if (homePanelFunc == null) {
+                    homePanelFunc = new XLua.LuaDLL.lua_CSFunction(_m_HomePanel_xlua_st_);
                 }
                 
-                Utils.RegisterFunc(_func,_ref,_field,ctw);
+                Utils.RegisterFunc(L, Utils.CLS_IDX, "HomePanel", homePanelFunc);
                 
             }{
-        System.IntPtr _func = L;
-        int _ref = -4;
-        string _field = "SaveCmd";
-                if (cty == null) {
-                    cty = new XLua.LuaDLL.lua_CSFunction(_m_SaveCmd_xlua_st_);
+                if (saveCmdFunc == null) {
+                    saveCmdFunc = new XLua.LuaDLL.lua_CSFunction(_m_SaveCmd_xlua_st_);
                 }
                 
-                Utils.RegisterFunc(_func,_ref,_field,cty);
+                Utils.RegisterFunc(L, Utils.CLS_IDX, "SaveCmd", saveCmdFunc);
                 
             }{
-        System.IntPtr _func = L;
-        int _ref = -4;
-        string _field = "ReadCmd";
-                if (ctz == null) {
-                    ctz = new XLua.LuaDLL.lua_CSFunction(_m_ReadCmd_xlua_st_);
+                if (readCmdFunc == null) {
+                    readCmdFunc = new XLua.LuaDLL.lua_CSFunction(_m_ReadCmd_xlua_st_);
                 }
                 
-                Utils.RegisterFunc(_func,_ref,_field,ctz);
+                Utils.RegisterFunc(L, Utils.CLS_IDX, "ReadCmd", readCmdFunc);
                 
             }{
-        System.IntPtr _func = L;
-        int _ref = -4;
-        string _field = "ClearCmd";
-                if (cua == null) {
-                    cua = new XLua.LuaDLL.lua_CSFunction(_m_ClearCmd_xlua_st_);
+                if (clearCmdFunc == null) {
+                    clearCmdFunc = new XLua.LuaDLL.lua_CSFunction(_m_ClearCmd_xlua_st_);
                 }
                 
-                Utils.RegisterFunc(_func,_ref,_field,cua);
+                Utils.RegisterFunc(L, Utils.CLS_IDX, "ClearCmd", clearCmdFunc);
                 
             }{
-        System.IntPtr _func = L;
-        int _ref = -4;
-        string _field = "mInit";
-                if (cub == null) {
-                    cub = new XLua.LuaDLL.lua_CSFunction(_m_mInit_xlua_st_);
+                if (mInitFunc == null) {
+                    mInitFunc = new XLua.LuaDLL.lua_CSFunction(_m_mInit_xlua_st_);
                 }
                 
-                Utils.RegisterFunc(_func,_ref,_field,cub);
+                Utils.RegisterFunc(L, Utils.CLS_IDX, "mInit", mInitFunc);
                 
             }{
-        System.IntPtr _func = L;
-        int _ref = -4;
-        // Events are plain functions in the class table, not fields. Lua subscribes with
-        // GameGM.ServerCmdEvent("+", fn) and unsubscribes with "-".
-        string _field = "ServerCmdEvent";
-                if (cuc == null) {
-                    cuc = new XLua.LuaDLL.lua_CSFunction(_e_ServerCmdEvent);
+                // Events are plain functions in the class table, not fields. Lua subscribes with
+                // GameGM.ServerCmdEvent("+", fn) and unsubscribes with "-".
+                if (serverCmdEventFunc == null) {
+                    serverCmdEventFunc = new XLua.LuaDLL.lua_CSFunction(_e_ServerCmdEvent);
                 }
                 
-                Utils.RegisterFunc(_func,_ref,_field,cuc);
+                Utils.RegisterFunc(L, Utils.CLS_IDX, "ServerCmdEvent", serverCmdEventFunc);
                 
             }{
-        System.IntPtr _func = L;
-        int _ref = -4;
-        string _field = "LocalCmdEvent";
-                if (cud == null) {
-                    cud = new XLua.LuaDLL.lua_CSFunction(_e_LocalCmdEvent);
+                if (localCmdEventFunc == null) {
+                    localCmdEventFunc = new XLua.LuaDLL.lua_CSFunction(_e_LocalCmdEvent);
                 }
                 
-                Utils.RegisterFunc(_func,_ref,_field,cud);
+                Utils.RegisterFunc(L, Utils.CLS_IDX, "LocalCmdEvent", localCmdEventFunc);
                 
             }{
-        System.IntPtr _func = L;
-        int _ref = -4;
-        string _field = "PanelMenuEvent";
-                if (cue == null) {
-                    cue = new XLua.LuaDLL.lua_CSFunction(_e_PanelMenuEvent);
+                if (panelMenuEventFunc == null) {
+                    panelMenuEventFunc = new XLua.LuaDLL.lua_CSFunction(_e_PanelMenuEvent);
                 }
                 
-                Utils.RegisterFunc(_func,_ref,_field,cue);
+                Utils.RegisterFunc(L, Utils.CLS_IDX, "PanelMenuEvent", panelMenuEventFunc);
                 
             }{
-        System.IntPtr _func = L;
-        int _ref = -4;
-        string _field = "PanelCmdEvent";
-                if (cuf == null) {
-                    cuf = new XLua.LuaDLL.lua_CSFunction(_e_PanelCmdEvent);
+                if (panelCmdEventFunc == null) {
+                    panelCmdEventFunc = new XLua.LuaDLL.lua_CSFunction(_e_PanelCmdEvent);
                 }
                 
-                Utils.RegisterFunc(_func,_ref,_field,cuf);
+                Utils.RegisterFunc(L, Utils.CLS_IDX, "PanelCmdEvent", panelCmdEventFunc);
                 
             }{
-        System.IntPtr _func = L;
-        int _ref = -4;
-        string _field = "GuiEvent";
-                if (cug == null) {
-                    cug = new XLua.LuaDLL.lua_CSFunction(_e_GuiEvent);
+                if (guiEventFunc == null) {
+                    guiEventFunc = new XLua.LuaDLL.lua_CSFunction(_e_GuiEvent);
                 }
                 
-                Utils.RegisterFunc(_func,_ref,_field,cug);
+                Utils.RegisterFunc(L, Utils.CLS_IDX, "GuiEvent", guiEventFunc);
                 
             }
         
@@ -582,138 +445,99 @@ namespace XLua.CSObjectWrap
 			// the 28 class fields counted in BeginClassRegister.
 			Utils.RegisterObject(L, translator, Utils.CLS_IDX, "UnderlyingSystemType", typeof(GameGM));
 			{
-        System.IntPtr _func = L;
-        // -2 and -1 from here on are the static getter and setter tables. These static fields are
-        // read as GameGM.PanelDict, with no object argument.
-        int _ref = -2;
-        string _field = "PanelDict";
-                if (cuh == null) {
-                    cuh = new XLua.LuaDLL.lua_CSFunction(_g_get_PanelDict);
+                // CLS_GETTER_IDX (-2) and CLS_SETTER_IDX (-1) are the static getter and setter
+                // tables. These static fields are read as GameGM.PanelDict, with no object argument.
+                if (getPanelDictFunc == null) {
+                    getPanelDictFunc = new XLua.LuaDLL.lua_CSFunction(_g_get_PanelDict);
                 }
                 
-                Utils.RegisterFunc(_func,_ref,_field,cuh);
+                Utils.RegisterFunc(L, Utils.CLS_GETTER_IDX, "PanelDict", getPanelDictFunc);
                 
             }{
-        System.IntPtr _func = L;
-        int _ref = -2;
-        string _field = "CurrentPanelData";
-                if (cui == null) {
-                    cui = new XLua.LuaDLL.lua_CSFunction(_g_get_CurrentPanelData);
+                if (getCurrentPanelDataFunc == null) {
+                    getCurrentPanelDataFunc = new XLua.LuaDLL.lua_CSFunction(_g_get_CurrentPanelData);
                 }
                 
-                Utils.RegisterFunc(_func,_ref,_field,cui);
+                Utils.RegisterFunc(L, Utils.CLS_GETTER_IDX, "CurrentPanelData", getCurrentPanelDataFunc);
                 
             }{
-        System.IntPtr _func = L;
-        int _ref = -2;
-        string _field = "localCmdList";
-                if (cuj == null) {
-                    cuj = new XLua.LuaDLL.lua_CSFunction(_g_get_localCmdList);
+                if (getLocalCmdListFunc == null) {
+                    getLocalCmdListFunc = new XLua.LuaDLL.lua_CSFunction(_g_get_localCmdList);
                 }
                 
-                Utils.RegisterFunc(_func,_ref,_field,cuj);
+                Utils.RegisterFunc(L, Utils.CLS_GETTER_IDX, "localCmdList", getLocalCmdListFunc);
                 
             }{
-        System.IntPtr _func = L;
-        int _ref = -2;
-        string _field = "serverCmdList";
-                if (cuk == null) {
-                    cuk = new XLua.LuaDLL.lua_CSFunction(_g_get_serverCmdList);
+                if (getServerCmdListFunc == null) {
+                    getServerCmdListFunc = new XLua.LuaDLL.lua_CSFunction(_g_get_serverCmdList);
                 }
                 
-                Utils.RegisterFunc(_func,_ref,_field,cuk);
+                Utils.RegisterFunc(L, Utils.CLS_GETTER_IDX, "serverCmdList", getServerCmdListFunc);
                 
             }{
-        System.IntPtr _func = L;
-        int _ref = -2;
-        string _field = "_panelDict";
-                if (cul == null) {
-                    cul = new XLua.LuaDLL.lua_CSFunction(_g_get__panelDict);
+                if (getPanelDictFieldFunc == null) {
+                    getPanelDictFieldFunc = new XLua.LuaDLL.lua_CSFunction(_g_get__panelDict);
                 }
                 
-                Utils.RegisterFunc(_func,_ref,_field,cul);
+                Utils.RegisterFunc(L, Utils.CLS_GETTER_IDX, "_panelDict", getPanelDictFieldFunc);
                 
             }{
-        System.IntPtr _func = L;
-        int _ref = -2;
-        string _field = "_currentPanelData";
-                if (cum == null) {
-                    cum = new XLua.LuaDLL.lua_CSFunction(_g_get__currentPanelData);
+                if (getCurrentPanelDataFieldFunc == null) {
+                    getCurrentPanelDataFieldFunc = new XLua.LuaDLL.lua_CSFunction(_g_get__currentPanelData);
                 }
                 
-                Utils.RegisterFunc(_func,_ref,_field,cum);
+                Utils.RegisterFunc(L, Utils.CLS_GETTER_IDX, "_currentPanelData", getCurrentPanelDataFieldFunc);
                 
             }{
-        System.IntPtr _func = L;
-        int _ref = -2;
-        string _field = "tab";
-                if (cun == null) {
-                    cun = new XLua.LuaDLL.lua_CSFunction(_g_get_tab);
+                if (getTabFunc == null) {
+                    getTabFunc = new XLua.LuaDLL.lua_CSFunction(_g_get_tab);
                 }
                 
-                Utils.RegisterFunc(_func,_ref,_field,cun);
+                Utils.RegisterFunc(L, Utils.CLS_GETTER_IDX, "tab", getTabFunc);
                 
             }{
-        // Only six static fields get setters. PanelDict stays read-only from Lua, though
-        // _panelDict below can still be replaced.
-        System.IntPtr _func = L;
-        int _ref = -1;
-        string _field = "CurrentPanelData";
-                if (cuo == null) {
-                    cuo = new XLua.LuaDLL.lua_CSFunction(_s_set_CurrentPanelData);
+                // Only six static fields get setters. PanelDict stays read-only from Lua, though
+                // _panelDict below can still be replaced.
+                if (setCurrentPanelDataFunc == null) {
+                    setCurrentPanelDataFunc = new XLua.LuaDLL.lua_CSFunction(_s_set_CurrentPanelData);
                 }
                 
-                Utils.RegisterFunc(_func,_ref,_field,cuo);
+                Utils.RegisterFunc(L, Utils.CLS_SETTER_IDX, "CurrentPanelData", setCurrentPanelDataFunc);
                 
             }{
-        System.IntPtr _func = L;
-        int _ref = -1;
-        string _field = "localCmdList";
-                if (cup == null) {
-                    cup = new XLua.LuaDLL.lua_CSFunction(_s_set_localCmdList);
+                if (setLocalCmdListFunc == null) {
+                    setLocalCmdListFunc = new XLua.LuaDLL.lua_CSFunction(_s_set_localCmdList);
                 }
                 
-                Utils.RegisterFunc(_func,_ref,_field,cup);
+                Utils.RegisterFunc(L, Utils.CLS_SETTER_IDX, "localCmdList", setLocalCmdListFunc);
                 
             }{
-        System.IntPtr _func = L;
-        int _ref = -1;
-        string _field = "serverCmdList";
-                if (cuq == null) {
-                    cuq = new XLua.LuaDLL.lua_CSFunction(_s_set_serverCmdList);
+                if (setServerCmdListFunc == null) {
+                    setServerCmdListFunc = new XLua.LuaDLL.lua_CSFunction(_s_set_serverCmdList);
                 }
                 
-                Utils.RegisterFunc(_func,_ref,_field,cuq);
+                Utils.RegisterFunc(L, Utils.CLS_SETTER_IDX, "serverCmdList", setServerCmdListFunc);
                 
             }{
-        System.IntPtr _func = L;
-        int _ref = -1;
-        string _field = "_panelDict";
-                if (cur == null) {
-                    cur = new XLua.LuaDLL.lua_CSFunction(_s_set__panelDict);
+                if (setPanelDictFieldFunc == null) {
+                    setPanelDictFieldFunc = new XLua.LuaDLL.lua_CSFunction(_s_set__panelDict);
                 }
                 
-                Utils.RegisterFunc(_func,_ref,_field,cur);
+                Utils.RegisterFunc(L, Utils.CLS_SETTER_IDX, "_panelDict", setPanelDictFieldFunc);
                 
             }{
-        System.IntPtr _func = L;
-        int _ref = -1;
-        string _field = "_currentPanelData";
-                if (cus == null) {
-                    cus = new XLua.LuaDLL.lua_CSFunction(_s_set__currentPanelData);
+                if (setCurrentPanelDataFieldFunc == null) {
+                    setCurrentPanelDataFieldFunc = new XLua.LuaDLL.lua_CSFunction(_s_set__currentPanelData);
                 }
                 
-                Utils.RegisterFunc(_func,_ref,_field,cus);
+                Utils.RegisterFunc(L, Utils.CLS_SETTER_IDX, "_currentPanelData", setCurrentPanelDataFieldFunc);
                 
             }{
-        System.IntPtr _func = L;
-        int _ref = -1;
-        string _field = "tab";
-                if (cut == null) {
-                    cut = new XLua.LuaDLL.lua_CSFunction(_s_set_tab);
+                if (setTabFunc == null) {
+                    setTabFunc = new XLua.LuaDLL.lua_CSFunction(_s_set_tab);
                 }
                 
-                Utils.RegisterFunc(_func,_ref,_field,cut);
+                Utils.RegisterFunc(L, Utils.CLS_SETTER_IDX, "tab", setTabFunc);
                 
             }
 			
