@@ -16,37 +16,37 @@ namespace XLua.CSObjectWrap
         /// reference stops the garbage collector from freeing a callback that native Lua still
         /// holds.
         /// </summary>
-        static XLua.LuaDLL.lua_CSFunction dpf = null;
-        static XLua.LuaDLL.lua_CSFunction dpg = null;
-        static XLua.LuaDLL.lua_CSFunction dph = null;
-        static XLua.LuaDLL.lua_CSFunction dpi = null;
-        static XLua.LuaDLL.lua_CSFunction dpj = null;
-        static XLua.LuaDLL.lua_CSFunction dpk = null;
-        static XLua.LuaDLL.lua_CSFunction dpl = null;
-        static XLua.LuaDLL.lua_CSFunction dpm = null;
-        static XLua.LuaDLL.lua_CSFunction dpn = null;
-        static XLua.LuaDLL.lua_CSFunction dpo = null;
-        static XLua.LuaDLL.lua_CSFunction dpp = null;
-        static XLua.LuaDLL.lua_CSFunction dpq = null;
-        static XLua.LuaDLL.lua_CSFunction dpr = null;
-        static XLua.LuaDLL.lua_CSFunction dps = null;
-        static XLua.LuaDLL.lua_CSFunction dpt = null;
-        static XLua.LuaDLL.lua_CSFunction dpu = null;
-        static XLua.LuaDLL.lua_CSFunction dpv = null;
-        static XLua.LuaDLL.lua_CSFunction dpw = null;
-        static XLua.LuaDLL.lua_CSFunction dpx = null;
-        static XLua.LuaDLL.lua_CSFunction dpy = null;
-        static XLua.LuaDLL.lua_CSFunction dpz = null;
-        static XLua.LuaDLL.lua_CSFunction dqa = null;
-        static XLua.LuaDLL.lua_CSFunction dqb = null;
-        static XLua.LuaDLL.lua_CSFunction dqc = null;
-        static XLua.LuaDLL.lua_CSFunction dqd = null;
-        static XLua.LuaDLL.lua_CSFunction dqe = null;
-        static XLua.LuaDLL.lua_CSFunction dqf = null;
-        static XLua.LuaDLL.lua_CSFunction dqg = null;
-        static XLua.LuaDLL.lua_CSFunction dqh = null;
-        static XLua.LuaDLL.lua_CSFunction dqi = null;
-        static XLua.LuaDLL.lua_CSFunction dqj = null;
+        static XLua.LuaDLL.lua_CSFunction socketReconnectFunc = null;
+        static XLua.LuaDLL.lua_CSFunction isInitedFunc = null;
+        static XLua.LuaDLL.lua_CSFunction initFunc = null;
+        static XLua.LuaDLL.lua_CSFunction setGateFunc = null;
+        static XLua.LuaDLL.lua_CSFunction runFunc = null;
+        static XLua.LuaDLL.lua_CSFunction onPauseFunc = null;
+        static XLua.LuaDLL.lua_CSFunction onResumeFunc = null;
+        static XLua.LuaDLL.lua_CSFunction onExitFunc = null;
+        static XLua.LuaDLL.lua_CSFunction getIsInitSocketFunc = null;
+        static XLua.LuaDLL.lua_CSFunction getSocketIsConnectedFunc = null;
+        static XLua.LuaDLL.lua_CSFunction getSocketIsAuthsucceedFunc = null;
+        static XLua.LuaDLL.lua_CSFunction getSocketIsCreateFunc = null;
+        static XLua.LuaDLL.lua_CSFunction getSocketIsConnectingFunc = null;
+        static XLua.LuaDLL.lua_CSFunction getSocketIsAuthingFunc = null;
+        static XLua.LuaDLL.lua_CSFunction getSocketIsConnectTimeoutFunc = null;
+        static XLua.LuaDLL.lua_CSFunction getSocketIsKickOfflineFunc = null;
+        static XLua.LuaDLL.lua_CSFunction getMonoFunc = null;
+        static XLua.LuaDLL.lua_CSFunction getAccountFunc = null;
+        static XLua.LuaDLL.lua_CSFunction getRoleFunc = null;
+        static XLua.LuaDLL.lua_CSFunction getNetCtlFunc = null;
+        static XLua.LuaDLL.lua_CSFunction getProtocolProcessFunc = null;
+        static XLua.LuaDLL.lua_CSFunction getLoginCtlFunc = null;
+        static XLua.LuaDLL.lua_CSFunction setSocketIsConnectTimeoutFunc = null;
+        static XLua.LuaDLL.lua_CSFunction setSocketIsKickOfflineFunc = null;
+        static XLua.LuaDLL.lua_CSFunction setMonoFunc = null;
+        static XLua.LuaDLL.lua_CSFunction setAccountFunc = null;
+        static XLua.LuaDLL.lua_CSFunction setRoleFunc = null;
+        static XLua.LuaDLL.lua_CSFunction setNetCtlFunc = null;
+        static XLua.LuaDLL.lua_CSFunction setProtocolProcessFunc = null;
+        static XLua.LuaDLL.lua_CSFunction setLoginCtlFunc = null;
+        static XLua.LuaDLL.lua_CSFunction createInstanceFunc = null;
         
         public static void __Register(IntPtr L)
         {
@@ -59,43 +59,43 @@ namespace XLua.CSObjectWrap
 			
 			// The "??" keeps the delegate cached on the first registration, so later registrations
 			// in other Lua states reuse the same one.
-			Utils.RegisterFunc(L, Utils.METHOD_IDX, "SocketReconnect", dpf ?? (dpf = _m_SocketReconnect));
-            Utils.RegisterFunc(L, Utils.METHOD_IDX, "IsInited", dpg ?? (dpg = _m_IsInited));
-            Utils.RegisterFunc(L, Utils.METHOD_IDX, "Init", dph ?? (dph = _m_Init));
-            Utils.RegisterFunc(L, Utils.METHOD_IDX, "SetGate", dpi ?? (dpi = _m_SetGate));
-            Utils.RegisterFunc(L, Utils.METHOD_IDX, "Run", dpj ?? (dpj = _m_Run));
-            Utils.RegisterFunc(L, Utils.METHOD_IDX, "OnPause", dpk ?? (dpk = _m_OnPause));
-            Utils.RegisterFunc(L, Utils.METHOD_IDX, "OnResume", dpl ?? (dpl = _m_OnResume));
-            Utils.RegisterFunc(L, Utils.METHOD_IDX, "OnExit", dpm ?? (dpm = _m_OnExit));
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "SocketReconnect", socketReconnectFunc ?? (socketReconnectFunc = _m_SocketReconnect));
+            Utils.RegisterFunc(L, Utils.METHOD_IDX, "IsInited", isInitedFunc ?? (isInitedFunc = _m_IsInited));
+            Utils.RegisterFunc(L, Utils.METHOD_IDX, "Init", initFunc ?? (initFunc = _m_Init));
+            Utils.RegisterFunc(L, Utils.METHOD_IDX, "SetGate", setGateFunc ?? (setGateFunc = _m_SetGate));
+            Utils.RegisterFunc(L, Utils.METHOD_IDX, "Run", runFunc ?? (runFunc = _m_Run));
+            Utils.RegisterFunc(L, Utils.METHOD_IDX, "OnPause", onPauseFunc ?? (onPauseFunc = _m_OnPause));
+            Utils.RegisterFunc(L, Utils.METHOD_IDX, "OnResume", onResumeFunc ?? (onResumeFunc = _m_OnResume));
+            Utils.RegisterFunc(L, Utils.METHOD_IDX, "OnExit", onExitFunc ?? (onExitFunc = _m_OnExit));
             
 			
 			// These read-only state flags have getters only. A Lua assignment to them finds no
 			// setter, so only SocketIsConnectTimeout and SocketIsKickOffline can be written from
 			// scripts.
-			Utils.RegisterFunc(L, Utils.GETTER_IDX, "IsInitSocket", dpn ?? (dpn = _g_get_IsInitSocket));
-            Utils.RegisterFunc(L, Utils.GETTER_IDX, "SocketIsConnected", dpo ?? (dpo = _g_get_SocketIsConnected));
-            Utils.RegisterFunc(L, Utils.GETTER_IDX, "SocketIsAuthsucceed", dpp ?? (dpp = _g_get_SocketIsAuthsucceed));
-            Utils.RegisterFunc(L, Utils.GETTER_IDX, "SocketIsCreate", dpq ?? (dpq = _g_get_SocketIsCreate));
-            Utils.RegisterFunc(L, Utils.GETTER_IDX, "SocketIsConnecting", dpr ?? (dpr = _g_get_SocketIsConnecting));
-            Utils.RegisterFunc(L, Utils.GETTER_IDX, "SocketIsAuthing", dps ?? (dps = _g_get_SocketIsAuthing));
-            Utils.RegisterFunc(L, Utils.GETTER_IDX, "SocketIsConnectTimeout", dpt ?? (dpt = _g_get_SocketIsConnectTimeout));
-            Utils.RegisterFunc(L, Utils.GETTER_IDX, "SocketIsKickOffline", dpu ?? (dpu = _g_get_SocketIsKickOffline));
-            Utils.RegisterFunc(L, Utils.GETTER_IDX, "mono", dpv ?? (dpv = _g_get_mono));
-            Utils.RegisterFunc(L, Utils.GETTER_IDX, "account", dpw ?? (dpw = _g_get_account));
-            Utils.RegisterFunc(L, Utils.GETTER_IDX, "role", dpx ?? (dpx = _g_get_role));
-            Utils.RegisterFunc(L, Utils.GETTER_IDX, "netCtl", dpy ?? (dpy = _g_get_netCtl));
-            Utils.RegisterFunc(L, Utils.GETTER_IDX, "protocolProcess", dpz ?? (dpz = _g_get_protocolProcess));
-            Utils.RegisterFunc(L, Utils.GETTER_IDX, "loginCtl", dqa ?? (dqa = _g_get_loginCtl));
+			Utils.RegisterFunc(L, Utils.GETTER_IDX, "IsInitSocket", getIsInitSocketFunc ?? (getIsInitSocketFunc = _g_get_IsInitSocket));
+            Utils.RegisterFunc(L, Utils.GETTER_IDX, "SocketIsConnected", getSocketIsConnectedFunc ?? (getSocketIsConnectedFunc = _g_get_SocketIsConnected));
+            Utils.RegisterFunc(L, Utils.GETTER_IDX, "SocketIsAuthsucceed", getSocketIsAuthsucceedFunc ?? (getSocketIsAuthsucceedFunc = _g_get_SocketIsAuthsucceed));
+            Utils.RegisterFunc(L, Utils.GETTER_IDX, "SocketIsCreate", getSocketIsCreateFunc ?? (getSocketIsCreateFunc = _g_get_SocketIsCreate));
+            Utils.RegisterFunc(L, Utils.GETTER_IDX, "SocketIsConnecting", getSocketIsConnectingFunc ?? (getSocketIsConnectingFunc = _g_get_SocketIsConnecting));
+            Utils.RegisterFunc(L, Utils.GETTER_IDX, "SocketIsAuthing", getSocketIsAuthingFunc ?? (getSocketIsAuthingFunc = _g_get_SocketIsAuthing));
+            Utils.RegisterFunc(L, Utils.GETTER_IDX, "SocketIsConnectTimeout", getSocketIsConnectTimeoutFunc ?? (getSocketIsConnectTimeoutFunc = _g_get_SocketIsConnectTimeout));
+            Utils.RegisterFunc(L, Utils.GETTER_IDX, "SocketIsKickOffline", getSocketIsKickOfflineFunc ?? (getSocketIsKickOfflineFunc = _g_get_SocketIsKickOffline));
+            Utils.RegisterFunc(L, Utils.GETTER_IDX, "mono", getMonoFunc ?? (getMonoFunc = _g_get_mono));
+            Utils.RegisterFunc(L, Utils.GETTER_IDX, "account", getAccountFunc ?? (getAccountFunc = _g_get_account));
+            Utils.RegisterFunc(L, Utils.GETTER_IDX, "role", getRoleFunc ?? (getRoleFunc = _g_get_role));
+            Utils.RegisterFunc(L, Utils.GETTER_IDX, "netCtl", getNetCtlFunc ?? (getNetCtlFunc = _g_get_netCtl));
+            Utils.RegisterFunc(L, Utils.GETTER_IDX, "protocolProcess", getProtocolProcessFunc ?? (getProtocolProcessFunc = _g_get_protocolProcess));
+            Utils.RegisterFunc(L, Utils.GETTER_IDX, "loginCtl", getLoginCtlFunc ?? (getLoginCtlFunc = _g_get_loginCtl));
             
 			// The setters list must match the setter count of 8 given to BeginObjectRegister.
-			Utils.RegisterFunc(L, Utils.SETTER_IDX, "SocketIsConnectTimeout", dqb ?? (dqb = _s_set_SocketIsConnectTimeout));
-            Utils.RegisterFunc(L, Utils.SETTER_IDX, "SocketIsKickOffline", dqc ?? (dqc = _s_set_SocketIsKickOffline));
-            Utils.RegisterFunc(L, Utils.SETTER_IDX, "mono", dqd ?? (dqd = _s_set_mono));
-            Utils.RegisterFunc(L, Utils.SETTER_IDX, "account", dqe ?? (dqe = _s_set_account));
-            Utils.RegisterFunc(L, Utils.SETTER_IDX, "role", dqf ?? (dqf = _s_set_role));
-            Utils.RegisterFunc(L, Utils.SETTER_IDX, "netCtl", dqg ?? (dqg = _s_set_netCtl));
-            Utils.RegisterFunc(L, Utils.SETTER_IDX, "protocolProcess", dqh ?? (dqh = _s_set_protocolProcess));
-            Utils.RegisterFunc(L, Utils.SETTER_IDX, "loginCtl", dqi ?? (dqi = _s_set_loginCtl));
+			Utils.RegisterFunc(L, Utils.SETTER_IDX, "SocketIsConnectTimeout", setSocketIsConnectTimeoutFunc ?? (setSocketIsConnectTimeoutFunc = _s_set_SocketIsConnectTimeout));
+            Utils.RegisterFunc(L, Utils.SETTER_IDX, "SocketIsKickOffline", setSocketIsKickOfflineFunc ?? (setSocketIsKickOfflineFunc = _s_set_SocketIsKickOffline));
+            Utils.RegisterFunc(L, Utils.SETTER_IDX, "mono", setMonoFunc ?? (setMonoFunc = _s_set_mono));
+            Utils.RegisterFunc(L, Utils.SETTER_IDX, "account", setAccountFunc ?? (setAccountFunc = _s_set_account));
+            Utils.RegisterFunc(L, Utils.SETTER_IDX, "role", setRoleFunc ?? (setRoleFunc = _s_set_role));
+            Utils.RegisterFunc(L, Utils.SETTER_IDX, "netCtl", setNetCtlFunc ?? (setNetCtlFunc = _s_set_netCtl));
+            Utils.RegisterFunc(L, Utils.SETTER_IDX, "protocolProcess", setProtocolProcessFunc ?? (setProtocolProcessFunc = _s_set_protocolProcess));
+            Utils.RegisterFunc(L, Utils.SETTER_IDX, "loginCtl", setLoginCtlFunc ?? (setLoginCtlFunc = _s_set_loginCtl));
             
             
             Utils.EndObjectRegister(typeof(RaltavexNet), L, translator, null, null,
@@ -103,7 +103,7 @@ namespace XLua.CSObjectWrap
 
             // The count of 1 is the single class field, UnderlyingSystemType, registered
             // just below. No static methods or static fields are exposed.
-            Utils.BeginClassRegister(typeof(RaltavexNet), L, dqj ?? (dqj = __CreateInstance), 1, 0, 0);
+            Utils.BeginClassRegister(typeof(RaltavexNet), L, createInstanceFunc ?? (createInstanceFunc = __CreateInstance), 1, 0, 0);
             Utils.RegisterObject(L, translator, Utils.CLS_IDX, "UnderlyingSystemType", typeof(RaltavexNet));
 			
 			

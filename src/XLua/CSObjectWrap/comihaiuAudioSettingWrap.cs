@@ -11,16 +11,16 @@ namespace XLua.CSObjectWrap
 		/// re-registration and stays referenced while native Lua code holds a pointer to it.
 		/// Otherwise the collector could free it while Lua still calls it.
 		/// </summary>
-		private static LuaDLL.lua_CSFunction ghf;
-		private static LuaDLL.lua_CSFunction ghg;
-		private static LuaDLL.lua_CSFunction ghh;
-		private static LuaDLL.lua_CSFunction ghi;
-		private static LuaDLL.lua_CSFunction ghj;
-		private static LuaDLL.lua_CSFunction ghk;
-		private static LuaDLL.lua_CSFunction ghl;
-		private static LuaDLL.lua_CSFunction ghm;
-		private static LuaDLL.lua_CSFunction ghn;
-		private static LuaDLL.lua_CSFunction gho;
+		private static LuaDLL.lua_CSFunction getEnableMusicFunc;
+		private static LuaDLL.lua_CSFunction getEnableSFXFunc;
+		private static LuaDLL.lua_CSFunction getVolumeMusicFunc;
+		private static LuaDLL.lua_CSFunction getVolumeSFXFunc;
+		private static LuaDLL.lua_CSFunction setEnableMusicFunc;
+		private static LuaDLL.lua_CSFunction setEnableSFXFunc;
+		private static LuaDLL.lua_CSFunction setVolumeMusicFunc;
+		private static LuaDLL.lua_CSFunction setVolumeSFXFunc;
+		private static LuaDLL.lua_CSFunction createInstanceFunc;
+		private static LuaDLL.lua_CSFunction getInstanceFunc;
         
         public static void __Register(System.IntPtr L)
         {
@@ -29,21 +29,21 @@ namespace XLua.CSObjectWrap
 			// methods, four getters and four setters. Adding a property without updating these
 			// counts breaks the table layout.
 			Utils.BeginObjectRegister(typeof(com.daldaro.AudioSetting), L, translator, 0, 0, 4, 4, -1);
-			Utils.RegisterFunc(L, Utils.GETTER_IDX, "enableMusic", ghf ?? (ghf = new LuaDLL.lua_CSFunction(_g_get_enableMusic)));
+			Utils.RegisterFunc(L, Utils.GETTER_IDX, "enableMusic", getEnableMusicFunc ?? (getEnableMusicFunc = new LuaDLL.lua_CSFunction(_g_get_enableMusic)));
             
-			Utils.RegisterFunc(L, Utils.GETTER_IDX, "enableSFX", ghg ?? (ghg = new LuaDLL.lua_CSFunction(_g_get_enableSFX)));
+			Utils.RegisterFunc(L, Utils.GETTER_IDX, "enableSFX", getEnableSFXFunc ?? (getEnableSFXFunc = new LuaDLL.lua_CSFunction(_g_get_enableSFX)));
             
-			Utils.RegisterFunc(L, Utils.GETTER_IDX, "volumeMusic", ghh ?? (ghh = new LuaDLL.lua_CSFunction(_g_get_volumeMusic)));
+			Utils.RegisterFunc(L, Utils.GETTER_IDX, "volumeMusic", getVolumeMusicFunc ?? (getVolumeMusicFunc = new LuaDLL.lua_CSFunction(_g_get_volumeMusic)));
             
-			Utils.RegisterFunc(L, Utils.GETTER_IDX, "volumeSFX", ghi ?? (ghi = new LuaDLL.lua_CSFunction(_g_get_volumeSFX)));
+			Utils.RegisterFunc(L, Utils.GETTER_IDX, "volumeSFX", getVolumeSFXFunc ?? (getVolumeSFXFunc = new LuaDLL.lua_CSFunction(_g_get_volumeSFX)));
             
-			Utils.RegisterFunc(L, Utils.SETTER_IDX, "enableMusic", ghj ?? (ghj = new LuaDLL.lua_CSFunction(_s_set_enableMusic)));
+			Utils.RegisterFunc(L, Utils.SETTER_IDX, "enableMusic", setEnableMusicFunc ?? (setEnableMusicFunc = new LuaDLL.lua_CSFunction(_s_set_enableMusic)));
             
-			Utils.RegisterFunc(L, Utils.SETTER_IDX, "enableSFX", ghk ?? (ghk = new LuaDLL.lua_CSFunction(_s_set_enableSFX)));
+			Utils.RegisterFunc(L, Utils.SETTER_IDX, "enableSFX", setEnableSFXFunc ?? (setEnableSFXFunc = new LuaDLL.lua_CSFunction(_s_set_enableSFX)));
             
-			Utils.RegisterFunc(L, Utils.SETTER_IDX, "volumeMusic", ghl ?? (ghl = new LuaDLL.lua_CSFunction(_s_set_volumeMusic)));
+			Utils.RegisterFunc(L, Utils.SETTER_IDX, "volumeMusic", setVolumeMusicFunc ?? (setVolumeMusicFunc = new LuaDLL.lua_CSFunction(_s_set_volumeMusic)));
             
-			Utils.RegisterFunc(L, Utils.SETTER_IDX, "volumeSFX", ghm ?? (ghm = new LuaDLL.lua_CSFunction(_s_set_volumeSFX)));
+			Utils.RegisterFunc(L, Utils.SETTER_IDX, "volumeSFX", setVolumeSFXFunc ?? (setVolumeSFXFunc = new LuaDLL.lua_CSFunction(_s_set_volumeSFX)));
             
 			Utils.EndObjectRegister(typeof(com.daldaro.AudioSetting), L, translator, null, null,
 			    null, null, null);
@@ -51,9 +51,9 @@ namespace XLua.CSObjectWrap
 			// The counts 1, 1, 0 mean one class field (UnderlyingSystemType), one static getter
 			// (Instance) and no static setters. Keep them in step with the registrations that
 			// follow.
-			Utils.BeginClassRegister(typeof(com.daldaro.AudioSetting), L, ghn ?? (ghn = new LuaDLL.lua_CSFunction(__CreateInstance)), 1, 1, 0);
+			Utils.BeginClassRegister(typeof(com.daldaro.AudioSetting), L, createInstanceFunc ?? (createInstanceFunc = new LuaDLL.lua_CSFunction(__CreateInstance)), 1, 1, 0);
 			Utils.RegisterObject(L, translator, Utils.CLS_IDX, "UnderlyingSystemType", typeof(com.daldaro.AudioSetting));
-			Utils.RegisterFunc(L, Utils.CLS_GETTER_IDX, "Instance", gho ?? (gho = new LuaDLL.lua_CSFunction(_g_get_Instance)));
+			Utils.RegisterFunc(L, Utils.CLS_GETTER_IDX, "Instance", getInstanceFunc ?? (getInstanceFunc = new LuaDLL.lua_CSFunction(_g_get_Instance)));
             
 			Utils.EndClassRegister(typeof(com.daldaro.AudioSetting), L, translator);
         }
