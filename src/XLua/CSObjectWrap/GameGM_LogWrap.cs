@@ -21,52 +21,35 @@ namespace XLua.CSObjectWrap
         private static LuaDLL.lua_CSFunction getUploadUrlFunc;
         private static LuaDLL.lua_CSFunction setUploadUrlFunc;
         
-        public GameGM_LogWrap()
-        {
-        }
-        
         
         public static void __Register(System.IntPtr L)
         {
             ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
             Utils.BeginObjectRegister(typeof(GameGM_Log), L, translator, 0, 0, 0, 0, -1);
             Utils.EndObjectRegister(typeof(GameGM_Log), L, translator, null, null, null, null, null);
-            Type type = typeof(GameGM_Log);
-            IntPtr classState = L;
-            if ((createInstanceFunc == null))
+            if (createInstanceFunc == null)
             {
                 createInstanceFunc = new LuaDLL.lua_CSFunction(__CreateInstance);
             }
             // The counts 2, 1, 1 must match what is registered below: SaveLog plus
             // UnderlyingSystemType, one getter and one setter.
-            Utils.BeginClassRegister(type, classState, createInstanceFunc, 2, 1, 1);
-            IntPtr methodState = L;
-            // Index -4 places the entry in the class's static method table; the getter and setter
-            // use -2 and -1 for their own tables.
-            int methodIndex = -4;
-            string methodName = "SaveLog";
-            if ((saveLogFunc == null))
+            Utils.BeginClassRegister(typeof(GameGM_Log), L, createInstanceFunc, 2, 1, 1);
+            if (saveLogFunc == null)
             {
                 saveLogFunc = new LuaDLL.lua_CSFunction(_m_SaveLog_xlua_st_);
             }
-            Utils.RegisterFunc(methodState, methodIndex, methodName, saveLogFunc);
-            Utils.RegisterObject(L, translator, -4, "UnderlyingSystemType", typeof(GameGM_Log));
-            IntPtr getterState = L;
-            int getterIndex = -2;
-            string getterName = "UploadURL";
-            if ((getUploadUrlFunc == null))
+            Utils.RegisterFunc(L, Utils.CLS_IDX, "SaveLog", saveLogFunc);
+            Utils.RegisterObject(L, translator, Utils.CLS_IDX, "UnderlyingSystemType", typeof(GameGM_Log));
+            if (getUploadUrlFunc == null)
             {
                 getUploadUrlFunc = new LuaDLL.lua_CSFunction(_g_get_UploadURL);
             }
-            Utils.RegisterFunc(getterState, getterIndex, getterName, getUploadUrlFunc);
-            IntPtr setterState = L;
-            int setterIndex = -1;
-            string setterName = "UploadURL";
-            if ((setUploadUrlFunc == null))
+            Utils.RegisterFunc(L, Utils.CLS_GETTER_IDX, "UploadURL", getUploadUrlFunc);
+            if (setUploadUrlFunc == null)
             {
                 setUploadUrlFunc = new LuaDLL.lua_CSFunction(_s_set_UploadURL);
             }
-            Utils.RegisterFunc(setterState, setterIndex, setterName, setUploadUrlFunc);
+            Utils.RegisterFunc(L, Utils.CLS_SETTER_IDX, "UploadURL", setUploadUrlFunc);
             Utils.EndClassRegister(typeof(GameGM_Log), L, translator);
         }
         

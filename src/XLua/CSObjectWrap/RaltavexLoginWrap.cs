@@ -31,10 +31,6 @@ namespace XLua.CSObjectWrap
         private static XLua.LuaDLL.lua_CSFunction setPanelRegisterFunc;
         private static XLua.LuaDLL.lua_CSFunction setPanelServerFunc;
         
-        public RaltavexLoginWrap()
-        {
-        }
-        
         public static void __Register(System.IntPtr L)
         {
             XLua.ObjectTranslator translator = XLua.ObjectTranslatorPool.Instance.Find(L);
@@ -42,206 +38,92 @@ namespace XLua.CSObjectWrap
             // method-table entries (7 methods plus 7 events), 2 getters (stateTxts, net) and 2
             // setters (stateTxts, net). The -1 passes no type id.
             Utils.BeginObjectRegister(typeof(RaltavexLogin), L, translator, 0, 14, 2, 2, -1);
-            System.IntPtr funcPtr;
-            int luaTop;
-            string field;
-            System.IntPtr funcPtr0;
-            int luaTop0;
-            string field0;
-            System.IntPtr funcPtr1;
-            int luaTop1;
-            string field1;
-            System.IntPtr funcPtr2;
-            int luaTop2;
-            string field2;
-            System.IntPtr funcPtr3;
-            int luaTop3;
-            string field3;
-            System.IntPtr funcPtr4;
-            int luaTop4;
-            string field4;
-            System.IntPtr funcPtr5;
-            int luaTop5;
-            string field5;
-            System.IntPtr funcPtr6;
-            int luaTop6;
-            string field6;
-            System.IntPtr funcPtr7;
-            int luaTop7;
-            string field7;
-            System.IntPtr funcPtr8;
-            int luaTop8;
-            string field8;
-            System.IntPtr funcPtr9;
-            int luaTop9;
-            string field9;
-            System.IntPtr funcPtr10;
-            int luaTop10;
-            string field10;
-            System.IntPtr funcPtr11;
-            int luaTop11;
-            string field11;
-            System.IntPtr funcPtr12;
-            int luaTop12;
-            string field12;
-            System.IntPtr funcPtr13;
-            int luaTop13;
-            string field13;
-            System.IntPtr funcPtr14;
-            int luaTop14;
-            string field14;
-            System.IntPtr funcPtr15;
-            int luaTop15;
-            string field15;
-            System.IntPtr funcPtr16;
-            int luaTop16;
-            string field16;
-            System.IntPtr funcPtr17;
-            int luaTop17;
-            string field17;
-            System.IntPtr funcPtr18;
-            int luaTop18;
-            string field18;
-            funcPtr = L;
             // For an object registration, -3 is the method table, -2 the getter table and -1 the
             // setter table. A member placed at the wrong index lands in the wrong table and does
             // not work from Lua.
-            luaTop = (-3);
-            field = "Error";
             // Each delegate is created once and kept in a static field. The native side holds only
             // a function pointer, so the field stops the delegate from being collected. Later
             // calls to __Register reuse the same delegate.
-            if ((errorFunc == null)) {
+            if (errorFunc == null) {
                 errorFunc = new XLua.LuaDLL.lua_CSFunction(_m_Error);
             }
-            Utils.RegisterFunc(funcPtr, luaTop, field, errorFunc);
-            funcPtr0 = L;
-            luaTop0 = (-3);
-            field0 = "StateShow";
-            if ((stateShowFunc == null)) {
+            Utils.RegisterFunc(L, Utils.METHOD_IDX, "Error", errorFunc);
+            if (stateShowFunc == null) {
                 stateShowFunc = new XLua.LuaDLL.lua_CSFunction(_m_StateShow);
             }
-            Utils.RegisterFunc(funcPtr0, luaTop0, field0, stateShowFunc);
-            funcPtr1 = L;
-            luaTop1 = (-3);
-            field1 = "StateHide";
-            if ((stateHideFunc == null)) {
+            Utils.RegisterFunc(L, Utils.METHOD_IDX, "StateShow", stateShowFunc);
+            if (stateHideFunc == null) {
                 stateHideFunc = new XLua.LuaDLL.lua_CSFunction(_m_StateHide);
             }
-            Utils.RegisterFunc(funcPtr1, luaTop1, field1, stateHideFunc);
-            funcPtr2 = L;
-            luaTop2 = (-3);
-            field2 = "OpenPanel";
-            if ((openPanelFunc == null)) {
+            Utils.RegisterFunc(L, Utils.METHOD_IDX, "StateHide", stateHideFunc);
+            if (openPanelFunc == null) {
                 openPanelFunc = new XLua.LuaDLL.lua_CSFunction(_m_OpenPanel);
             }
-            Utils.RegisterFunc(funcPtr2, luaTop2, field2, openPanelFunc);
-            funcPtr3 = L;
-            luaTop3 = (-3);
-            field3 = "Login";
-            if ((loginFunc == null)) {
+            Utils.RegisterFunc(L, Utils.METHOD_IDX, "OpenPanel", openPanelFunc);
+            if (loginFunc == null) {
                 loginFunc = new XLua.LuaDLL.lua_CSFunction(_m_Login);
             }
-            Utils.RegisterFunc(funcPtr3, luaTop3, field3, loginFunc);
-            funcPtr4 = L;
-            luaTop4 = (-3);
-            field4 = "Register";
-            if ((registerFunc == null)) {
+            Utils.RegisterFunc(L, Utils.METHOD_IDX, "Login", loginFunc);
+            if (registerFunc == null) {
                 registerFunc = new XLua.LuaDLL.lua_CSFunction(_m_Register);
             }
-            Utils.RegisterFunc(funcPtr4, luaTop4, field4, registerFunc);
-            funcPtr5 = L;
-            luaTop5 = (-3);
-            field5 = "EnterGame";
-            if ((enterGameFunc == null)) {
+            Utils.RegisterFunc(L, Utils.METHOD_IDX, "Register", registerFunc);
+            if (enterGameFunc == null) {
                 enterGameFunc = new XLua.LuaDLL.lua_CSFunction(_m_EnterGame);
             }
-            Utils.RegisterFunc(funcPtr5, luaTop5, field5, enterGameFunc);
-            funcPtr6 = L;
-            luaTop6 = (-3);
+            Utils.RegisterFunc(L, Utils.METHOD_IDX, "EnterGame", enterGameFunc);
             // Events go into the method table and count towards the 14 methods in
             // BeginObjectRegister. Adding or removing an event means changing that count too.
-            field6 = "errorEvent";
-            if ((errorEventFunc == null)) {
+            if (errorEventFunc == null) {
                 errorEventFunc = new XLua.LuaDLL.lua_CSFunction(_e_errorEvent);
             }
-            Utils.RegisterFunc(funcPtr6, luaTop6, field6, errorEventFunc);
-            funcPtr7 = L;
-            luaTop7 = (-3);
-            field7 = "stateShowEvent";
-            if ((stateShowEventFunc == null)) {
+            Utils.RegisterFunc(L, Utils.METHOD_IDX, "errorEvent", errorEventFunc);
+            if (stateShowEventFunc == null) {
                 stateShowEventFunc = new XLua.LuaDLL.lua_CSFunction(_e_stateShowEvent);
             }
-            Utils.RegisterFunc(funcPtr7, luaTop7, field7, stateShowEventFunc);
-            funcPtr8 = L;
-            luaTop8 = (-3);
-            field8 = "stateHideEvent";
-            if ((stateHideEventFunc == null)) {
+            Utils.RegisterFunc(L, Utils.METHOD_IDX, "stateShowEvent", stateShowEventFunc);
+            if (stateHideEventFunc == null) {
                 stateHideEventFunc = new XLua.LuaDLL.lua_CSFunction(_e_stateHideEvent);
             }
-            Utils.RegisterFunc(funcPtr8, luaTop8, field8, stateHideEventFunc);
-            funcPtr9 = L;
-            luaTop9 = (-3);
-            field9 = "openPanelEvent";
-            if ((openPanelEventFunc == null)) {
+            Utils.RegisterFunc(L, Utils.METHOD_IDX, "stateHideEvent", stateHideEventFunc);
+            if (openPanelEventFunc == null) {
                 openPanelEventFunc = new XLua.LuaDLL.lua_CSFunction(_e_openPanelEvent);
             }
-            Utils.RegisterFunc(funcPtr9, luaTop9, field9, openPanelEventFunc);
-            funcPtr10 = L;
-            luaTop10 = (-3);
-            field10 = "reloginEvent";
-            if ((reloginEventFunc == null)) {
+            Utils.RegisterFunc(L, Utils.METHOD_IDX, "openPanelEvent", openPanelEventFunc);
+            if (reloginEventFunc == null) {
                 reloginEventFunc = new XLua.LuaDLL.lua_CSFunction(_e_reloginEvent);
             }
-            Utils.RegisterFunc(funcPtr10, luaTop10, field10, reloginEventFunc);
-            funcPtr11 = L;
-            luaTop11 = (-3);
-            field11 = "loginSuccessEvent";
-            if ((loginSuccessEventFunc == null)) {
+            Utils.RegisterFunc(L, Utils.METHOD_IDX, "reloginEvent", reloginEventFunc);
+            if (loginSuccessEventFunc == null) {
                 loginSuccessEventFunc = new XLua.LuaDLL.lua_CSFunction(_e_loginSuccessEvent);
             }
-            Utils.RegisterFunc(funcPtr11, luaTop11, field11, loginSuccessEventFunc);
-            funcPtr12 = L;
-            luaTop12 = (-3);
-            field12 = "loginFailEvent";
-            if ((loginFailEventFunc == null)) {
+            Utils.RegisterFunc(L, Utils.METHOD_IDX, "loginSuccessEvent", loginSuccessEventFunc);
+            if (loginFailEventFunc == null) {
                 loginFailEventFunc = new XLua.LuaDLL.lua_CSFunction(_e_loginFailEvent);
             }
-            Utils.RegisterFunc(funcPtr12, luaTop12, field12, loginFailEventFunc);
-            funcPtr13 = L;
+            Utils.RegisterFunc(L, Utils.METHOD_IDX, "loginFailEvent", loginFailEventFunc);
             // Getters go at -2 and setters at -1. A name such as stateTxts can therefore appear in
             // both tables without clashing.
-            luaTop13 = (-2);
-            field13 = "stateTxts";
-            if ((getStateTxtsFunc == null)) {
+            if (getStateTxtsFunc == null) {
                 getStateTxtsFunc = new XLua.LuaDLL.lua_CSFunction(_g_get_stateTxts);
             }
-            Utils.RegisterFunc(funcPtr13, luaTop13, field13, getStateTxtsFunc);
-            funcPtr14 = L;
-            luaTop14 = (-2);
-            field14 = "net";
-            if ((getNetFunc == null)) {
+            Utils.RegisterFunc(L, Utils.GETTER_IDX, "stateTxts", getStateTxtsFunc);
+            if (getNetFunc == null) {
                 getNetFunc = new XLua.LuaDLL.lua_CSFunction(_g_get_net);
             }
-            Utils.RegisterFunc(funcPtr14, luaTop14, field14, getNetFunc);
-            funcPtr15 = L;
-            luaTop15 = (-1);
-            field15 = "stateTxts";
-            if ((setStateTxtsFunc == null)) {
+            Utils.RegisterFunc(L, Utils.GETTER_IDX, "net", getNetFunc);
+            if (setStateTxtsFunc == null) {
                 setStateTxtsFunc = new XLua.LuaDLL.lua_CSFunction(_s_set_stateTxts);
             }
-            Utils.RegisterFunc(funcPtr15, luaTop15, field15, setStateTxtsFunc);
-            funcPtr16 = L;
-            luaTop16 = (-1);
-            field16 = "net";
-            if ((setNetFunc == null)) {
+            Utils.RegisterFunc(L, Utils.SETTER_IDX, "stateTxts", setStateTxtsFunc);
+            if (setNetFunc == null) {
                 setNetFunc = new XLua.LuaDLL.lua_CSFunction(_s_set_net);
             }
-            Utils.RegisterFunc(funcPtr16, luaTop16, field16, setNetFunc);
+            Utils.RegisterFunc(L, Utils.SETTER_IDX, "net", setNetFunc);
             // Closes the instance tables. Only after this can BeginClassRegister push the class
             // tables, which shifts the meaning of the negative indices.
             Utils.EndObjectRegister(typeof(RaltavexLogin), L, translator, null, null, null, null, null);
-            if ((createInstanceFunc == null)) {
+            if (createInstanceFunc == null) {
                 createInstanceFunc = new XLua.LuaDLL.lua_CSFunction(__CreateInstance);
             }
             // Opens static registration. The counts are 1 class field (UnderlyingSystemType), 3
@@ -250,49 +132,33 @@ namespace XLua.CSObjectWrap
             Utils.BeginClassRegister(typeof(RaltavexLogin), L, createInstanceFunc, 1, 3, 3);
             // While the class is being registered, -4 is the class field table. This lets Lua
             // reach the Type object as UnderlyingSystemType.
-            Utils.RegisterObject(L, translator, (-4), "UnderlyingSystemType", typeof(RaltavexLogin));
-            funcPtr17 = L;
+            Utils.RegisterObject(L, translator, Utils.CLS_IDX, "UnderlyingSystemType", typeof(RaltavexLogin));
             // Static getters and setters use the same -2 and -1 slots as instance members, but
             // these belong to the class tables opened by BeginClassRegister.
-            luaTop17 = (-2);
-            field17 = "PANEL_LOGIN";
-            if ((getPanelLoginFunc == null)) {
+            if (getPanelLoginFunc == null) {
                 getPanelLoginFunc = new XLua.LuaDLL.lua_CSFunction(_g_get_PANEL_LOGIN);
             }
-            Utils.RegisterFunc(funcPtr17, luaTop17, field17, getPanelLoginFunc);
-            funcPtr18 = L;
-            luaTop18 = (-2);
-            field18 = "PANEL_REGISTER";
-            if ((getPanelRegisterFunc == null)) {
+            Utils.RegisterFunc(L, Utils.CLS_GETTER_IDX, "PANEL_LOGIN", getPanelLoginFunc);
+            if (getPanelRegisterFunc == null) {
                 getPanelRegisterFunc = new XLua.LuaDLL.lua_CSFunction(_g_get_PANEL_REGISTER);
             }
-            Utils.RegisterFunc(funcPtr18, luaTop18, field18, getPanelRegisterFunc);
-            // These three get and set entries are registered the same way as the ones above, with
-            // L passed directly.
-            int luaTop19 = (-2);
-            string field19 = "PANEL_SERVER";
-            if ((getPanelServerFunc == null)) {
+            Utils.RegisterFunc(L, Utils.CLS_GETTER_IDX, "PANEL_REGISTER", getPanelRegisterFunc);
+            if (getPanelServerFunc == null) {
                 getPanelServerFunc = new XLua.LuaDLL.lua_CSFunction(_g_get_PANEL_SERVER);
             }
-            Utils.RegisterFunc(L, luaTop19, field19, getPanelServerFunc);
-            int luaTop20 = (-1);
-            string field20 = "PANEL_LOGIN";
-            if ((setPanelLoginFunc == null)) {
+            Utils.RegisterFunc(L, Utils.CLS_GETTER_IDX, "PANEL_SERVER", getPanelServerFunc);
+            if (setPanelLoginFunc == null) {
                 setPanelLoginFunc = new XLua.LuaDLL.lua_CSFunction(_s_set_PANEL_LOGIN);
             }
-            Utils.RegisterFunc(L, luaTop20, field20, setPanelLoginFunc);
-            int luaTop21 = (-1);
-            string field21 = "PANEL_REGISTER";
-            if ((setPanelRegisterFunc == null)) {
+            Utils.RegisterFunc(L, Utils.CLS_SETTER_IDX, "PANEL_LOGIN", setPanelLoginFunc);
+            if (setPanelRegisterFunc == null) {
                 setPanelRegisterFunc = new XLua.LuaDLL.lua_CSFunction(_s_set_PANEL_REGISTER);
             }
-            Utils.RegisterFunc(L, luaTop21, field21, setPanelRegisterFunc);
-            int luaTop22 = (-1);
-            string field22 = "PANEL_SERVER";
-            if ((setPanelServerFunc == null)) {
+            Utils.RegisterFunc(L, Utils.CLS_SETTER_IDX, "PANEL_REGISTER", setPanelRegisterFunc);
+            if (setPanelServerFunc == null) {
                 setPanelServerFunc = new XLua.LuaDLL.lua_CSFunction(_s_set_PANEL_SERVER);
             }
-            Utils.RegisterFunc(L, luaTop22, field22, setPanelServerFunc);
+            Utils.RegisterFunc(L, Utils.CLS_SETTER_IDX, "PANEL_SERVER", setPanelServerFunc);
             // Closes the class tables, and with them the whole binding, once every static member
             // is in place.
             Utils.EndClassRegister(typeof(RaltavexLogin), L, translator);

@@ -11,10 +11,6 @@ namespace XLua.CSObjectWrap
         private static XLua.LuaDLL.lua_CSFunction setSpritesArrayFunc;
         private static XLua.LuaDLL.lua_CSFunction createInstanceFunc;
 
-        public SpriteCacheWrap() : base()
-        {
-        }
-
         public static void __Register(IntPtr L)
         {
             ObjectTranslator objectTranslator = ObjectTranslatorPool.Instance.Find(L);
@@ -22,86 +18,42 @@ namespace XLua.CSObjectWrap
             // RegisterFunc calls below. In this layout -3 holds methods, -2 getters and -1
             // setters.
             Utils.BeginObjectRegister(typeof(SpriteCache), L, objectTranslator, 0, 2, 1, 1, -1);
-            IntPtr L2 = L;
-            int index = -3;
-            string name = "GetSprite";
-            XLua.LuaDLL.lua_CSFunction function;
             // The delegate is cached in a static field so native Lua keeps pointing at a live
             // object. A collected delegate would leave a dangling callback, and later
             // registrations reuse the same instance.
             if (getSpriteFunc == null)
             {
-                function = new XLua.LuaDLL.lua_CSFunction(_m_GetSprite);
-                getSpriteFunc = function;
+                getSpriteFunc = new XLua.LuaDLL.lua_CSFunction(_m_GetSprite);
             }
-            else
-            {
-                function = getSpriteFunc;
-            }
-            Utils.RegisterFunc(L2, index, name, function);
-            IntPtr L3 = L;
-            int index2 = -3;
-            string name2 = "SetImage";
-            XLua.LuaDLL.lua_CSFunction function2;
+            Utils.RegisterFunc(L, Utils.METHOD_IDX, "GetSprite", getSpriteFunc);
             if (setImageFunc == null)
             {
-                function2 = new XLua.LuaDLL.lua_CSFunction(_m_SetImage);
-                setImageFunc = function2;
+                setImageFunc = new XLua.LuaDLL.lua_CSFunction(_m_SetImage);
             }
-            else
-            {
-                function2 = setImageFunc;
-            }
-            Utils.RegisterFunc(L3, index2, name2, function2);
-            IntPtr L4 = L;
+            Utils.RegisterFunc(L, Utils.METHOD_IDX, "SetImage", setImageFunc);
             // The getter table (-2) and setter table (-1) are separate, so the getter and the
             // setter can share the name spritesArray without clashing.
-            int index3 = -2;
-            string name3 = "spritesArray";
-            XLua.LuaDLL.lua_CSFunction function3;
             if (getSpritesArrayFunc == null)
             {
-                function3 = new XLua.LuaDLL.lua_CSFunction(_g_get_spritesArray);
-                getSpritesArrayFunc = function3;
+                getSpritesArrayFunc = new XLua.LuaDLL.lua_CSFunction(_g_get_spritesArray);
             }
-            else
-            {
-                function3 = getSpritesArrayFunc;
-            }
-            Utils.RegisterFunc(L4, index3, name3, function3);
-            IntPtr L5 = L;
-            int index4 = -1;
-            string name4 = "spritesArray";
-            XLua.LuaDLL.lua_CSFunction function4;
+            Utils.RegisterFunc(L, Utils.GETTER_IDX, "spritesArray", getSpritesArrayFunc);
             if (setSpritesArrayFunc == null)
             {
-                function4 = new XLua.LuaDLL.lua_CSFunction(_s_set_spritesArray);
-                setSpritesArrayFunc = function4;
+                setSpritesArrayFunc = new XLua.LuaDLL.lua_CSFunction(_s_set_spritesArray);
             }
-            else
-            {
-                function4 = setSpritesArrayFunc;
-            }
-            Utils.RegisterFunc(L5, index4, name4, function4);
+            Utils.RegisterFunc(L, Utils.SETTER_IDX, "spritesArray", setSpritesArrayFunc);
             // Every RegisterFunc call must come between BeginObjectRegister and EndObjectRegister,
             // which consumes the tables that -3, -2 and -1 point at.
             Utils.EndObjectRegister(typeof(SpriteCache), L, objectTranslator, null, null, null, null, null);
-            Type type = typeof(SpriteCache);
-            IntPtr L6 = L;
-            XLua.LuaDLL.lua_CSFunction function5;
             if (createInstanceFunc == null)
             {
-                function5 = new XLua.LuaDLL.lua_CSFunction(__CreateInstance);
-                createInstanceFunc = function5;
-            }
-            else
-            {
-                function5 = createInstanceFunc;
+                createInstanceFunc = new XLua.LuaDLL.lua_CSFunction(__CreateInstance);
             }
             // Class-level registration starts only after the object tables are closed. The 1
             // matches the single RegisterObject on the class table (-4) below.
-            Utils.BeginClassRegister(type, L6, function5, 1, 0, 0);
-            Utils.RegisterObject(L, objectTranslator, -4, "UnderlyingSystemType", typeof(SpriteCache));
+            Utils.BeginClassRegister(typeof(SpriteCache), L, createInstanceFunc, 1, 0, 0);
+            Utils.RegisterObject(L, objectTranslator, Utils.CLS_IDX, "UnderlyingSystemType", typeof(SpriteCache));
             Utils.EndClassRegister(typeof(SpriteCache), L, objectTranslator);
         }
 

@@ -14,10 +14,6 @@ namespace XLua.CSObjectWrap
         private static XLua.LuaDLL.lua_CSFunction bytesToStringFunc;
         private static XLua.LuaDLL.lua_CSFunction printBytesFunc;
 
-        public StringUtilsWrap() : base()
-        {
-        }
-
         public static void __Register(IntPtr L)
         {
             ObjectTranslator objectTranslator = ObjectTranslatorPool.Instance.Find(L);
@@ -26,127 +22,56 @@ namespace XLua.CSObjectWrap
             // the translator.
             Utils.BeginObjectRegister(typeof(StringUtils), L, objectTranslator, 0, 0, 0, 0, -1);
             Utils.EndObjectRegister(typeof(StringUtils), L, objectTranslator, null, null, null, null, null);
-            Type type = typeof(StringUtils);
-            IntPtr L2 = L;
-            XLua.LuaDLL.lua_CSFunction function;
             // Cached for the same reason as the other delegates: the native side keeps a pointer
             // to it, so it must stay reachable.
             if (createInstanceFunc == null)
             {
-                function = new XLua.LuaDLL.lua_CSFunction(__CreateInstance);
-                createInstanceFunc = function;
-            }
-            else
-            {
-                function = createInstanceFunc;
+                createInstanceFunc = new XLua.LuaDLL.lua_CSFunction(__CreateInstance);
             }
             // The 10 matches the class-table entries registered below: seven functions, two
             // constants and UnderlyingSystemType.
-            Utils.BeginClassRegister(type, L2, function, 10, 0, 0);
-            IntPtr L3 = L;
+            Utils.BeginClassRegister(typeof(StringUtils), L, createInstanceFunc, 10, 0, 0);
             // At -4 sits the class (static) table, so these are called as StringUtils.Format and
             // so on, with no self argument.
-            int index = -4;
-            string name = "Format";
-            XLua.LuaDLL.lua_CSFunction function2;
             if (formatFunc == null)
             {
-                function2 = new XLua.LuaDLL.lua_CSFunction(_m_Format_xlua_st_);
-                formatFunc = function2;
+                formatFunc = new XLua.LuaDLL.lua_CSFunction(_m_Format_xlua_st_);
             }
-            else
-            {
-                function2 = formatFunc;
-            }
-            Utils.RegisterFunc(L3, index, name, function2);
-            IntPtr L4 = L;
-            int index2 = -4;
-            string name2 = "NumberToString";
-            XLua.LuaDLL.lua_CSFunction function3;
+            Utils.RegisterFunc(L, Utils.CLS_IDX, "Format", formatFunc);
             if (numberToStringFunc == null)
             {
-                function3 = new XLua.LuaDLL.lua_CSFunction(_m_NumberToString_xlua_st_);
-                numberToStringFunc = function3;
+                numberToStringFunc = new XLua.LuaDLL.lua_CSFunction(_m_NumberToString_xlua_st_);
             }
-            else
-            {
-                function3 = numberToStringFunc;
-            }
-            Utils.RegisterFunc(L4, index2, name2, function3);
-            IntPtr L5 = L;
-            int index3 = -4;
-            string name3 = "ArabicToChinese";
-            XLua.LuaDLL.lua_CSFunction function4;
+            Utils.RegisterFunc(L, Utils.CLS_IDX, "NumberToString", numberToStringFunc);
             if (arabicToChineseFunc == null)
             {
-                function4 = new XLua.LuaDLL.lua_CSFunction(_m_ArabicToChinese_xlua_st_);
-                arabicToChineseFunc = function4;
+                arabicToChineseFunc = new XLua.LuaDLL.lua_CSFunction(_m_ArabicToChinese_xlua_st_);
             }
-            else
-            {
-                function4 = arabicToChineseFunc;
-            }
-            Utils.RegisterFunc(L5, index3, name3, function4);
-            IntPtr L6 = L;
-            int index4 = -4;
-            string name4 = "FillStr";
-            XLua.LuaDLL.lua_CSFunction function5;
+            Utils.RegisterFunc(L, Utils.CLS_IDX, "ArabicToChinese", arabicToChineseFunc);
             if (fillStrFunc == null)
             {
-                function5 = new XLua.LuaDLL.lua_CSFunction(_m_FillStr_xlua_st_);
-                fillStrFunc = function5;
+                fillStrFunc = new XLua.LuaDLL.lua_CSFunction(_m_FillStr_xlua_st_);
             }
-            else
-            {
-                function5 = fillStrFunc;
-            }
-            Utils.RegisterFunc(L6, index4, name4, function5);
-            IntPtr L7 = L;
-            int index5 = -4;
-            string name5 = "Number2Text";
-            XLua.LuaDLL.lua_CSFunction function6;
+            Utils.RegisterFunc(L, Utils.CLS_IDX, "FillStr", fillStrFunc);
             if (number2TextFunc == null)
             {
-                function6 = new XLua.LuaDLL.lua_CSFunction(_m_Number2Text_xlua_st_);
-                number2TextFunc = function6;
+                number2TextFunc = new XLua.LuaDLL.lua_CSFunction(_m_Number2Text_xlua_st_);
             }
-            else
-            {
-                function6 = number2TextFunc;
-            }
-            Utils.RegisterFunc(L7, index5, name5, function6);
-            IntPtr L8 = L;
-            int index6 = -4;
-            string name6 = "BytesToString";
-            XLua.LuaDLL.lua_CSFunction function7;
+            Utils.RegisterFunc(L, Utils.CLS_IDX, "Number2Text", number2TextFunc);
             if (bytesToStringFunc == null)
             {
-                function7 = new XLua.LuaDLL.lua_CSFunction(_m_BytesToString_xlua_st_);
-                bytesToStringFunc = function7;
+                bytesToStringFunc = new XLua.LuaDLL.lua_CSFunction(_m_BytesToString_xlua_st_);
             }
-            else
-            {
-                function7 = bytesToStringFunc;
-            }
-            Utils.RegisterFunc(L8, index6, name6, function7);
-            IntPtr L9 = L;
-            int index7 = -4;
-            string name7 = "PrintBytes";
-            XLua.LuaDLL.lua_CSFunction function8;
+            Utils.RegisterFunc(L, Utils.CLS_IDX, "BytesToString", bytesToStringFunc);
             if (printBytesFunc == null)
             {
-                function8 = new XLua.LuaDLL.lua_CSFunction(_m_PrintBytes_xlua_st_);
-                printBytesFunc = function8;
+                printBytesFunc = new XLua.LuaDLL.lua_CSFunction(_m_PrintBytes_xlua_st_);
             }
-            else
-            {
-                function8 = printBytesFunc;
-            }
-            Utils.RegisterFunc(L9, index7, name7, function8);
+            Utils.RegisterFunc(L, Utils.CLS_IDX, "PrintBytes", printBytesFunc);
             // Constants exposed to scripts, named for the ArabicToChinese type argument.
-            Utils.RegisterObject(L, objectTranslator, -4, "ARABIC_TO_CHINESE_1", 1);
-            Utils.RegisterObject(L, objectTranslator, -4, "ARABIC_TO_CHINESE_2", 2);
-            Utils.RegisterObject(L, objectTranslator, -4, "UnderlyingSystemType", typeof(StringUtils));
+            Utils.RegisterObject(L, objectTranslator, Utils.CLS_IDX, "ARABIC_TO_CHINESE_1", 1);
+            Utils.RegisterObject(L, objectTranslator, Utils.CLS_IDX, "ARABIC_TO_CHINESE_2", 2);
+            Utils.RegisterObject(L, objectTranslator, Utils.CLS_IDX, "UnderlyingSystemType", typeof(StringUtils));
             Utils.EndClassRegister(typeof(StringUtils), L, objectTranslator);
         }
 
@@ -245,30 +170,30 @@ namespace XLua.CSObjectWrap
                 }
                 else
                 {
-                    int num = XLua.LuaDLL.Lua.lua_gettop(L);
+                    int gen_param_count = XLua.LuaDLL.Lua.lua_gettop(L);
                     // With three arguments, the location is fixed to "start".
-                    if (num == 3 && objectTranslator.Assignable<object>(L, 1) && XLua.LuaDLL.Lua.lua_type(L, 2) == LuaTypes.LUA_TNUMBER && (XLua.LuaDLL.Lua.lua_isnil(L, 3) || XLua.LuaDLL.Lua.lua_type(L, 3) == LuaTypes.LUA_TSTRING))
+                    if (gen_param_count == 3 && objectTranslator.Assignable<object>(L, 1) && XLua.LuaDLL.Lua.lua_type(L, 2) == LuaTypes.LUA_TNUMBER && (XLua.LuaDLL.Lua.lua_isnil(L, 3) || XLua.LuaDLL.Lua.lua_type(L, 3) == LuaTypes.LUA_TSTRING))
                     {
-                        object content2 = objectTranslator.GetObject(L, 1, typeof(object));
-                        int length2 = XLua.LuaDLL.Lua.xlua_tointeger(L, 2);
-                        string fillChar2 = XLua.LuaDLL.Lua.lua_tostring(L, 3);
-                        string s2 = StringUtils.FillStr(content2, length2, fillChar2, "start");
-                        XLua.LuaDLL.Lua.lua_pushstring(L, s2);
+                        object content = objectTranslator.GetObject(L, 1, typeof(object));
+                        int length = XLua.LuaDLL.Lua.xlua_tointeger(L, 2);
+                        string fillChar = XLua.LuaDLL.Lua.lua_tostring(L, 3);
+                        string s = StringUtils.FillStr(content, length, fillChar, "start");
+                        XLua.LuaDLL.Lua.lua_pushstring(L, s);
                         result = 1;
                     }
-                    else if (num == 2 && objectTranslator.Assignable<object>(L, 1) && XLua.LuaDLL.Lua.lua_type(L, 2) == LuaTypes.LUA_TNUMBER)
+                    else if (gen_param_count == 2 && objectTranslator.Assignable<object>(L, 1) && XLua.LuaDLL.Lua.lua_type(L, 2) == LuaTypes.LUA_TNUMBER)
                     {
-                        object content3 = objectTranslator.GetObject(L, 1, typeof(object));
-                        int length3 = XLua.LuaDLL.Lua.xlua_tointeger(L, 2);
-                        string s3 = StringUtils.FillStr(content3, length3, "0", "start");
-                        XLua.LuaDLL.Lua.lua_pushstring(L, s3);
+                        object content = objectTranslator.GetObject(L, 1, typeof(object));
+                        int length = XLua.LuaDLL.Lua.xlua_tointeger(L, 2);
+                        string s = StringUtils.FillStr(content, length, "0", "start");
+                        XLua.LuaDLL.Lua.lua_pushstring(L, s);
                         result = 1;
                     }
-                    else if (num == 1 && objectTranslator.Assignable<object>(L, 1))
+                    else if (gen_param_count == 1 && objectTranslator.Assignable<object>(L, 1))
                     {
-                        object content4 = objectTranslator.GetObject(L, 1, typeof(object));
-                        string s4 = StringUtils.FillStr(content4, 2, "0", "start");
-                        XLua.LuaDLL.Lua.lua_pushstring(L, s4);
+                        object content = objectTranslator.GetObject(L, 1, typeof(object));
+                        string s = StringUtils.FillStr(content, 2, "0", "start");
+                        XLua.LuaDLL.Lua.lua_pushstring(L, s);
                         result = 1;
                     }
                     else

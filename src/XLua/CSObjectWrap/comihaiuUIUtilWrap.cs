@@ -45,135 +45,91 @@ namespace XLua.CSObjectWrap
 			
 			
             Utils.EndObjectRegister(typeof(com.daldaro.UIUtil), L, translator, null, null, null, null, null);
-            Type __type = typeof(com.daldaro.UIUtil);
-			RealStatePtr _L = L;
 			if (createInstanceFunc == null)
 			{
 				createInstanceFunc = new XLua.LuaDLL.lua_CSFunction(__CreateInstance);
 			}
 			// The 15 presizes the class table and matches the 14 functions registered below plus
 			// UnderlyingSystemType. Keep it in step when a function is added or removed.
-			Utils.BeginClassRegister(__type, _L, createInstanceFunc, 15, 0, 0);
+			Utils.BeginClassRegister(typeof(com.daldaro.UIUtil), L, createInstanceFunc, 15, 0, 0);
 			{
-				System.IntPtr _o = _L;
 				// BeginClassRegister leaves the class table at stack index -4, so every function
 				// and the type object are stored through that same slot. Pushing anything onto the
 				// stack between these calls would shift it.
-				int _f = -4;
-				string _n = "AchorSelf";
 				if (achorSelfFunc == null)
 				{
 					achorSelfFunc = new XLua.LuaDLL.lua_CSFunction(_m_AchorSelf_xlua_st_);
 				}
-				Utils.RegisterFunc(_o, _f, _n, achorSelfFunc);
-				System.IntPtr _o1 = _L;
-				int _f1 = -4;
-				string _n1 = "SetPosition";
+				Utils.RegisterFunc(L, Utils.CLS_IDX, "AchorSelf", achorSelfFunc);
 				if (setPositionFunc == null)
 				{
 					setPositionFunc = new XLua.LuaDLL.lua_CSFunction(_m_SetPosition_xlua_st_);
 				}
-				Utils.RegisterFunc(_o1, _f1, _n1, setPositionFunc);
-				System.IntPtr _o2 = _L;
-				int _f2 = -4;
-				string _n2 = "ScreenPointToLocalPointInRectangle";
+				Utils.RegisterFunc(L, Utils.CLS_IDX, "SetPosition", setPositionFunc);
 				if (screenPointToLocalPointInRectangleFunc == null)
 				{
 					screenPointToLocalPointInRectangleFunc = new XLua.LuaDLL.lua_CSFunction(_m_ScreenPointToLocalPointInRectangle_xlua_st_);
 				}
-				Utils.RegisterFunc(_o2, _f2, _n2, screenPointToLocalPointInRectangleFunc);
-				System.IntPtr _o3 = _L;
-				int _f3 = -4;
-				string _n3 = "WorldToScreenPoint";
+				Utils.RegisterFunc(L, Utils.CLS_IDX, "ScreenPointToLocalPointInRectangle", screenPointToLocalPointInRectangleFunc);
 				if (worldToScreenPointFunc == null)
 				{
 					worldToScreenPointFunc = new XLua.LuaDLL.lua_CSFunction(_m_WorldToScreenPoint_xlua_st_);
 				}
-				Utils.RegisterFunc(_o3, _f3, _n3, worldToScreenPointFunc);
-				System.IntPtr _o4 = _L;
-				int _f4 = -4;
-				string _n4 = "GetCanvasSizeDelta";
+				Utils.RegisterFunc(L, Utils.CLS_IDX, "WorldToScreenPoint", worldToScreenPointFunc);
 				if (getCanvasSizeDeltaFunc == null)
 				{
 					getCanvasSizeDeltaFunc = new XLua.LuaDLL.lua_CSFunction(_m_GetCanvasSizeDelta_xlua_st_);
 				}
-				Utils.RegisterFunc(_o4, _f4, _n4, getCanvasSizeDeltaFunc);
-				System.IntPtr _o5 = _L;
-				int _f5 = -4;
-				string _n5 = "SetImageGray";
+				Utils.RegisterFunc(L, Utils.CLS_IDX, "GetCanvasSizeDelta", getCanvasSizeDeltaFunc);
 				if (setImageGrayFunc == null)
 				{
 					setImageGrayFunc = new XLua.LuaDLL.lua_CSFunction(_m_SetImageGray_xlua_st_);
 				}
-				Utils.RegisterFunc(_o5, _f5, _n5, setImageGrayFunc);
-				System.IntPtr _o6 = _L;
-				int _f6 = -4;
-				string _n6 = "AddButtonScaleEffect";
+				Utils.RegisterFunc(L, Utils.CLS_IDX, "SetImageGray", setImageGrayFunc);
 				if (addButtonScaleEffectFunc == null)
 				{
 					addButtonScaleEffectFunc = new XLua.LuaDLL.lua_CSFunction(_m_AddButtonScaleEffect_xlua_st_);
 				}
-				Utils.RegisterFunc(_o6, _f6, _n6, addButtonScaleEffectFunc);
-				System.IntPtr _o7 = _L;
-				int _f7 = -4;
-				string _n7 = "RemoveButtonScaleEffect";
+				Utils.RegisterFunc(L, Utils.CLS_IDX, "AddButtonScaleEffect", addButtonScaleEffectFunc);
 				if (removeButtonScaleEffectFunc == null)
 				{
 					removeButtonScaleEffectFunc = new XLua.LuaDLL.lua_CSFunction(_m_RemoveButtonScaleEffect_xlua_st_);
 				}
-				Utils.RegisterFunc(_o7, _f7, _n7, removeButtonScaleEffectFunc);
-				System.IntPtr _o8 = _L;
-				int _f8 = -4;
-				string _n8 = "PlayMusic";
+				Utils.RegisterFunc(L, Utils.CLS_IDX, "RemoveButtonScaleEffect", removeButtonScaleEffectFunc);
 				if (playMusicFunc == null)
 				{
 					playMusicFunc = new XLua.LuaDLL.lua_CSFunction(_m_PlayMusic_xlua_st_);
 				}
-				Utils.RegisterFunc(_o8, _f8, _n8, playMusicFunc);
-				System.IntPtr _o9 = _L;
-				int _f9 = -4;
-				string _n9 = "StopMusic";
+				Utils.RegisterFunc(L, Utils.CLS_IDX, "PlayMusic", playMusicFunc);
 				if (stopMusicFunc == null)
 				{
 					stopMusicFunc = new XLua.LuaDLL.lua_CSFunction(_m_StopMusic_xlua_st_);
 				}
-				Utils.RegisterFunc(_o9, _f9, _n9, stopMusicFunc);
-				System.IntPtr _o10 = _L;
-				int _f10 = -4;
-				string _n10 = "PlayUIEffect";
+				Utils.RegisterFunc(L, Utils.CLS_IDX, "StopMusic", stopMusicFunc);
 				if (playUIEffectFunc == null)
 				{
 					playUIEffectFunc = new XLua.LuaDLL.lua_CSFunction(_m_PlayUIEffect_xlua_st_);
 				}
-				Utils.RegisterFunc(_o10, _f10, _n10, playUIEffectFunc);
-				System.IntPtr _o11 = _L;
-				int _f11 = -4;
-				string _n11 = "DetectChar";
+				Utils.RegisterFunc(L, Utils.CLS_IDX, "PlayUIEffect", playUIEffectFunc);
 				if (detectCharFunc == null)
 				{
 					detectCharFunc = new XLua.LuaDLL.lua_CSFunction(_m_DetectChar_xlua_st_);
 				}
-				Utils.RegisterFunc(_o11, _f11, _n11, detectCharFunc);
-				System.IntPtr _o12 = _L;
-				int _f12 = -4;
-				string _n12 = "UIAudio";
+				Utils.RegisterFunc(L, Utils.CLS_IDX, "DetectChar", detectCharFunc);
 				if (uiAudioFunc == null)
 				{
 					uiAudioFunc = new XLua.LuaDLL.lua_CSFunction(_m_UIAudio_xlua_st_);
 				}
-				Utils.RegisterFunc(_o12, _f12, _n12, uiAudioFunc);
-				System.IntPtr _o13 = _L;
-				int _f13 = -4;
-				string _n13 = "SetLayer";
+				Utils.RegisterFunc(L, Utils.CLS_IDX, "UIAudio", uiAudioFunc);
 				if (setLayerFunc == null)
 				{
 					setLayerFunc = new XLua.LuaDLL.lua_CSFunction(_m_SetLayer_xlua_st_);
 				}
-				Utils.RegisterFunc(_o13, _f13, _n13, setLayerFunc);
+				Utils.RegisterFunc(L, Utils.CLS_IDX, "SetLayer", setLayerFunc);
 				
 			}
 			// Lets scripts reach the System.Type of UIUtil from its Lua table.
-			Utils.RegisterObject(_L, translator, -4, "UnderlyingSystemType", typeof(com.daldaro.UIUtil));
+			Utils.RegisterObject(L, translator, Utils.CLS_IDX, "UnderlyingSystemType", typeof(com.daldaro.UIUtil));
             Utils.EndClassRegister(typeof(com.daldaro.UIUtil), L, translator);
         }
         
