@@ -19,19 +19,19 @@ namespace XLua.CSObjectWrap
 
             // Index -2 is the getter table opened by BeginObjectRegister, so each name here
             // becomes a readable property on the Lua object.
-            Utils.RegisterFunc(L, -2, "updateEnableChangeCenterName", _g_get_updateEnableChangeCenterName);
-            Utils.RegisterFunc(L, -2, "centerName", _g_get_centerName);
-            Utils.RegisterFunc(L, -2, "language", _g_get_language);
-            Utils.RegisterFunc(L, -2, "ver", _g_get_ver);
-            Utils.RegisterFunc(L, -2, "model", _g_get_model);
+            Utils.RegisterFunc(L, Utils.GETTER_IDX, "updateEnableChangeCenterName", _g_get_updateEnableChangeCenterName);
+            Utils.RegisterFunc(L, Utils.GETTER_IDX, "centerName", _g_get_centerName);
+            Utils.RegisterFunc(L, Utils.GETTER_IDX, "language", _g_get_language);
+            Utils.RegisterFunc(L, Utils.GETTER_IDX, "ver", _g_get_ver);
+            Utils.RegisterFunc(L, Utils.GETTER_IDX, "model", _g_get_model);
 
             // Index -1 is the setter table; a field registered only above would be read-only from
             // Lua.
-            Utils.RegisterFunc(L, -1, "updateEnableChangeCenterName", _s_set_updateEnableChangeCenterName);
-            Utils.RegisterFunc(L, -1, "centerName", _s_set_centerName);
-            Utils.RegisterFunc(L, -1, "language", _s_set_language);
-            Utils.RegisterFunc(L, -1, "ver", _s_set_ver);
-            Utils.RegisterFunc(L, -1, "model", _s_set_model);
+            Utils.RegisterFunc(L, Utils.SETTER_IDX, "updateEnableChangeCenterName", _s_set_updateEnableChangeCenterName);
+            Utils.RegisterFunc(L, Utils.SETTER_IDX, "centerName", _s_set_centerName);
+            Utils.RegisterFunc(L, Utils.SETTER_IDX, "language", _s_set_language);
+            Utils.RegisterFunc(L, Utils.SETTER_IDX, "ver", _s_set_ver);
+            Utils.RegisterFunc(L, Utils.SETTER_IDX, "model", _s_set_model);
 
             Utils.EndObjectRegister(typeof(Games.VersionSettingConfig), L, translator, null, null, 
                 null, null, null);
@@ -39,7 +39,7 @@ namespace XLua.CSObjectWrap
             // Class registration wires __CreateInstance as the constructor, so calling the type
             // table from Lua creates a new instance.
             Utils.BeginClassRegister(typeof(Games.VersionSettingConfig), L, __CreateInstance, 1, 0, 0);
-            Utils.RegisterObject(L, translator, -4, "UnderlyingSystemType", typeof(Games.VersionSettingConfig));
+            Utils.RegisterObject(L, translator, Utils.CLS_IDX, "UnderlyingSystemType", typeof(Games.VersionSettingConfig));
             Utils.EndClassRegister(typeof(Games.VersionSettingConfig), L, translator);
         }
 

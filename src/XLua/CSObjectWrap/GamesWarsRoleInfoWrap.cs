@@ -17,17 +17,17 @@ namespace XLua.CSObjectWrap
             // in step with them.
             Utils.BeginObjectRegister(typeof(Games.Wars.RoleInfo), L, translator, 0, 0, 5, 5);
 
-            Utils.RegisterFunc(L, -2, "roleId", _g_get_roleId);
-            Utils.RegisterFunc(L, -2, "roleName", _g_get_roleName);
-            Utils.RegisterFunc(L, -2, "roleLevel", _g_get_roleLevel);
-            Utils.RegisterFunc(L, -2, "clanId", _g_get_clanId);
-            Utils.RegisterFunc(L, -2, "clanName", _g_get_clanName);
+            Utils.RegisterFunc(L, Utils.GETTER_IDX, "roleId", _g_get_roleId);
+            Utils.RegisterFunc(L, Utils.GETTER_IDX, "roleName", _g_get_roleName);
+            Utils.RegisterFunc(L, Utils.GETTER_IDX, "roleLevel", _g_get_roleLevel);
+            Utils.RegisterFunc(L, Utils.GETTER_IDX, "clanId", _g_get_clanId);
+            Utils.RegisterFunc(L, Utils.GETTER_IDX, "clanName", _g_get_clanName);
 
-            Utils.RegisterFunc(L, -1, "roleId", _s_set_roleId);
-            Utils.RegisterFunc(L, -1, "roleName", _s_set_roleName);
-            Utils.RegisterFunc(L, -1, "roleLevel", _s_set_roleLevel);
-            Utils.RegisterFunc(L, -1, "clanId", _s_set_clanId);
-            Utils.RegisterFunc(L, -1, "clanName", _s_set_clanName);
+            Utils.RegisterFunc(L, Utils.SETTER_IDX, "roleId", _s_set_roleId);
+            Utils.RegisterFunc(L, Utils.SETTER_IDX, "roleName", _s_set_roleName);
+            Utils.RegisterFunc(L, Utils.SETTER_IDX, "roleLevel", _s_set_roleLevel);
+            Utils.RegisterFunc(L, Utils.SETTER_IDX, "clanId", _s_set_clanId);
+            Utils.RegisterFunc(L, Utils.SETTER_IDX, "clanName", _s_set_clanName);
 
             Utils.EndObjectRegister(typeof(Games.Wars.RoleInfo), L, translator, null, null, 
                 null, null, null);
@@ -35,7 +35,7 @@ namespace XLua.CSObjectWrap
             // Registers __CreateInstance as the Lua-side constructor and exposes the CLR type as
             // UnderlyingSystemType.
             Utils.BeginClassRegister(typeof(Games.Wars.RoleInfo), L, __CreateInstance, 1, 0, 0);
-            Utils.RegisterObject(L, translator, -4, "UnderlyingSystemType", typeof(Games.Wars.RoleInfo));
+            Utils.RegisterObject(L, translator, Utils.CLS_IDX, "UnderlyingSystemType", typeof(Games.Wars.RoleInfo));
             Utils.EndClassRegister(typeof(Games.Wars.RoleInfo), L, translator);
         }
 

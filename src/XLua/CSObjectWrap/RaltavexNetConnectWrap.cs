@@ -39,31 +39,31 @@ namespace XLua.CSObjectWrap
             }
             // Index -3 is the method table left on the stack by BeginObjectRegister. Methods and
             // events both go here.
-            Utils.RegisterFunc(L, -3, "Error", errorFunc);
+            Utils.RegisterFunc(L, Utils.METHOD_IDX, "Error", errorFunc);
 
             if (stateShowFunc == null)
             {
                 stateShowFunc = _m_StateShow;
             }
-            Utils.RegisterFunc(L, -3, "StateShow", stateShowFunc);
+            Utils.RegisterFunc(L, Utils.METHOD_IDX, "StateShow", stateShowFunc);
 
             if (stateHideFunc == null)
             {
                 stateHideFunc = _m_StateHide;
             }
-            Utils.RegisterFunc(L, -3, "StateHide", stateHideFunc);
+            Utils.RegisterFunc(L, Utils.METHOD_IDX, "StateHide", stateHideFunc);
 
             if (connectFunc == null)
             {
                 connectFunc = _m_Connect;
             }
-            Utils.RegisterFunc(L, -3, "Connect", connectFunc);
+            Utils.RegisterFunc(L, Utils.METHOD_IDX, "Connect", connectFunc);
 
             if (runFunc == null)
             {
                 runFunc = _m_Run;
             }
-            Utils.RegisterFunc(L, -3, "Run", runFunc);
+            Utils.RegisterFunc(L, Utils.METHOD_IDX, "Run", runFunc);
 
             // Events go into the method table like methods. Scripts reach errorEvent,
             // stateShowEvent and stateHideEvent through a call, not as fields.
@@ -71,19 +71,19 @@ namespace XLua.CSObjectWrap
             {
                 errorEventFunc = _e_errorEvent;
             }
-            Utils.RegisterFunc(L, -3, "errorEvent", errorEventFunc);
+            Utils.RegisterFunc(L, Utils.METHOD_IDX, "errorEvent", errorEventFunc);
 
             if (stateShowEventFunc == null)
             {
                 stateShowEventFunc = _e_stateShowEvent;
             }
-            Utils.RegisterFunc(L, -3, "stateShowEvent", stateShowEventFunc);
+            Utils.RegisterFunc(L, Utils.METHOD_IDX, "stateShowEvent", stateShowEventFunc);
 
             if (stateHideEventFunc == null)
             {
                 stateHideEventFunc = _e_stateHideEvent;
             }
-            Utils.RegisterFunc(L, -3, "stateHideEvent", stateHideEventFunc);
+            Utils.RegisterFunc(L, Utils.METHOD_IDX, "stateHideEvent", stateHideEventFunc);
 
             if (getStateTxtsFunc == null)
             {
@@ -91,19 +91,19 @@ namespace XLua.CSObjectWrap
             }
             // Index -2 is the getter table. A name registered here and in the setter table at -1
             // makes a read/write field for scripts.
-            Utils.RegisterFunc(L, -2, "stateTxts", getStateTxtsFunc);
+            Utils.RegisterFunc(L, Utils.GETTER_IDX, "stateTxts", getStateTxtsFunc);
 
             if (getNetFunc == null)
             {
                 getNetFunc = _g_get_net;
             }
-            Utils.RegisterFunc(L, -2, "net", getNetFunc);
+            Utils.RegisterFunc(L, Utils.GETTER_IDX, "net", getNetFunc);
 
             if (getIsInitSocketFunc == null)
             {
                 getIsInitSocketFunc = _g_get_isInitSocket;
             }
-            Utils.RegisterFunc(L, -2, "isInitSocket", getIsInitSocketFunc);
+            Utils.RegisterFunc(L, Utils.GETTER_IDX, "isInitSocket", getIsInitSocketFunc);
 
             if (setStateTxtsFunc == null)
             {
@@ -111,19 +111,19 @@ namespace XLua.CSObjectWrap
             }
             // Index -1 is the setter table. The names must match the getter names exactly, or the
             // field becomes read-only or write-only.
-            Utils.RegisterFunc(L, -1, "stateTxts", setStateTxtsFunc);
+            Utils.RegisterFunc(L, Utils.SETTER_IDX, "stateTxts", setStateTxtsFunc);
 
             if (setNetFunc == null)
             {
                 setNetFunc = _s_set_net;
             }
-            Utils.RegisterFunc(L, -1, "net", setNetFunc);
+            Utils.RegisterFunc(L, Utils.SETTER_IDX, "net", setNetFunc);
 
             if (setIsInitSocketFunc == null)
             {
                 setIsInitSocketFunc = _s_set_isInitSocket;
             }
-            Utils.RegisterFunc(L, -1, "isInitSocket", setIsInitSocketFunc);
+            Utils.RegisterFunc(L, Utils.SETTER_IDX, "isInitSocket", setIsInitSocketFunc);
 
             // The null arguments mean no custom index or newindex fallbacks, so unknown member
             // names are not resolved here.
@@ -137,7 +137,7 @@ namespace XLua.CSObjectWrap
             // static methods or properties.
             Utils.BeginClassRegister(typeof(RaltavexNetConnect), L, createInstanceFunc, 1, 0, 0);
             // Index -4 addresses the class field table set up by BeginClassRegister.
-            Utils.RegisterObject(L, translator, -4, "UnderlyingSystemType", typeof(RaltavexNetConnect));
+            Utils.RegisterObject(L, translator, Utils.CLS_IDX, "UnderlyingSystemType", typeof(RaltavexNetConnect));
             Utils.EndClassRegister(typeof(RaltavexNetConnect), L, translator);
         }
 
@@ -179,8 +179,8 @@ namespace XLua.CSObjectWrap
                 // Slot 1 is self, so arguments start at 2. A non-numeric value reads as 0 here,
                 // and a value that is neither string nor number gives a null string.
                 int errID = LuaAPI.xlua_tointeger(L, 2);
-                string szField = LuaAPI.lua_tostring(L, 3);
-                self.Error(errID, szField);
+                string msg = LuaAPI.lua_tostring(L, 3);
+                self.Error(errID, msg);
                 return 0;
             }
             catch (Exception e)
@@ -237,9 +237,9 @@ namespace XLua.CSObjectWrap
                 long u64AccountId = LuaAPI.lua_toint64(L, 2);
                 // Slots 3 and 4 are read positionally. Swapping their order in a script call
                 // silently swaps the two strings passed to Connect.
-                string szField1 = LuaAPI.lua_tostring(L, 3);
-                string szField2 = LuaAPI.lua_tostring(L, 4);
-                self.Connect(u64AccountId, szField1, szField2);
+                string accountName = LuaAPI.lua_tostring(L, 3);
+                string password = LuaAPI.lua_tostring(L, 4);
+                self.Connect(u64AccountId, accountName, password);
                 return 0;
             }
             catch (Exception e)
