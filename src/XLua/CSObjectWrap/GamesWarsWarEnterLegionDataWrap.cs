@@ -449,7 +449,7 @@ namespace XLua.CSObjectWrap
             try {
                 Games.Wars.WarEnterLegionData gen_to_be_invoked = (Games.Wars.WarEnterLegionData)translator.FastGetCSObj(L, 1);
                 // Slot 2 holds the value assigned from Lua, and slot 1 the object.
-                gen_to_be_invoked.legionId = (int)LuaAPI.xlua_tointeger(L, 2);
+                gen_to_be_invoked.legionId = LuaAPI.xlua_tointeger(L, 2);
             } catch(System.Exception gen_e) {
                 return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
             }
@@ -477,7 +477,7 @@ namespace XLua.CSObjectWrap
 			ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
             try {
                 Games.Wars.WarEnterLegionData gen_to_be_invoked = (Games.Wars.WarEnterLegionData)translator.FastGetCSObj(L, 1);
-                gen_to_be_invoked.robotId = (int)LuaAPI.xlua_tointeger(L, 2);
+                gen_to_be_invoked.robotId = LuaAPI.xlua_tointeger(L, 2);
             } catch(System.Exception gen_e) {
                 return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
             }
@@ -521,7 +521,7 @@ namespace XLua.CSObjectWrap
 			ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
             try {
                 Games.Wars.WarEnterLegionData gen_to_be_invoked = (Games.Wars.WarEnterLegionData)translator.FastGetCSObj(L, 1);
-                gen_to_be_invoked.regionId = (int)LuaAPI.xlua_tointeger(L, 2);
+                gen_to_be_invoked.regionId = LuaAPI.xlua_tointeger(L, 2);
             } catch(System.Exception gen_e) {
                 return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
             }

@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using XLua;
-using System.Collections.Generic;
 using MessageProtocol;
 using UnityEngine;
-using System.Collections.Generic;
 using LuaAPI = XLua.LuaDLL.Lua;
 using RealStatePtr = System.IntPtr;
 
