@@ -315,7 +315,7 @@ namespace XLua.CSObjectWrap
         static int _m_CallHintMessage(RealStatePtr L)
         {
             ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
-            RaltavexNetEvent _gen_to_be_invoked = (RaltavexNetEvent)translator.FastGetCSObj(L, 1);
+            RaltavexNetEvent gen_to_be_invoked = (RaltavexNetEvent)translator.FastGetCSObj(L, 1);
             try {
             
             
@@ -327,7 +327,7 @@ namespace XLua.CSObjectWrap
                     
                     // The wrapper pushes nothing back, so it returns 0 results to Lua whatever the
                     // C# method does.
-                    _gen_to_be_invoked.CallHintMessage( msgid, body );
+                    gen_to_be_invoked.CallHintMessage( msgid, body );
                     
                     
                     
@@ -343,13 +343,13 @@ namespace XLua.CSObjectWrap
         static int _m_CallRecvCharlist(RealStatePtr L)
         {
             ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
-            RaltavexNetEvent _gen_to_be_invoked = (RaltavexNetEvent)translator.FastGetCSObj(L, 1);
+            RaltavexNetEvent gen_to_be_invoked = (RaltavexNetEvent)translator.FastGetCSObj(L, 1);
             try {
             
             
                 {
                     
-                    _gen_to_be_invoked.CallRecvCharlist(  );
+                    gen_to_be_invoked.CallRecvCharlist(  );
                     
                     
                     
@@ -365,13 +365,13 @@ namespace XLua.CSObjectWrap
         static int _m_CallCreateCharSucceed(RealStatePtr L)
         {
             ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
-            RaltavexNetEvent _gen_to_be_invoked = (RaltavexNetEvent)translator.FastGetCSObj(L, 1);
+            RaltavexNetEvent gen_to_be_invoked = (RaltavexNetEvent)translator.FastGetCSObj(L, 1);
             try {
             
             
                 {
                     
-                    _gen_to_be_invoked.CallCreateCharSucceed(  );
+                    gen_to_be_invoked.CallCreateCharSucceed(  );
                     
                     
                     
@@ -387,7 +387,7 @@ namespace XLua.CSObjectWrap
         static int _m_CallDeleteCharSucceed(RealStatePtr L)
         {
             ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
-            RaltavexNetEvent _gen_to_be_invoked = (RaltavexNetEvent)translator.FastGetCSObj(L, 1);
+            RaltavexNetEvent gen_to_be_invoked = (RaltavexNetEvent)translator.FastGetCSObj(L, 1);
             try {
             
             
@@ -396,7 +396,7 @@ namespace XLua.CSObjectWrap
                     // cross from Lua intact.
                     long id = LuaAPI.lua_toint64(L, 2);
                     
-                    _gen_to_be_invoked.CallDeleteCharSucceed( id );
+                    gen_to_be_invoked.CallDeleteCharSucceed( id );
                     
                     
                     
@@ -412,7 +412,7 @@ namespace XLua.CSObjectWrap
         static int _m_CallCccountHasGameingCharOnlyUseIt(RealStatePtr L)
         {
             ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
-            RaltavexNetEvent _gen_to_be_invoked = (RaltavexNetEvent)translator.FastGetCSObj(L, 1);
+            RaltavexNetEvent gen_to_be_invoked = (RaltavexNetEvent)translator.FastGetCSObj(L, 1);
             try {
             
             
@@ -421,7 +421,7 @@ namespace XLua.CSObjectWrap
                     // at index 1 and the id at index 2.
                     long id = LuaAPI.lua_toint64(L, 2);
                     
-                    _gen_to_be_invoked.CallCccountHasGameingCharOnlyUseIt( id );
+                    gen_to_be_invoked.CallCccountHasGameingCharOnlyUseIt( id );
                     
                     
                     
@@ -437,13 +437,13 @@ namespace XLua.CSObjectWrap
         static int _m_CallTellClientLoadData(RealStatePtr L)
         {
             ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
-            RaltavexNetEvent _gen_to_be_invoked = (RaltavexNetEvent)translator.FastGetCSObj(L, 1);
+            RaltavexNetEvent gen_to_be_invoked = (RaltavexNetEvent)translator.FastGetCSObj(L, 1);
             try {
             
             
                 {
                     
-                    _gen_to_be_invoked.CallTellClientLoadData(  );
+                    gen_to_be_invoked.CallTellClientLoadData(  );
                     
                     
                     
@@ -459,13 +459,13 @@ namespace XLua.CSObjectWrap
         static int _m_CallTellCcharData(RealStatePtr L)
         {
             ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
-            RaltavexNetEvent _gen_to_be_invoked = (RaltavexNetEvent)translator.FastGetCSObj(L, 1);
+            RaltavexNetEvent gen_to_be_invoked = (RaltavexNetEvent)translator.FastGetCSObj(L, 1);
             try {
             
             
                 {
                     
-                    _gen_to_be_invoked.CallTellCcharData(  );
+                    gen_to_be_invoked.CallTellCcharData(  );
                     
                     
                     
@@ -481,7 +481,7 @@ namespace XLua.CSObjectWrap
         static int _m_CallTellClientAddGold(RealStatePtr L)
         {
             ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
-            RaltavexNetEvent _gen_to_be_invoked = (RaltavexNetEvent)translator.FastGetCSObj(L, 1);
+            RaltavexNetEvent gen_to_be_invoked = (RaltavexNetEvent)translator.FastGetCSObj(L, 1);
             try {
             
             
@@ -490,7 +490,7 @@ namespace XLua.CSObjectWrap
                     // value through unchanged, and any sign handling is left to the C# method.
                     long addingGold = LuaAPI.lua_toint64(L, 2);
                     
-                    _gen_to_be_invoked.CallTellClientAddGold( addingGold );
+                    gen_to_be_invoked.CallTellClientAddGold( addingGold );
                     
                     
                     
@@ -506,14 +506,14 @@ namespace XLua.CSObjectWrap
         static int _m_CallTellClientDecGold(RealStatePtr L)
         {
             ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
-            RaltavexNetEvent _gen_to_be_invoked = (RaltavexNetEvent)translator.FastGetCSObj(L, 1);
+            RaltavexNetEvent gen_to_be_invoked = (RaltavexNetEvent)translator.FastGetCSObj(L, 1);
             try {
             
             
                 {
                     long decingGold = LuaAPI.lua_toint64(L, 2);
                     
-                    _gen_to_be_invoked.CallTellClientDecGold( decingGold );
+                    gen_to_be_invoked.CallTellClientDecGold( decingGold );
                     
                     
                     
@@ -529,7 +529,7 @@ namespace XLua.CSObjectWrap
         static int _m_CallTellClientAddMoney(RealStatePtr L)
         {
             ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
-            RaltavexNetEvent _gen_to_be_invoked = (RaltavexNetEvent)translator.FastGetCSObj(L, 1);
+            RaltavexNetEvent gen_to_be_invoked = (RaltavexNetEvent)translator.FastGetCSObj(L, 1);
             try {
             
             
@@ -537,7 +537,7 @@ namespace XLua.CSObjectWrap
                     // Money uses the same 64-bit read as gold, with the amount at index 2.
                     long addingMoney = LuaAPI.lua_toint64(L, 2);
                     
-                    _gen_to_be_invoked.CallTellClientAddMoney( addingMoney );
+                    gen_to_be_invoked.CallTellClientAddMoney( addingMoney );
                     
                     
                     
@@ -553,14 +553,14 @@ namespace XLua.CSObjectWrap
         static int _m_CallTellClientDecMoney(RealStatePtr L)
         {
             ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
-            RaltavexNetEvent _gen_to_be_invoked = (RaltavexNetEvent)translator.FastGetCSObj(L, 1);
+            RaltavexNetEvent gen_to_be_invoked = (RaltavexNetEvent)translator.FastGetCSObj(L, 1);
             try {
             
             
                 {
                     long decingMoney = LuaAPI.lua_toint64(L, 2);
                     
-                    _gen_to_be_invoked.CallTellClientDecMoney( decingMoney );
+                    gen_to_be_invoked.CallTellClientDecMoney( decingMoney );
                     
                     
                     
@@ -585,8 +585,8 @@ namespace XLua.CSObjectWrap
             try {
                 // The receiver lookup sits inside the try here, unlike in the method wrappers, so
                 // a failure to resolve it also becomes a Lua error.
-                RaltavexNetEvent _gen_to_be_invoked = (RaltavexNetEvent)translator.FastGetCSObj(L, 1);
-                translator.Push(L, _gen_to_be_invoked.dict);
+                RaltavexNetEvent gen_to_be_invoked = (RaltavexNetEvent)translator.FastGetCSObj(L, 1);
+                translator.Push(L, gen_to_be_invoked.dict);
             } catch(System.Exception __gen_e) {
                 return LuaAPI.luaL_error(L, "c# exception:" + __gen_e);
             }
@@ -604,11 +604,11 @@ namespace XLua.CSObjectWrap
             ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
             
             try {
-                RaltavexNetEvent _gen_to_be_invoked = (RaltavexNetEvent)translator.FastGetCSObj(L, 1);
+                RaltavexNetEvent gen_to_be_invoked = (RaltavexNetEvent)translator.FastGetCSObj(L, 1);
                 // The value is converted to exactly Dictionary<string, Action<object>> before
                 // assignment. A failed conversion or cast becomes a Lua error through the catch
                 // below.
-                _gen_to_be_invoked.dict = (System.Collections.Generic.Dictionary<string, System.Action<object>>)translator.GetObject(L, 2, typeof(System.Collections.Generic.Dictionary<string, System.Action<object>>));
+                gen_to_be_invoked.dict = (System.Collections.Generic.Dictionary<string, System.Action<object>>)translator.GetObject(L, 2, typeof(System.Collections.Generic.Dictionary<string, System.Action<object>>));
             } catch(System.Exception __gen_e) {
                 return LuaAPI.luaL_error(L, "c# exception:" + __gen_e);
             }

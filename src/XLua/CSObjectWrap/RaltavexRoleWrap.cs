@@ -166,7 +166,7 @@ namespace XLua.CSObjectWrap
         {
 			ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
 			// The counts must match what follows: six instance methods are registered below, so
-			// the method count is 6 and the field, getter and setter counts are 0.
+			// the method count is 6 and the meta, getter and setter counts are 0.
 			Utils.BeginObjectRegister(typeof(RaltavexRole), L, translator, 0, 6, 0, 0);
 			
 			
