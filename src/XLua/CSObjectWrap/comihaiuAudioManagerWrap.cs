@@ -357,7 +357,7 @@ namespace XLua.CSObjectWrap
 		    ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
             try {
                 com.daldaro.AudioManager gen_to_be_invoked = (com.daldaro.AudioManager)translator.FastGetCSObj(L, 1);
-                // The dedicated PushAudioMusicType avoids boxing the enum on every read.
+                // The typed PushAudioMusicType helper hands the enum value to the translator.
                 translator.PushAudioMusicType(L, gen_to_be_invoked.currentMusic);
             } catch(System.Exception gen_e) {
                 return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
