@@ -52,7 +52,6 @@ namespace XLua
         public const int GETTER_IDX = -2;
         public const int SETTER_IDX = -1;
         public const int CLS_IDX = -4;
-        public const int CLS_GLOBAL_IDX = -4;
         public const int CLS_GETTER_IDX = -2;
         public const int CLS_SETTER_IDX = -1;
 
